@@ -1,0 +1,327 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace CyneTra.Code
+{
+    internal class Farsi
+    {
+        public static string GetLongShamsiDate(DateTime dt)
+        {
+            PersianCalendar persianCalendar = new PersianCalendar();
+            string text = persianCalendar.GetYear(dt).ToString();
+            string text2 = persianCalendar.GetMonth(dt).ToString();
+            string text3 = persianCalendar.GetDayOfMonth(dt).ToString();
+            return text3 + " " + GetMonth(text2) + " " + text;
+        }
+
+        public static string GetShortShamsiDate(DateTime dt)
+        {
+            PersianCalendar persianCalendar = new PersianCalendar();
+            string text = persianCalendar.GetYear(dt).ToString();
+            string text2 = persianCalendar.GetMonth(dt).ToString("00");
+            string text3 = persianCalendar.GetDayOfMonth(dt).ToString("00");
+            return text + "/" + text2 + "/" + text3;
+        }
+
+        public static string GetMonth(string str)
+        {
+            string result = "";
+            string text = str;
+            if (text != null)
+            {
+                Dictionary<string, int> dictionary = new Dictionary<string, int>(12)
+                {
+                    {
+                        "1",
+                        0
+                    },
+                    {
+                        "2",
+                        1
+                    },
+                    {
+                        "3",
+                        2
+                    },
+                    {
+                        "4",
+                        3
+                    },
+                    {
+                        "5",
+                        4
+                    },
+                    {
+                        "6",
+                        5
+                    },
+                    {
+                        "7",
+                        6
+                    },
+                    {
+                        "8",
+                        7
+                    },
+                    {
+                        "9",
+                        8
+                    },
+                    {
+                        "10",
+                        9
+                    },
+                    {
+                        "11",
+                        10
+                    },
+                    {
+                        "12",
+                        11
+                    }
+                };
+                int value;
+                if (dictionary.TryGetValue(text, out value))
+                {
+                    switch (value)
+                    {
+                        case 0:
+                            result = "فروردین";
+                            break;
+                        case 1:
+                            result = "اردیبهشت";
+                            break;
+                        case 2:
+                            result = "خرداد";
+                            break;
+                        case 3:
+                            result = "تیر";
+                            break;
+                        case 4:
+                            result = "مرداد";
+                            break;
+                        case 5:
+                            result = "شهریور";
+                            break;
+                        case 6:
+                            result = "مهر";
+                            break;
+                        case 7:
+                            result = "آبان";
+                            break;
+                        case 8:
+                            result = "آذر";
+                            break;
+                        case 9:
+                            result = "دی";
+                            break;
+                        case 10:
+                            result = "بهمن";
+                            break;
+                        case 11:
+                            result = "اسفند";
+                            break;
+                    }
+                }
+            }
+            return result;
+        }
+
+        public static int GetMonthNumber(string month)
+        {
+            string text = month;
+            if (text != null)
+            {
+                Dictionary<string, int> dictionary = new Dictionary<string, int>(12)
+                {
+                    {
+                        "فروردین",
+                        0
+                    },
+                    {
+                        "اردیبهشت",
+                        1
+                    },
+                    {
+                        "خرداد",
+                        2
+                    },
+                    {
+                        "تیر",
+                        3
+                    },
+                    {
+                        "مرداد",
+                        4
+                    },
+                    {
+                        "شهریور",
+                        5
+                    },
+                    {
+                        "مهر",
+                        6
+                    },
+                    {
+                        "آبان",
+                        7
+                    },
+                    {
+                        "آذر",
+                        8
+                    },
+                    {
+                        "دی",
+                        9
+                    },
+                    {
+                        "بهمن",
+                        10
+                    },
+                    {
+                        "اسفند",
+                        11
+                    }
+                };
+                int value;
+                if (dictionary.TryGetValue(text, out value))
+                {
+                    switch (value)
+                    {
+                        case 0:
+                            return 1;
+                        case 1:
+                            return 2;
+                        case 2:
+                            return 3;
+                        case 3:
+                            return 4;
+                        case 4:
+                            return 5;
+                        case 5:
+                            return 6;
+                        case 6:
+                            return 7;
+                        case 7:
+                            return 8;
+                        case 8:
+                            return 9;
+                        case 9:
+                            return 10;
+                        case 10:
+                            return 11;
+                        case 11:
+                            return 12;
+                    }
+                }
+            }
+            return 1;
+        }
+
+        public static string GetDay(DateTime dt)
+        {
+            string result = "";
+            switch (dt.DayOfWeek)
+            {
+                case DayOfWeek.Friday:
+                    result = "جمعه";
+                    break;
+                case DayOfWeek.Monday:
+                    result = "دوشنبه";
+                    break;
+                case DayOfWeek.Saturday:
+                    result = "شنبه";
+                    break;
+                case DayOfWeek.Sunday:
+                    result = "یکشنبه";
+                    break;
+                case DayOfWeek.Thursday:
+                    result = "پنج شنبه";
+                    break;
+                case DayOfWeek.Tuesday:
+                    result = "سه شنبه";
+                    break;
+                case DayOfWeek.Wednesday:
+                    result = "چهار شنبه";
+                    break;
+            }
+            return result;
+        }
+
+        public static string EnToFa(string text)
+        {
+            if (text == null || text == "")
+            {
+                return "";
+            }
+            string text2 = "";
+            for (int i = 0; i < text.Length; i++)
+            {
+                if (text[i] >= '0' && text[i] <= '9')
+                {
+                    text2 += ((char)(text[i] + 1728)).ToString();
+                }
+                else
+                {
+                    text2 += text[i];
+                }
+            }
+            return text2;
+        }
+
+        public static char EnToFa(char ch)
+        {
+            if (ch >= '0' && ch <= '9')
+            {
+                return (char)(ch + 1728);
+            }
+            return ch;
+        }
+
+        public static string FaToEn(string text)
+        {
+            if (text == null || text == "")
+            {
+                return "";
+            }
+            string text2 = "";
+            for (int i = 0; i < text.Length; i++)
+            {
+                if (text[i] >= '۰' && text[i] <= '۹')
+                {
+                    text2 += ((char)(text[i] - 1728)).ToString();
+                }
+                else
+                {
+                    text2 += text[i];
+                }
+            }
+            return text2;
+        }
+
+        public static char FaToEn(char ch)
+        {
+            if (ch >= '۰' && ch <= '۹')
+            {
+                return (char)(ch - 1728);
+            }
+            return ch;
+        }
+
+        public static int SetTime(string time)
+        {
+            string[] array = time.Split(':');
+            int num = int.Parse(array[0]);
+            int num2 = int.Parse(array[1]);
+            return num * 60 + num2;
+        }
+
+        public static string GetTime(int time)
+        {
+            int num = time / 60;
+            int num2 = time % 60;
+            return num.ToString("00") + ":" + num2.ToString("00");
+        }
+    }
+}

@@ -1,0 +1,424 @@
+namespace CyneTra
+{
+    using ValdaLor.Code;
+    using FontReports;
+    using Helpers;
+    using LineKinds;
+    using MaterialSkin.Controls;
+    using ReceiptModel;
+    using StringTable;
+    using System;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class MainForm : MaterialForm
+    {
+        /// <summary>
+        /// Returns true when at least one first-group combo has an index above 0 or one of its
+        /// options is checked. Index 0 counts as "nothing chosen". The button caption is updated on
+        /// both paths, so calling this only to refresh the caption is valid.
+        /// </summary>
+        private bool ValidateFirstGroup()
+        {
+            if ((this.secondaryCombo.SelectedIndex > 0) || (this.primaryCombo.SelectedIndex > 0) || this.optionAdvanced.Checked || this.optionACheck.Checked || this.optionExtra.Checked || this.optionPremium.Checked)
+            {
+                this.nextFirstButton.Text = StringDecoder.cdTZ9Yfdvt(335689559 ^ -2021128936 ^ -1819694763);
+                return true;
+            }
+            this.nextFirstButton.Text = StringDecoder.cdTZ9Yfdvt(-806584772 ^ -806361848);
+            return false;
+        }
+
+        /// <summary>
+        /// Same rule as ValidateFirstGroup, applied to the second group's combos and options. It
+        /// also sets the load button caption either way.
+        /// </summary>
+        private bool ValidateSecondGroup()
+        {
+            if ((this.secondBranchComboBox.SelectedIndex > 0) || (this.ketgID4DOU.SelectedIndex > 0) || (this.lengthCombo.SelectedIndex > 0) || (this.finishCombo.SelectedIndex > 0) || (this.materialCombo.SelectedIndex > 0) || (this.colorCombo.SelectedIndex > 0) || this.optionGift.Checked || this.optionExpress.Checked || this.optionDelivery.Checked || this.optionInsurance.Checked)
+            {
+                this.loadButton.Text = StringDecoder.cdTZ9Yfdvt(-1377389912 ^ -1377490510);
+                return true;
+            }
+            this.loadButton.Text = StringDecoder.cdTZ9Yfdvt(1889231245 ^ 1889073849);
+            return false;
+        }
+
+        private void OnCalculateClick(object A_0, EventArgs A_1)
+        {
+            // TryParse writes the out field on failure as well, so quantity is 0 whenever the
+            // error dialog is shown.
+            this.quantity = 0UL;
+            // The separator text is stripped and Persian digits become Latin before parsing, so
+            // input shown in Persian digits parses. Because the target is ulong, a sign, a decimal
+            // point or a value above ulong.MaxValue all fail here.
+            if (!ulong.TryParse(PersianDateHelper.ToLatinDigits(this.amountBox.Text.Replace(StringDecoder.cdTZ9Yfdvt(unchecked(-1438728776 + -70351427) ^ -1509022689), "")), out this.quantity))
+            {
+                new ErrorForm().ShowDialog();
+            }
+            else if (this.ValidateFirstGroup())
+            {
+                // Values are stored before bhEGnhkS92 runs on entries 0 and 1. The rate is
+                // computed only after that, and results are recalculated only after the
+                // distribution, so keep this order.
+                this.StoreGroupOneValues();
+                this.StoreGroupTwoValues();
+                this.AscoX4GaGK[0].bhEGnhkS92();
+                this.AscoX4GaGK[1].bhEGnhkS92();
+                double n = this.ComputeRate();
+                this.DistributeSecondGroup(n);
+                this.RecalculateResults();
+                // Tab 3 holds the results. A failed group check sends the user to tab 1 instead.
+                this.mainTabs.SelectedIndex = 3;
+            }
+            else
+            {
+                this.mainTabs.SelectedIndex = 1;
+            }
+        }
+
+        private void OnSecondCalculateClick(object A_0, EventArgs A_1)
+        {
+            if (this.ValidateSecondGroup())
+            {
+                this.StoreGroupOneValues();
+                this.StoreGroupThreeValues();
+                this.AscoX4GaGK[0].bhEGnhkS92();
+                this.AscoX4GaGK[2].bhEGnhkS92();
+                // This value is overwritten by ComputeRate on the next line.
+                double n = 1.0;
+                n = this.ComputeRate();
+                this.DistributeThirdGroup(n);
+                this.RecalculateResults();
+                this.mainTabs.SelectedIndex = 3;
+            }
+            else
+            {
+                // An empty second group returns the user to its own tab, 2.
+                this.mainTabs.SelectedIndex = 2;
+            }
+        }
+
+        private void OnBackToStartClick(object A_0, EventArgs A_1)
+        {
+            this.mainTabs.SelectedIndex = 0;
+        }
+
+        private void OnValidateSecondClick(object A_0, EventArgs A_1)
+        {
+            this.ValidateSecondGroup();
+        }
+
+        private void OnFourthGroupSelectionChanged(object A_0, EventArgs A_1)
+        {
+            if ((this.fourthComboF.SelectedIndex > 0) || (this.fourthComboL.SelectedIndex > 0) || (this.fourthComboC.SelectedIndex > 0) || (this.fourthComboI.SelectedIndex > 0))
+            {
+                this.fourthComboE.Enabled = false;
+                this.c3ggekEWSB.Enabled = false;
+                this.fourthComboB.Enabled = false;
+                this.fourthComboH.Enabled = false;
+                this.fourthComboE.SelectedIndex = 0;
+                this.c3ggekEWSB.SelectedIndex = 0;
+                this.fourthComboB.SelectedIndex = 0;
+                this.fourthComboH.SelectedIndex = 0;
+            }
+            else
+            {
+                this.fourthComboE.Enabled = true;
+                this.c3ggekEWSB.Enabled = true;
+                this.fourthComboB.Enabled = true;
+                this.fourthComboH.Enabled = true;
+            }
+        }
+
+        private void OnThirdCalculateClick(object A_0, EventArgs A_1)
+        {
+            // Unlike the other calculate handlers, there is no validation here. The distribution
+            // step is skipped when the two qapGeKXT8F values sum to 0, but results are still
+            // recalculated and tab 3 is shown.
+            this.StoreGroupOneValues();
+            this.StoreGroupFourValues();
+            this.AscoX4GaGK[0].bhEGnhkS92();
+            this.AscoX4GaGK[3].bhEGnhkS92();
+            if ((this.AscoX4GaGK[0].qapGeKXT8F + this.AscoX4GaGK[3].qapGeKXT8F) > 0)
+            {
+                double n = 1.0;
+                n = this.ComputeRate();
+                this.DistributeFourthGroup(n);
+            }
+            this.RecalculateResults();
+            this.mainTabs.SelectedIndex = 3;
+        }
+
+        private void OnGoToQuantityClick(object A_0, EventArgs A_1)
+        {
+            this.mainTabs.SelectedIndex = 1;
+        }
+
+        private void OnResetClick(object A_0, EventArgs A_1)
+        {
+            // Resetting puts the amount box back to its start text in Persian digits.
+            // InitializeGroups runs after the tab switch.
+            this.amountBox.Text = PersianDateHelper.ToPersianDigits(StringDecoder.cdTZ9Yfdvt(unchecked(-(-957960374)) ^ 958002290));
+            this.customTextBox.Text = "";
+            this.mainTabs.SelectedIndex = 0;
+            this.InitializeGroups();
+        }
+
+        private void OnDigitsOnlyKeyPress(object A_0, KeyPressEventArgs A_1)
+        {
+            if ((A_1.KeyChar < '0') && (A_1.KeyChar > '9'))
+            {
+                A_1.Handled = true;
+            }
+            // Every typed digit is shown as its Persian form. ToLatinDigits in the calculate
+            // handler undoes this before parsing.
+            A_1.KeyChar = PersianDateHelper.ToPersianDigit(A_1.KeyChar);
+        }
+
+        /// <summary>
+        /// Slides the panel open or shut in 21 steps of 10 pixels, repainting with DoEvents at each
+        /// step. The UI thread is blocked for the whole slide.
+        /// </summary>
+        private void ToggleSidePanel(object A_0, EventArgs A_1)
+        {
+            if (!this.footerPanel.Visible)
+            {
+                this.footerPanel.Visible = true;
+                this.footerPanel.Width = 0;
+                // The panel starts at X 550 with width 0. After 21 steps X is 550 - 210 = 340 and
+                // the width is 200, so the panel grows leftward.
+                this.footerPanel.Location = new Point(550, 0x18);
+                for (int j = 0; j <= 200; j += 10)
+                {
+                    this.footerPanel.Width = j;
+                    this.footerPanel.Location = new Point(this.footerPanel.Location.X - 10, this.footerPanel.Location.Y);
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(1);
+                }
+                this.sidePanelOverlay.Visible = true;
+            }
+            else
+            {
+                // Closing moves X back by +210, so it only returns to 550 if the panel was opened
+                // by the branch above.
+                for (int i = 200; i >= 0; i -= 10)
+                {
+                    this.footerPanel.Width = i;
+                    this.footerPanel.Location = new Point(this.footerPanel.Location.X + 10, this.footerPanel.Location.Y);
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(1);
+                }
+                // The last loop step already leaves the width at 0. Setting it again keeps the
+                // hidden state explicit.
+                this.footerPanel.Width = 0;
+                this.footerPanel.Visible = false;
+                this.sidePanelOverlay.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Each name pair is one navigation item's icon and its label. Hovering either part colours
+        /// both parts with the same light shade.
+        /// </summary>
+        private void HighlightControlLight(object A_0, EventArgs A_1)
+        {
+            Control a_ = (Control) A_0;
+            a_.BackColor = Color.FromArgb(0x58, 0x75, 130);
+            string name = a_.Name;
+            if ((name == StringDecoder.cdTZ9Yfdvt(unchecked(-1438728776 + -70351427) ^ -1508976583)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1378089594 + -619819981) ^ 758242761)))
+            {
+                this.iconPicture2.BackColor = this.footerLabel.BackColor = Color.FromArgb(0x58, 0x75, 130);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(-501243129 >> 2 ^ -125537347)) || (name == StringDecoder.cdTZ9Yfdvt(-1558388983 << 3 ^ 417686470)))
+            {
+                this.iconStepTwo.BackColor = this.labelStepTwo.BackColor = Color.FromArgb(0x58, 0x75, 130);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(-1633474821 ^ -1633632933)) || (name == StringDecoder.cdTZ9Yfdvt(-439221789 ^ -439248299)))
+            {
+                this.iconStepFour.BackColor = this.hintLabel.BackColor = Color.FromArgb(0x58, 0x75, 130);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(792338086 << 3 ^ 2043899644)) || (name == StringDecoder.cdTZ9Yfdvt(-422966104 ^ -1959882556 ^ 1843857328)))
+            {
+                this.iconStepThree.BackColor = this.labelStepThree.BackColor = Color.FromArgb(0x58, 0x75, 130);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(-1210807786 ^ -1210641926)) || (name == StringDecoder.cdTZ9Yfdvt(1691837037 ^ 1691680363)))
+            {
+                this.headerPicture.BackColor = this.footnoteLabel.BackColor = Color.FromArgb(0x58, 0x75, 130);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(-1041533862 << 6 ^ 2061404832)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1959524137 - 1912710813) ^ 46779580)))
+            {
+                this.footerPicture.BackColor = this.infoLabelB.BackColor = Color.FromArgb(0x58, 0x75, 130);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(-1790719699 ^ -1790945939)) || (name == StringDecoder.cdTZ9Yfdvt(714075828 >> 3 ^ 89285004)))
+            {
+                this.dividerPicture.BackColor = this.dividerLabel.BackColor = Color.FromArgb(0x58, 0x75, 130);
+            }
+        }
+
+        /// <summary>
+        /// This mirrors HighlightControlLight with the darker shade. Both methods must list the
+        /// same name pairs, or an item stays highlighted.
+        /// </summary>
+        private void HighlightControlDark(object A_0, EventArgs A_1)
+        {
+            Control a_ = (Control) A_0;
+            a_.BackColor = Color.FromArgb(0x44, 90, 100);
+            string name = a_.Name;
+            if ((name == StringDecoder.cdTZ9Yfdvt(-12803546 << 5 ^ -409477236)) || (name == StringDecoder.cdTZ9Yfdvt(523965661 >> 2 ^ 130899539)))
+            {
+                this.iconPicture2.BackColor = this.footerLabel.BackColor = Color.FromArgb(0x44, 90, 100);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(1404682949 ^ 1404721593)) || (name == StringDecoder.cdTZ9Yfdvt(1313989670 << 1 ^ -1667214398)))
+            {
+                this.iconStepTwo.BackColor = this.labelStepTwo.BackColor = Color.FromArgb(0x44, 90, 100);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(-1126798838 ^ -1126829654)) || (name == StringDecoder.cdTZ9Yfdvt(523965661 >> 2 ^ 130899585)))
+            {
+                this.iconStepFour.BackColor = this.hintLabel.BackColor = Color.FromArgb(0x44, 90, 100);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(-1544381862 ^ -1544486506)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1650525362 + 79052678) ^ 1729421284)))
+            {
+                this.iconStepThree.BackColor = this.labelStepThree.BackColor = Color.FromArgb(0x44, 90, 100);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(-12803546 << 5 ^ -409477332)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1378089594 + -619819981) ^ 758241963)))
+            {
+                this.headerPicture.BackColor = this.footnoteLabel.BackColor = Color.FromArgb(0x44, 90, 100);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(unchecked(-(1547774475)) ^ -1547875883)) || (name == StringDecoder.cdTZ9Yfdvt(-322392342 ^ -322227494)))
+            {
+                this.footerPicture.BackColor = this.infoLabelB.BackColor = Color.FromArgb(0x44, 90, 100);
+            }
+            else if ((name == StringDecoder.cdTZ9Yfdvt(1138150633 ^ 1138053289)) || (name == StringDecoder.cdTZ9Yfdvt(-2093409375 ^ -2093316101)))
+            {
+                this.dividerPicture.BackColor = this.dividerLabel.BackColor = Color.FromArgb(0x44, 90, 100);
+            }
+        }
+
+        private void OnHoverEnter(object A_0, EventArgs A_1)
+        {
+            Control a_ = (Control) A_0;
+            a_.BackColor = Color.FromArgb(0x3d, 0x47, 0x4c);
+        }
+
+        private void OnHoverLeave(object A_0, EventArgs A_1)
+        {
+            Control a_ = (Control) A_0;
+            a_.BackColor = Color.FromArgb(0x26, 50, 0x38);
+        }
+
+        private void OnAboutClick(object A_0, EventArgs A_1)
+        {
+            new About.ValdaLorForm().ShowDialog();
+        }
+
+        private void OnSidePanelToggleClick(object A_0, EventArgs A_1)
+        {
+            this.ToggleSidePanel(A_0, A_1);
+        }
+
+        private void OnOpenDocumentClick(object A_0, EventArgs A_1)
+        {
+            try
+            {
+                // The file is opened with its associated program. Failures such as a missing file
+                // are reported by their message rather than thrown.
+                System.Diagnostics.Process.Start(Spec.CurrentDirectory + StringDecoder.cdTZ9Yfdvt(-1301679697 >> 6 ^ -20300878));
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message);
+            }
+        }
+
+        private void ShowDescriptionPopup(object A_0, EventArgs A_1)
+        {
+            // A name that matches none of the cases keeps the previous popup text, but the popup
+            // is still shown.
+            string name = ((Control) A_0).Name;
+            if (name == StringDecoder.cdTZ9Yfdvt(-728327193 ^ -728430729))
+            {
+                this.tooltip.lblDesc.Text = StringDecoder.cdTZ9Yfdvt(unchecked(-(-957960374)) ^ 958057598);
+            }
+            else if (name == StringDecoder.cdTZ9Yfdvt(529346361 ^ 529445799))
+            {
+                this.tooltip.lblDesc.Text = StringDecoder.cdTZ9Yfdvt(-303932583 ^ -303970825);
+            }
+            else if (name == StringDecoder.cdTZ9Yfdvt(-362589276 ^ -362754296))
+            {
+                this.tooltip.lblDesc.Text = StringDecoder.cdTZ9Yfdvt(unchecked(1158296207 + -370718915) ^ 787670558);
+            }
+            else if (name == StringDecoder.cdTZ9Yfdvt(2047550938 ^ 2047392096))
+            {
+                this.tooltip.lblDesc.Text = StringDecoder.cdTZ9Yfdvt(106447919 ^ 1772000614 ^ 1875210365);
+            }
+            this.descriptionPopup.Show((Control)A_0);
+        }
+
+        private void HideDescriptionPopup(object A_0, EventArgs A_1)
+        {
+            this.descriptionPopup.Close();
+        }
+
+        private void OnOpenManualClick(object A_0, EventArgs A_1)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(Spec.CurrentDirectory + StringDecoder.cdTZ9Yfdvt(-2144677538 ^ -2144767032));
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message);
+            }
+        }
+
+        private void OnUpdateClick(object A_0, EventArgs A_1)
+        {
+            new About.UpdateForm(false).ShowDialog();
+        }
+
+        private void OnActivateClick(object A_0, EventArgs A_1)
+        {
+            new bnOcMCr26FtnNjrIncq.ActivationDialog(ValdaLor.EasyLock.ActivationType.Extension, Launcher.Startup.License, App.Database.DatabaseHelper.LocalConnection).ShowDialog();
+        }
+
+        private void OnPrintClick(object A_0, EventArgs A_1)
+        {
+            new PrintForm(this.BuildPrintData(), this.BuildReportData()).ShowDialog();
+        }
+
+        /// <summary>
+        /// Builds the receipt as rows of cells. Row 0 is the title, spanning 5 cells. Row 1 holds
+        /// the column headers. After that there is one row per result item.
+        /// </summary>
+        private string BuildPrintData()
+        {
+            // rowIndex always points at the last added row. It must be advanced after each row is
+            // filled, or cells land in the wrong row.
+            int rowIndex = 0;
+            List<List<ReceiptLine>> list = new List<List<ReceiptLine>>();
+            list.Add(new List<ReceiptLine>());
+            List<List<ReceiptLine>> rows = list;
+            rows[rowIndex++].Add(new ReceiptLine(StringDecoder.cdTZ9Yfdvt(-1261781804 ^ 1492430592 ^ -331501212), CellKind.Title, 5));
+            rows.Add(new List<ReceiptLine>());
+            foreach (ColumnHeader header in this.resultList.Columns)
+            {
+                rows[rowIndex].Add(new ReceiptLine(header.Text, CellKind.Header, 1));
+            }
+            rowIndex++;
+            foreach (ListViewItem item in this.resultList.Items)
+            {
+                rows.Add(new List<ReceiptLine>());
+                foreach (ListViewItem.ListViewSubItem subItem in item.SubItems)
+                {
+                    // Cell text is converted to Persian digits for printing, whatever digits the
+                    // list shows.
+                    rows[rowIndex].Add(new ReceiptLine(PersianDateHelper.ToPersianDigits(subItem.Text), CellKind.Value, 1));
+                }
+                rowIndex++;
+            }
+            return ReportBuilder.FormatReceipt(rows, PrintTypes.A4);
+        }
+    }
+}
