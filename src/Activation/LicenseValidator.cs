@@ -47,7 +47,7 @@ namespace Activation {
         /// For example, 1205 gives "zero-five" then "twelve" then "zero-zero" for each later group,
         /// and ends with "zero".
         /// </summary>
-        private static string ToWords(ValdaLor.EasyLock.Int128 a) {
+        private static string ToWords(System.Numerics.BigInteger a) {
             string b = "";
             for (int i = 0; i < 20; i++) {
                 // Assumes a is not negative. A negative remainder would index outside the array.
@@ -66,7 +66,7 @@ namespace Activation {
         /// Writes a in base b using digits 0-9 then a-z, so b must be from 2 to 36. For example,
         /// 255 in base 16 gives "ff".
         /// </summary>
-        public static string ToRadixString(ValdaLor.EasyLock.Int128 a, int b) {
+        public static string ToRadixString(System.Numerics.BigInteger a, int b) {
             if (b < 2 || b > "0123456789abcdefghijklmnopqrstuvwxyz".Length) {
                 throw new ArgumentException("Base_should_be_in_range_of_2..." + ("0123456789abcdefghijklmnopqrstuvwxyz".Length).ToString());
             }
@@ -76,13 +76,13 @@ namespace Activation {
             // The 64-char buffer is filled from the end, so the digits come out most significant
             // first without a reverse.
             int i = 63;
-            ValdaLor.EasyLock.Int128 n = a;
+            System.Numerics.BigInteger n = a;
             // Digits are built from the magnitude, and the sign is added back at the end.
             if (n < 0) {
                 n *= -1;
             }
             char[] charArray = new char[64];
-            for (; n != 0; n /= (ValdaLor.EasyLock.Int128)b) {
+            for (; n != 0; n /= (System.Numerics.BigInteger)b) {
                 int c = (int)(n % b);
                 charArray[i--] = "0123456789abcdefghijklmnopqrstuvwxyz"[c];
             }
@@ -100,7 +100,7 @@ namespace Activation {
         public static string GetMachineCode() {
             // Zeros are removed from the processor id before it is read as hex. If no id can be
             // read, GetProcessorId returns "0".
-            string s = ToRadixString(ValdaLor.EasyLock.Int128.Parse(ToWords(ValdaLor.EasyLock.Int128.Parse(GetProcessorId().Replace("0", ""), System.Globalization.NumberStyles.HexNumber))), 37);
+            string s = ToRadixString(System.Numerics.BigInteger.Parse(ToWords(System.Numerics.BigInteger.Parse(GetProcessorId().Replace("0", ""), System.Globalization.NumberStyles.HexNumber))), 36);
             for (; s.Length < 25; s += "0") {
             }
             LastMachineCode = s;
@@ -273,7 +273,7 @@ namespace Activation {
             } else {
                 // The first 12 chars must be digits, so the int.Parse of the day field below
                 // cannot fail.
-                if (!Regex.IsMatch(text, "^[0-9zero-niety-alehs,\\-\\ ]+$") || !Regex.IsMatch(text.Substring(0, 12), "^[0-9]+$")) {
+                if (!Regex.IsMatch(text, "^[0-9zern-oieta-ylehs,\\-\\ ]+$") || !Regex.IsMatch(text.Substring(0, 12), "^[0-9]+$")) {
                     result = ActivationStatus.InvalidCode;
                 } else {
                     if (b != text.Substring(0, 7)) {
@@ -348,7 +348,7 @@ namespace Activation {
                 connection.Close();
             } catch (Exception ex) {
                 connection.Close();
-                ValdaLor.Controls.MessageBoxFa.Show("Database_System_Fault\n" + ex.Message, "Database_Errorr", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show("Database_System_Fault\n" + ex.Message, "Database_Errorr", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 result = false;
                 return result;
             }
@@ -362,11 +362,11 @@ namespace Activation {
                 }
                 DaysUsed = num;
             } catch {
-                ValdaLor.Controls.MessageBoxFa.Show("Database_File_Corruption_is_guilty", "Damaged_Database", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show("Database_File_Corruption_is_guilty", "Damaged_Database", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 result = false;
                 return result;
             }
-            ActivationDialog activationDialog = new ActivationDialog(ValdaLor.EasyLock.ActivationType.Activation, this, connection);
+            EasyLock.ActivationForm activationDialog = new EasyLock.ActivationForm(EasyLock.ActivationType.Activation, this, connection);
             // Nothing is stored yet, so the result depends only on the user completing the
             // activation dialog.
             if (text == "" || text2 == "") {
@@ -380,24 +380,24 @@ namespace Activation {
             ActivationStatus status = this.ValidateKey(text2, text);
             switch (status) {
             case ActivationStatus.InvalidCode:
-                ValdaLor.Controls.MessageBoxFa.Show(text3, "Activation_error", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show(text3, "Activation_error", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 activationDialog.ShowDialog();
                 result = false;
                 break;
             case ActivationStatus.WrongMachine:
             case ActivationStatus.WrongProduct:
-                ValdaLor.Controls.MessageBoxFa.Show(text3, "Activation_error", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show(text3, "Activation_error", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 activationDialog.ShowDialog();
                 result = false;
                 break;
             // A clock that was set back only shows a message. No dialog is offered.
             case ActivationStatus.TimeTampered:
-                ValdaLor.Controls.MessageBoxFa.Show(text4, "Your_trial_period_is_over", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show(text4, "Your_trial_period_is_over", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 result = false;
                 break;
             case ActivationStatus.Expired:
-                ActivationDialog extensionDialog = new ActivationDialog(ValdaLor.EasyLock.ActivationType.Extension, this, connection);
-                ValdaLor.Controls.MessageBoxFa.Show("Your_activation_has_expired.", "Activation_Expired", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
+                EasyLock.ActivationForm extensionDialog = new EasyLock.ActivationForm(EasyLock.ActivationType.Extension, this, connection);
+                EasyLock.MessageBoxFa.Show("Your_activation_has_expired.", "Activation_Expired", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Information);
                 extensionDialog.ShowDialog();
                 result = false;
                 break;
@@ -414,12 +414,12 @@ namespace Activation {
                     result = true;
                 } catch {
                     connection.Close();
-                    ValdaLor.Controls.MessageBoxFa.Show("Action_could_not_be_performed_please_try_again", "Error", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
+                    EasyLock.MessageBoxFa.Show("Action_could_not_be_performed_please_try_again", "Error", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Information);
                     result = false;
                 }
                 break;
             default:
-                ValdaLor.Controls.MessageBoxFa.Show(text5, "no_idea", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show(text5, "no_idea", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 result = false;
                 break;
             }
@@ -446,7 +446,7 @@ namespace Activation {
                 connection.Close();
             } catch (Exception ex) {
                 connection.Close();
-                ValdaLor.Controls.MessageBoxFa.Show("Database_System_Fault\n" + ex.Message, "Database_Errorr", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show("Database_System_Fault\n" + ex.Message, "Database_Errorr", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 return false;
             }
             try {
@@ -457,11 +457,11 @@ namespace Activation {
                 }
                 daysUsed = num;
             } catch {
-                ValdaLor.Controls.MessageBoxFa.Show("Database_File_Corruption_is_guilty", "Damaged_Database", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show("Database_File_Corruption_is_guilty", "Damaged_Database", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 return false;
             }
             if (text == "") {
-                ValdaLor.Controls.MessageBoxFa.Show("ActivationCode_is_invalid", "Activation_Error", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show("ActivationCode_is_invalid", "Activation_Error", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 return false;
             }
             // As in ValidateKey, this restores '+' before the Base64 decode.
@@ -470,7 +470,7 @@ namespace Activation {
             try {
                 text3 = DecryptString(text2, key);
             } catch {
-                ValdaLor.Controls.MessageBoxFa.Show("Product_key_does_not_match", "Wrong_installed", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show("Product_key_does_not_match", "Wrong_installed", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 return false;
             }
             DateTime dateTime = new DateTime(2015, 1, 1);
@@ -483,11 +483,11 @@ namespace Activation {
             }
             int days = timeSpan.Subtract(new TimeSpan(dateTime.Ticks)).Days;
             if (days < 0 || days < daysUsed) {
-                ValdaLor.Controls.MessageBoxFa.Show("You_entered_your_eternal_mode_before", "Time_Tamper", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show("You_entered_your_eternal_mode_before", "Time_Tamper", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 return false;
             }
             if (dateTime.AddDays((double)num2) < DateTime.Now) {
-                ValdaLor.Controls.MessageBoxFa.Show("Your_trial_is_over", "Trial_Over", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
+                EasyLock.MessageBoxFa.Show("Your_trial_is_over", "Trial_Over", EasyLock.MessageBoxFaButtons.OK, EasyLock.MessageBoxFaIcon.Error);
                 return false;
             }
             return true;

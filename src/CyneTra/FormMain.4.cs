@@ -11,7 +11,6 @@ using System.Diagnostics;
 using CyneTra.Code;
 using CyneTra.Code.SmallClasses;
 using CyneTra.ir.valdalor.product;
-using CyneTra.Utils;
 
 namespace CyneTra
 {

@@ -1,3 +1,4 @@
+using ValdaLor.Controls;
 namespace CyneTra
 {
     partial class FormMain
@@ -2021,7 +2022,7 @@ namespace CyneTra
             // 
             this.txtArse.AcceptNegative = false;
             this.txtArse.Font = new System.Drawing.Font("Tahoma", 11.25F);
-            this.txtArse.Format = "8,0";
+            this.txtArse.Format = "#,0";
             this.txtArse.HasDecimal = false;
             this.txtArse.Location = new System.Drawing.Point(37, 34);
             this.txtArse.Name = "txtArse";

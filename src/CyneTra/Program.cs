@@ -22,6 +22,9 @@ namespace CyneTra
 
         public static string currentDirectory = Path.GetDirectoryName(Application.ExecutablePath);
 
+        public static string versionName = "نسخه آزمایشی";
+        public static string version = Application.ProductVersion;
+
         public static EasyEncryption ESLock = new EasyEncryption("LICENSE_KEY_PLACEHOLDER", "APP_ID_PLACEHOLDER");
 
         #region numberTool

@@ -231,7 +231,7 @@ namespace FontReports
         public static string BuildDirectoryInfo(string classStyle)
         {
             System.Text.StringBuilder visitCss = new StringBuilder();
-            if (!Launcher.Startup.ReportSettings.Y63DzfbhbO)
+            if (!CyneTra.Program.ESLock.IsPremium)
             {
                 visitCss.Append(StringDecoder.cdTZ9Yfdvt(976863095 ^ 976918281) + classStyle + StringDecoder.cdTZ9Yfdvt(523965661 >> 2 ^ 130935847));
                 visitCss.Append(StringDecoder.cdTZ9Yfdvt(-863728358 ^ -863525800));

@@ -226,7 +226,7 @@ namespace FontReports
             // five fonts are indexed, so the array must have a length of 5 or more.
             builder.Append(BuildReportHtml(isPrint, out fonts, out head));
             int colunmNum = columnNames.Count;
-            builder.Append("闀<p style=\"" + BuildFontStyle(fonts[4]) + "\"><b>");
+            builder.Append("闀<p style=\"" + FormatFontStyle(fonts[4]) + "\"><b>");
             builder.Append("</b><table style=\"width:");
             builder.Append("闄<thead><tr class=\"\"tr_bg\"\"><td>" + colunmNum.ToString() + "鑼" + FormatFontLabel(fonts[3], Helpers.PersianDateHelper.ConvertDigitsForDisplay(TitleString)) + "</td></tr></thead>");
             builder.Append("闃<tr style=\"font-family:Arial;font-size:10.5pt\">");

@@ -31,7 +31,7 @@ namespace FontReports {
             // and 6 are read, so the list must reach index 6 for four signers.
             Func<int, string> sign = index => FormatFontLabel(Fonts[3], Info.SignList[index]);
 
-            sb.Append(str(309052492 ^ 308868294) + DescribeFont(Fonts[4]) + str(~-608034380 ^ 608104099));
+            sb.Append(str(309052492 ^ 308868294) + FormatFontStyle(Fonts[4]) + str(~-608034380 ^ 608104099));
             sb.Append(str(-1684968397 ^ -2098293121 ^ 427608840));
             sb.Append(str(~-2068757012 ^ 2068676783) + label(Text) + str((-1561819310 - -2083032681) ^ 521285741));
             sb.Append(str(-1519927499 ^ -1520134687));

@@ -31,6 +31,10 @@ namespace FontReports
             // The head HTML is built first because it also fills _FontD and Print_Title. Indexes 1
             // to 4 of _FontD are used below, so that array needs at least five fonts.
             Print_Html.Append(BuildFishReportHtml(out _FontD, out Print_Title));
+            string Print_FontOne = FormatFontStyle(_FontD[1]);
+            string Print_FontFour = FormatFontStyle(_FontD[4]);
+            string Print_FontFive = Print_FontFour + ">";
+            const string Print_SignStyle = "<br />";
             Print_Html.Append("<body width=" + Print_FishWidth.ToString() + " DIR=RTL >" + FormatFontWithNumber(_FontD[4], Print_FishWidth) + "<div id='parent'>");
             Print_Html.Append("<div id='main'><table>");
             Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(_Id)) + "</td></tr>");
@@ -142,7 +146,7 @@ namespace FontReports
                     // at least 2n-1 entries. A SignCount outside 1 to 4 writes no signature block.
                     if (Spec_display.SignCount == 1)
                     {
-                        Print_Html.Append("<tr><td " + Print_FontFour + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + "</td></tr><tr><td " + Print_FontFour + "<img" + Print_SignPicSize + ".gif'/></td></tr>");
+                        Print_Html.Append("<tr><td " + Print_FontFour + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + "</td></tr><tr><td " + Print_FontFour + "><img" + Print_SignPicSize + ".gif'/></td></tr>");
                     }
                     else if (Spec_display.SignCount == 2)
                     {

@@ -124,7 +124,7 @@ namespace FontReports {
 			}
 			else
 			{
-				sb.Append("\u001bM" + FormatFontHeader(fonts[4]) + "\r\n");
+				sb.Append("\u001bM" + FormatFontStyle(fonts[4]) + "\r\n");
 			}
 			foreach (var row in lines)
 			{

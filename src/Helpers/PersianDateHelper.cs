@@ -1,5 +1,5 @@
 using System;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 
 namespace Helpers
 {

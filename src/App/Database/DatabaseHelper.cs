@@ -8,6 +8,7 @@ using System.Data;
 using System.Data.OleDb;
 using ValdaLor.Controls;
 using ValdaLor.Code;
+using EasyLock;
 namespace App.Database
 {
     class DatabaseHelper

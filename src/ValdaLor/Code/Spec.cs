@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 
 namespace ValdaLor.Code
 {
@@ -49,6 +49,19 @@ namespace ValdaLor.Code
         public static Softwares Software;
         public static SoftwareGroups SoftwareGroup;
 
+
+        /// <summary>Whether the database in use is one on the local network; see IsLocalNetwork.</summary>
+        private static bool localNetwork;
+
+        public static bool IsLocalNetwork()
+        {
+            return localNetwork;
+        }
+
+        public static void RestoreIsLocalNetwork(bool value)
+        {
+            localNetwork = value;
+        }
 
         public static float LoginFontSize;
         public static Color FormColor;

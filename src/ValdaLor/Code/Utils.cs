@@ -15,6 +15,7 @@ using Microsoft.Win32;
 using System.Threading;
 using App.Database;
 using Helpers;
+using EasyLock;
 
 namespace ValdaLor.Code
 {
@@ -62,9 +63,9 @@ namespace ValdaLor.Code
                 // dialog is shown modally on that thread.
                 new Thread(() =>
                 {
-                    if (VersionChecking.VersionChecker.CheckForUpdates(Assembly.GetExecutingAssembly().GetName().Version))
+                    if (CyneTra.CheckForUpdate.CheckNewVersion(Assembly.GetExecutingAssembly().GetName().Version))
                     {
-                        new CyneTra.About.UpdateForm(true).ShowDialog();
+                        new CyneTra.UpdateForm(true).ShowDialog();
                     }
                 }).Start();
             }
@@ -72,9 +73,9 @@ namespace ValdaLor.Code
 
         public static void CheckUpdatesNet()
         {
-            if (VersionChecking.VersionChecker.CheckForUpdates(Assembly.GetExecutingAssembly().GetName().Version))
+            if (CyneTra.CheckForUpdate.CheckNewVersion(Assembly.GetExecutingAssembly().GetName().Version))
             {
-                new CyneTra.About.UpdateForm(true).ShowDialog();
+                new CyneTra.UpdateForm(true).ShowDialog();
             }
         }
 
