@@ -34,6 +34,7 @@ namespace CyneTra
             // entered; otherwise the user moves on to the level 2 tab.
             if (IsInheritLevel1())
             {
+                ClearLayers();
                 // The user data must be loaded before ComputeSum, and both sums must be ready
                 // before the portions are computed.
                 SetUserLevel0Data();
@@ -137,6 +138,7 @@ namespace CyneTra
         {
             if (IsInheritLevel2())
             {
+                ClearLayers();
                 SetUserLevel0Data();
                 SetUserLevel2Data();
 
@@ -248,6 +250,7 @@ namespace CyneTra
         /// </summary>
         private void btnNext3_Click(object sender, EventArgs e)
         {
+            ClearLayers();
             SetUserLevel0Data();
             SetUserLevel3Data();
 
@@ -633,7 +636,7 @@ namespace CyneTra
             // keeps the previous text.
             switch (((Control)sender).Name)
             {
-                case "picQ":
+                case "picQ1":
                     QuesTooltip.lblDesc.Text = "گفته می شود دیه یکی از شاگردان مکتب زازِ گور سوخته در ماه جمادی الاول ید ولی بوده است و برای آن که جوری سر در نیاورد که گویا خودش می دانسته دیه جنایت خطای محض بر عاقله صد ساله ست و یا عاقله اش با خبر نشده دارائی خود را بر ارث دیه تقسیم نکرده است قانون مدار و پس از آنکه حواسش را جمع کرد گفت یکی از وجوه مربوط به ارث دیه به طور موقت از بین برود. از بین رفتن این سهم که در حد نصاب بود کبری فقهی ای را درهم شکست که می گفت هرگاه یکی از وجوه مربوط به دیه ارثی از بین برود کل دیه ارثی از بین می رود و دیه، کلاً، جنایت خطای محض عاقله زده می شود.";
                     break;
                 case "picQ2":

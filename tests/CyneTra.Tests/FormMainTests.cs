@@ -16,6 +16,16 @@ namespace CyneTra.Tests
             return cells;
         }
 
+        static T C<T>(FormMain form, string name)
+        {
+            return Ui.Get<T>(form, name);
+        }
+
+        static void Amount(FormMain form, string text)
+        {
+            C<TextBox>(form, "txtArse").Text = text;
+        }
+
         [Fact]
         public void WifeAndOneSonTakeAnEighthAndSevenEighths()
         {
@@ -32,6 +42,129 @@ namespace CyneTra.Tests
                 Assert.Equal(new[] { "پسر", "۱", "۷۰۰", "۷", "۸۷.۵" }, Row(list, 1));
                 Assert.Equal("۸", Ui.Get<Label>(form, "lblKoleSahm").Text);
                 Assert.Equal(3, Ui.Get<TabControl>(form, "tabMain").SelectedIndex);
+            }
+        }
+    
+        [Fact]
+        public void LevelTwoSplitsFullSiblingsTwoToOne()
+        {
+            using (FormMain form = new FormMain())
+            {
+                Amount(form, "1000000");
+                Assert.Equal("1,000,000", C<TextBox>(form, "txtArse").Text);
+                Ui.Click(form, "btnNext1_Click");
+                Assert.Equal(1, C<TabControl>(form, "tabMain").SelectedIndex);
+
+                C<ComboBox>(form, "cmbBaradar2").SelectedIndex = 2;
+                C<ComboBox>(form, "cmbXahar2").SelectedIndex = 1;
+                Ui.Click(form, "btnNext2_Click");
+
+                ListView list = C<ListView>(form, "listResult");
+                Assert.Equal(2, list.Items.Count);
+                Assert.Equal(new[] { "برادر ابوینی", "۲", "۴۰۰,۰۰۰", "۲", "۴۰" }, Row(list, 0));
+                Assert.Equal(new[] { "خواهر ابوینی", "۱", "۲۰۰,۰۰۰", "۱", "۲۰" }, Row(list, 1));
+                Assert.Equal("۵", C<Label>(form, "lblKoleSahm").Text);
+            }
+        }
+
+        [Fact]
+        public void LevelThreeGivesPaternalUncleTwoThirds()
+        {
+            using (FormMain form = new FormMain())
+            {
+                Amount(form, "900");
+                Ui.Click(form, "btnNext1_Click");
+                Ui.Click(form, "btnNext2_Click");
+                Assert.Equal(2, C<TabControl>(form, "tabMain").SelectedIndex);
+
+                C<ComboBox>(form, "cmbAmu2").SelectedIndex = 1;
+                C<ComboBox>(form, "cmbDayi2").SelectedIndex = 1;
+                Ui.Click(form, "btnNext3_Click");
+
+                ListView list = C<ListView>(form, "listResult");
+                Assert.Equal(2, list.Items.Count);
+                Assert.Equal(new[] { "عمو ابوینی", "۱", "۶۰۰", "۲" }, new[] { Row(list, 0)[0], Row(list, 0)[1], Row(list, 0)[2], Row(list, 0)[3] });
+                Assert.Equal(new[] { "دایی ابوینی", "۱", "۳۰۰", "۱" }, new[] { Row(list, 1)[0], Row(list, 1)[1], Row(list, 1)[2], Row(list, 1)[3] });
+                Assert.Equal("۳", C<Label>(form, "lblKoleSahm").Text);
+            }
+        }
+
+        [Fact]
+        public void AnAmountThatDoesNotParseShowsTheErrorAndNoResult()
+        {
+            using (FormMain form = new FormMain())
+            {
+                C<ComboBox>(form, "cmbPesar").SelectedIndex = 1;
+                Amount(form, "");
+                System.Collections.Generic.List<string> seen = Ui.Answer(() => Ui.Click(form, "btnNext1_Click"));
+
+                Assert.Single(seen);
+                Assert.StartsWith("FormError|", seen[0]);
+                Assert.Empty(C<ListView>(form, "listResult").Items);
+                Assert.Equal(0, C<TabControl>(form, "tabMain").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void TheFormsRulesExcludeAndResetHeirs()
+        {
+            using (FormMain form = new FormMain())
+            {
+                // A husband and wives exclude each other.
+                CheckBox zoj = C<CheckBox>(form, "chkZoj");
+                ComboBox zoje = C<ComboBox>(form, "cmbZoje");
+                zoje.SelectedIndex = 2;
+                Assert.False(zoj.Enabled);
+                zoje.SelectedIndex = 0;
+                zoj.Checked = true;
+                Assert.False(zoje.Enabled);
+                Assert.Equal(0, zoje.SelectedIndex);
+
+                // Grandchildren only without children.
+                CheckBox navePesar = C<CheckBox>(form, "chkNavePesar");
+                navePesar.Checked = true;
+                C<ComboBox>(form, "cmbDoxtar").SelectedIndex = 1;
+                Assert.False(navePesar.Enabled);
+                Assert.False(navePesar.Checked);
+
+                // Full siblings disable and reset the paternal half ones.
+                ComboBox baradarA = C<ComboBox>(form, "cmbBaradarA");
+                baradarA.SelectedIndex = 3;
+                C<ComboBox>(form, "cmbXahar2").SelectedIndex = 1;
+                Assert.False(baradarA.Enabled);
+                Assert.Equal(0, baradarA.SelectedIndex);
+
+                // Full uncles and aunts disable and reset the paternal ones.
+                ComboBox xaleA = C<ComboBox>(form, "cmbXaleA");
+                xaleA.SelectedIndex = 2;
+                C<ComboBox>(form, "cmbAme2").SelectedIndex = 1;
+                Assert.False(xaleA.Enabled);
+                Assert.Equal(0, xaleA.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void EachCalculationStartsFromTheCurrentInput()
+        {
+            using (FormMain form = new FormMain())
+            {
+                Amount(form, "1000");
+                C<ComboBox>(form, "cmbPesar").SelectedIndex = 1;
+                Ui.Click(form, "btnNext1_Click");
+                Assert.Single(C<ListView>(form, "listResult").Items);
+
+                C<ComboBox>(form, "cmbPesar").SelectedIndex = 0;
+                Ui.Click(form, "btnNext1_Click");
+                C<ComboBox>(form, "cmbBaradarO").SelectedIndex = 1;
+                Ui.Click(form, "btnNext2_Click");
+
+                ListView list = C<ListView>(form, "listResult");
+                Assert.Single(list.Items);
+                Assert.Equal(new[] { "برادر امی", "۱", "۱,۰۰۰", "۱", "۱۰۰" }, Row(list, 0));
+
+                Ui.Click(form, "btnRestart_Click");
+                Assert.Equal("0", C<TextBox>(form, "txtArse").Text);
+                Assert.Equal(0, C<TabControl>(form, "tabMain").SelectedIndex);
             }
         }
     }

@@ -42,6 +42,12 @@ namespace CyneTra.Tests
         /// </summary>
         public static List<string> Answer(Action action, params DialogResult[] answers)
         {
+            return Answer(action, null, answers);
+        }
+
+        /// <summary>As Answer, and hands each modal form to inspect before it is closed.</summary>
+        public static List<string> Answer(Action action, Action<Form> inspect, params DialogResult[] answers)
+        {
             List<string> seen = new List<string>();
             Queue<DialogResult> queue = new Queue<DialogResult>(answers);
             Timer timer = new Timer { Interval = 200 };
@@ -57,6 +63,10 @@ namespace CyneTra.Tests
                             text += "|" + c.Text;
                         }
                         seen.Add(text);
+                        if (inspect != null)
+                        {
+                            inspect(form);
+                        }
                         form.DialogResult = queue.Count > 0 ? queue.Dequeue() : DialogResult.OK;
                         return;
                     }
