@@ -58,6 +58,10 @@ namespace CyneTra.Tests
                     if (form.Modal && form.Visible && !form.IsDisposed)
                     {
                         string text = form.GetType().Name + "|" + form.Text;
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            text += "|" + Get<string>(form, "msgbox_text");   // Mono draws the message itself
+                        }
                         foreach (Control c in form.Controls)
                         {
                             text += "|" + c.Text;
