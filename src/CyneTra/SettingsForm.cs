@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using ValdaLor.Controls;
 using ValdaLor.Code;
+using EasyLock;
 
 using MaterialSkin.Controls;
 using MaterialSkin;
