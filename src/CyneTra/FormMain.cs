@@ -20,7 +20,7 @@ namespace CyneTra
         /// </summary>
         private ulong KoleSahm;
         /// <summary>
-        /// This is a PopupControl popup, kept separate from the standard toolTip1 declared above.
+        /// This is a PopupControl popup, kept separate from the standard toolTip1 of the designer.
         /// </summary>
         private Popup toolTip;
         private TooltipQues QuesTooltip;

@@ -60,5 +60,38 @@ namespace CyneTra.Tests
                 Program.ESLock.ExpiryDate = expiry;
             }
         }
+    
+        [Fact]
+        public void TheSideMenuSlidesAndItsItemsOpenTheirScreens()
+        {
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Panel panel = Ui.Get<Panel>(form, "panelMore");
+                Control overlay = Ui.Get<Control>(form, "TransControl");
+                Ui.Click(form, "picMenu_Click");
+                Assert.True(panel.Visible);
+                Assert.Equal(200, panel.Width);
+                Assert.True(overlay.Visible);
+                Ui.Click(form, "TransControl_Click");
+                Assert.False(panel.Visible);
+                Assert.False(overlay.Visible);
+
+                Label lblHelp = Ui.Get<Label>(form, "lblHelp");
+                Ui.Call(form, "tool_MouseEnter", lblHelp, EventArgs.Empty);
+                Assert.Equal(lblHelp.BackColor, Ui.Get<PictureBox>(form, "picHelp").BackColor);
+
+                PictureBox picQ1 = Ui.Get<PictureBox>(form, "picQ1");
+                picQ1.Visible = true;
+                Ui.Call(form, "picQ_MouseHover", picQ1, EventArgs.Empty);
+                Assert.StartsWith("گفته می شود", Ui.Get<TooltipQues>(form, "QuesTooltip").lblDesc.Text);
+                Ui.Call(form, "picQ_MouseLeave", picQ1, EventArgs.Empty);
+
+                var about = Ui.Answer(() => Ui.Click(form, "picAbout_Click"));
+                Assert.Single(about);
+                Assert.StartsWith("FormValdaLor|", about[0]);
+                Assert.Contains(Program.version, about[0]);
+            }
+        }
     }
 }
