@@ -770,6 +770,9 @@ namespace CyneTra
                         // Otherwise this group shares 1/3.
                         if (sumKhahar == 1 && sumXahaRan == 0)
                             k_value = (0.16666666666666666);
+                        // With nobody in slots 0/1 and 4-7, this group takes the whole remainder.
+                        if (sumRedaee + sumBaradar == 0)
+                            k_value = value;
 
                         // Slots 2, 3, 8 and 9 share k_value equally by head count, for example 1/3
                         // over 3 people is 1/9 each.
@@ -942,11 +945,16 @@ namespace CyneTra
                     double dayi_value = 0;
                     double xale_value = 0;
 
-                    // When slots 10/11 are empty, everything goes to slots 6–9. One person in
-                    // slots 10/11 takes 1/6 of the group's amount and two or more take 1/3.
+                    // When slots 10/11 are empty, everything goes to slots 6–9, and when slots 6–9
+                    // are empty, everything goes to slots 10/11. Otherwise one person in slots
+                    // 10/11 takes 1/6 of the group's amount and two or more take 1/3.
                     if (sumDayiHa == 0)
                     {
                         dayi_value = Q_value;
+                    }
+                    else if (layers[3].people[6].Count + layers[3].people[7].Count + layers[3].people[8].Count + layers[3].people[9].Count == 0)
+                    {
+                        xale_value = Q_value;
                     }
                     else if (sumDayiHa == 1)
                     {
@@ -961,8 +969,6 @@ namespace CyneTra
 
                     int sumKhalehaAmuHa = 0;
 
-                    // When dayi_value is positive but slots 6–9 are all empty, nothing is assigned
-                    // and that amount is left unassigned.
                     if (dayi_value > 0)
                     {
                         sumKhalehaAmuHa = (layers[3].people[6].Count + layers[3].people[8].Count) * 2 + layers[3].people[7].Count + layers[3].people[9].Count;
@@ -1006,10 +1012,15 @@ namespace CyneTra
                     double ame_value = 0;
 
                     // This mirrors the slot 6–11 split. Slots 4/5 take 1/6 for one person or 1/3
-                    // for more, and slots 0–3 take the rest at 2:1.
+                    // for more (all of it when slots 0–3 are empty), and slots 0–3 take the rest
+                    // at 2:1.
                     if (sumAmuAmooha == 0)
                     {
                         amu_value = R_value;
+                    }
+                    else if (layers[3].people[0].Count + layers[3].people[1].Count + layers[3].people[2].Count + layers[3].people[3].Count == 0)
+                    {
+                        ame_value = R_value;
                     }
                     else if (sumAmuAmooha == 1)
                     {

@@ -116,9 +116,8 @@ namespace CyneTra
             foreach (ListViewItem item1 in listResult.Items)
             {
                 sb.Append("<tr>");
-                // Reads SubItems[4], so every item needs at least five subitems. The literal "k"
-                // is prefixed to the first cell's text.
-                sb.Append(string.Format("<td>k{0}&nbsp;&nbsp;&nbsp;&nbsp;</td><td>{1}</td>", item1.SubItems[0].Text, item1.SubItems[4].Text));
+                // Reads SubItems[4], so every item needs at least five subitems.
+                sb.Append(string.Format("<td>{0}&nbsp;&nbsp;&nbsp;&nbsp;</td><td>{1}</td>", item1.SubItems[0].Text, item1.SubItems[4].Text));
                 sb.Append("</tr>");
             }
             sb.Append("</tbody></table></div></div></div></div>");

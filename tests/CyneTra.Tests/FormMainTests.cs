@@ -89,6 +89,58 @@ namespace CyneTra.Tests
             }
         }
 
+        static void AssertWholeEstateDivided(FormMain form, decimal estate)
+        {
+            decimal money = 0, shares = 0;
+            foreach (ListViewItem item in C<ListView>(form, "listResult").Items)
+            {
+                decimal count = Number(item.SubItems[1].Text);
+                money += count * Number(item.SubItems[2].Text);
+                shares += count * Number(item.SubItems[3].Text);
+            }
+            Assert.InRange(money, estate - 2, estate + 2);
+            Assert.Equal(Number(C<Label>(form, "lblKoleSahm").Text), shares);
+        }
+
+        static decimal Number(string text)
+        {
+            return decimal.Parse(CyneTra.Code.Farsi.FaToEn(text).Replace(",", ""), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void WithNobodyOnTheFathersSideTheMothersSideTakesTheRest()
+        {
+            // Level 2: maternal grandparents and two maternal sisters share the whole estate.
+            using (FormMain form = new FormMain())
+            {
+                Amount(form, "7207200");
+                Ui.Click(form, "btnNext1_Click");
+                C<CheckBox>(form, "chkJadO").Checked = true;
+                C<CheckBox>(form, "chkJadeO").Checked = true;
+                C<ComboBox>(form, "cmbXaharO").SelectedIndex = 2;
+                Ui.Click(form, "btnNext2_Click");
+
+                Assert.Equal(3, C<ListView>(form, "listResult").Items.Count);
+                AssertWholeEstateDivided(form, 7207200);
+            }
+
+            // Level 3: a wife, a paternal half-uncle and an aunt through the mother's mother, who
+            // takes the whole third of the mother's side.
+            using (FormMain form = new FormMain())
+            {
+                C<ComboBox>(form, "cmbZoje").SelectedIndex = 1;
+                Amount(form, "1200");
+                Ui.Click(form, "btnNext1_Click");
+                Ui.Click(form, "btnNext2_Click");
+                C<ComboBox>(form, "cmbAmuA").SelectedIndex = 1;
+                C<ComboBox>(form, "cmbXaleO").SelectedIndex = 1;
+                Ui.Click(form, "btnNext3_Click");
+
+                Assert.Equal(3, C<ListView>(form, "listResult").Items.Count);
+                AssertWholeEstateDivided(form, 1200);
+            }
+        }
+
         [Fact]
         public void AnAmountThatDoesNotParseShowsTheErrorAndNoResult()
         {

@@ -36,7 +36,7 @@ namespace CyneTra.Tests
                 Assert.Contains("<td bgcolor=\"#E3F2FD\">پسر</td><td bgcolor=\"#E3F2FD\">۱</td><td bgcolor=\"#E3F2FD\">۷۰۰</td><td bgcolor=\"#E3F2FD\">۷</td><td bgcolor=\"#E3F2FD\">۸۷.۵</td>", table);
                 Assert.Contains(">۲</td><td bgcolor=\"#E3F2FD\">۸۰۰</td><td bgcolor=\"#E3F2FD\">۸</td><td bgcolor=\"#E3F2FD\">جمع کل:</td>", table);
                 Assert.Contains("<td>پسر&nbsp;&nbsp;&nbsp;&nbsp;</td><td>۷&nbsp;&nbsp;&nbsp;&nbsp;</td><td>۸</td>", text);
-                Assert.Contains("<td>kزوجه&nbsp;&nbsp;&nbsp;&nbsp;</td><td>۱۲.۵</td>", text);
+                Assert.Contains("<td>زوجه&nbsp;&nbsp;&nbsp;&nbsp;</td><td>۱۲.۵</td>", text);
                 Assert.Contains("<td>پسر&nbsp;&nbsp;&nbsp;&nbsp;</td><td>۷۰۰</td>", text);
                 Assert.Contains(Program.versionName, table);
             }
