@@ -6,6 +6,7 @@ namespace CyneTra
     using LineKinds;
     using MaterialSkin.Controls;
     using ReceiptModel;
+    using Records;
     using StringTable;
     using System;
     using System.Collections.Generic;
@@ -55,7 +56,7 @@ namespace CyneTra
             // point or a value above ulong.MaxValue all fail here.
             if (!ulong.TryParse(PersianDateHelper.ToLatinDigits(this.amountBox.Text.Replace(StringDecoder.cdTZ9Yfdvt(unchecked(-1438728776 + -70351427) ^ -1509022689), "")), out this.quantity))
             {
-                new ErrorForm().ShowDialog();
+                new FormError().ShowDialog();
             }
             else if (this.ValidateFirstGroup())
             {
@@ -310,7 +311,7 @@ namespace CyneTra
 
         private void OnAboutClick(object A_0, EventArgs A_1)
         {
-            new About.ValdaLorForm().ShowDialog();
+            new FormValdaLor().ShowDialog();
         }
 
         private void OnSidePanelToggleClick(object A_0, EventArgs A_1)
@@ -375,12 +376,12 @@ namespace CyneTra
 
         private void OnUpdateClick(object A_0, EventArgs A_1)
         {
-            new About.UpdateForm(false).ShowDialog();
+            new UpdateForm(false).ShowDialog();
         }
 
         private void OnActivateClick(object A_0, EventArgs A_1)
         {
-            new bnOcMCr26FtnNjrIncq.ActivationDialog(ValdaLor.EasyLock.ActivationType.Extension, Launcher.Startup.License, App.Database.DatabaseHelper.LocalConnection).ShowDialog();
+            new EasyLock.ActivationForm(EasyLock.ActivationType.Extension, Program.ESLock, Program.connection, Program.ESLock.ProgramName).ShowDialog();
         }
 
         private void OnPrintClick(object A_0, EventArgs A_1)

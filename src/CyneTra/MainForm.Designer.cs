@@ -2,14 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using CyneTra.About;
-using CyneTra.InnerInfo;
 using ValdaLor.Code;
-using ValdaLor.Enterprise;
-using ValdaLor.Enterprise.Enum;
-using ValdaLor.Enterprise.Extension;
-using ValdaLor.Enterprise.Model;
-using ValdaLor.Resource;
 
 using FontReports;
 using ReceiptModel;
@@ -92,5 +85,69 @@ namespace CyneTra {
             base.Dispose(disposing);
         }
         #endregion
+
+        private System.ComponentModel.IContainer components = null;
+        /// <summary>The four heir groups of 2, 6, 10 and 12 slots (FormMain's layers).</summary>
+        private Totals.ChannelGroup[] AscoX4GaGK;
+        /// <summary>The amount entered, and the least common multiple of the shares.</summary>
+        private ulong quantity;
+        private ulong erwota9JPT;
+        private TooltipQues tooltip;
+        private PopupControl.Popup descriptionPopup;
+        private MaterialSkin.Controls.MaterialTabControl mainTabs;
+        private System.Windows.Forms.ListView resultList;
+        private System.Windows.Forms.Label lcmLabel;
+        private System.Windows.Forms.Label dateLabel;
+        private ValdaLor.Controls.NumericTextBox amountBox;
+        private System.Windows.Forms.TextBox customTextBox;
+        private MonoFlat_Button_2 nextFirstButton;
+        private MonoFlat_Button_2 loadButton;
+        private MaterialSkin.Controls.MaterialCheckBox optionSpouse;
+        private System.Windows.Forms.ComboBox spouseCombo;
+        private MaterialSkin.Controls.MaterialCheckBox optionExtra;
+        private MaterialSkin.Controls.MaterialCheckBox optionPremium;
+        private System.Windows.Forms.ComboBox secondaryCombo;
+        private System.Windows.Forms.ComboBox primaryCombo;
+        private MaterialSkin.Controls.MaterialCheckBox optionAdvanced;
+        private MaterialSkin.Controls.MaterialCheckBox optionACheck;
+        private MaterialSkin.Controls.MaterialCheckBox alternateCheckBox;
+        private MaterialSkin.Controls.MaterialCheckBox optionGift;
+        private MaterialSkin.Controls.MaterialCheckBox optionExpress;
+        private MaterialSkin.Controls.MaterialCheckBox optionDelivery;
+        private MaterialSkin.Controls.MaterialCheckBox optionInsurance;
+        private System.Windows.Forms.ComboBox secondBranchComboBox;
+        private System.Windows.Forms.ComboBox ketgID4DOU;
+        private System.Windows.Forms.ComboBox lengthCombo;
+        private System.Windows.Forms.ComboBox finishCombo;
+        private System.Windows.Forms.ComboBox materialCombo;
+        private System.Windows.Forms.ComboBox colorCombo;
+        private System.Windows.Forms.ComboBox fourthComboF;
+        private System.Windows.Forms.ComboBox fourthComboL;
+        private System.Windows.Forms.ComboBox fourthComboE;
+        private System.Windows.Forms.ComboBox c3ggekEWSB;
+        private System.Windows.Forms.ComboBox fourthComboA;
+        private System.Windows.Forms.ComboBox fourthComboD;
+        private System.Windows.Forms.ComboBox fourthComboC;
+        private System.Windows.Forms.ComboBox fourthComboI;
+        private System.Windows.Forms.ComboBox fourthComboB;
+        private System.Windows.Forms.ComboBox fourthComboH;
+        private System.Windows.Forms.ComboBox fourthComboG;
+        private System.Windows.Forms.ComboBox fourthComboJ;
+        private System.Windows.Forms.Panel footerPanel;
+        private TranspCtrl sidePanelOverlay;
+        private System.Windows.Forms.PictureBox iconPicture2;
+        private System.Windows.Forms.Label footerLabel;
+        private System.Windows.Forms.PictureBox iconStepTwo;
+        private System.Windows.Forms.Label labelStepTwo;
+        private System.Windows.Forms.PictureBox iconStepThree;
+        private System.Windows.Forms.Label labelStepThree;
+        private System.Windows.Forms.PictureBox iconStepFour;
+        private System.Windows.Forms.Label hintLabel;
+        private System.Windows.Forms.PictureBox headerPicture;
+        private System.Windows.Forms.Label footnoteLabel;
+        private System.Windows.Forms.PictureBox footerPicture;
+        private System.Windows.Forms.Label infoLabelB;
+        private System.Windows.Forms.PictureBox dividerPicture;
+        private System.Windows.Forms.Label dividerLabel;
     }
 }

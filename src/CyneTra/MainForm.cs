@@ -3,9 +3,102 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using MaterialSkin.Controls;
 using Helpers;
+using Records;
+using Totals;
 
 namespace CyneTra {
     public partial class MainForm : MaterialForm {
+        /// <summary>
+        /// Replaces the four groups with empty ones of 2, 6, 10 and 12 slots and gives each slot
+        /// its heir's title, so any earlier volumes and prices are gone.
+        /// </summary>
+        void InitializeGroups() {
+            string[][] titles = {
+                new[] { FarsiUnmanaged.Zoj, FarsiUnmanaged.Zoje },
+                new[] { FarsiUnmanaged.Pedar, FarsiUnmanaged.Madar, FarsiUnmanaged.Pesar, FarsiUnmanaged.Doxtar,
+                    FarsiUnmanaged.NavePesar, FarsiUnmanaged.NaveDoxtar },
+                new[] { FarsiUnmanaged.JadA, FarsiUnmanaged.JadeA, FarsiUnmanaged.JadO, FarsiUnmanaged.JadeO,
+                    FarsiUnmanaged.Baradar2, FarsiUnmanaged.Xahar2, FarsiUnmanaged.BaradarA, FarsiUnmanaged.XaharA,
+                    FarsiUnmanaged.BaradarO, FarsiUnmanaged.XaharO },
+                new[] { FarsiUnmanaged.Amu2, FarsiUnmanaged.Ame2, FarsiUnmanaged.AmuA, FarsiUnmanaged.AmeA,
+                    FarsiUnmanaged.AmuO, FarsiUnmanaged.AmeO, FarsiUnmanaged.Dayi2, FarsiUnmanaged.Xale2,
+                    FarsiUnmanaged.DayiA, FarsiUnmanaged.XaleA, FarsiUnmanaged.DayiO, FarsiUnmanaged.XaleO },
+            };
+            AscoX4GaGK = new ChannelGroup[titles.Length];
+            for (int g = 0; g < titles.Length; g++) {
+                AscoX4GaGK[g] = new ChannelGroup(titles[g].Length);
+                for (int i = 0; i < titles[g].Length; i++)
+                    AscoX4GaGK[g].EntryOrder[i].Title = titles[g][i];
+            }
+        }
+
+        /// <summary>
+        /// Stores each group's volumes from its controls: a ticked option is one person and a
+        /// combo's index is the head count, index 0 being none.
+        /// </summary>
+        void StoreGroupOneValues() {
+            AscoX4GaGK[0].EntryOrder[0].Volume = optionSpouse.Checked ? 1 : 0;
+            AscoX4GaGK[0].EntryOrder[1].Volume = spouseCombo.SelectedIndex;
+        }
+
+        void StoreGroupTwoValues() {
+            Slot[] s = AscoX4GaGK[1].EntryOrder;
+            s[0].Volume = optionExtra.Checked ? 1 : 0;
+            s[1].Volume = optionPremium.Checked ? 1 : 0;
+            s[2].Volume = secondaryCombo.SelectedIndex;
+            s[3].Volume = primaryCombo.SelectedIndex;
+            s[4].Volume = optionAdvanced.Checked ? 1 : 0;
+            s[5].Volume = optionACheck.Checked ? 1 : 0;
+        }
+
+        void StoreGroupThreeValues() {
+            Slot[] s = AscoX4GaGK[2].EntryOrder;
+            s[0].Volume = optionGift.Checked ? 1 : 0;
+            s[1].Volume = optionExpress.Checked ? 1 : 0;
+            s[2].Volume = optionDelivery.Checked ? 1 : 0;
+            s[3].Volume = optionInsurance.Checked ? 1 : 0;
+            ComboBox[] combos = { secondBranchComboBox, ketgID4DOU, lengthCombo, finishCombo, materialCombo, colorCombo };
+            for (int i = 0; i < combos.Length; i++)
+                s[4 + i].Volume = combos[i].SelectedIndex;
+        }
+
+        void StoreGroupFourValues() {
+            ComboBox[] combos = {
+                fourthComboF, fourthComboL, fourthComboE, c3ggekEWSB, fourthComboA, fourthComboD,
+                fourthComboC, fourthComboI, fourthComboB, fourthComboH, fourthComboG, fourthComboJ
+            };
+            for (int i = 0; i < combos.Length; i++)
+                AscoX4GaGK[3].EntryOrder[i].Volume = combos[i].SelectedIndex;
+        }
+
+        /// <summary>
+        /// Gives the spouses their fixed share and returns what they leave, as a fraction of 1. A
+        /// husband alone takes everything; with children or grandchildren a husband takes 1/4 and
+        /// the wives share 1/8, without them 1/2 and 1/4.
+        /// </summary>
+        double ComputeRate() {
+            Slot[] spouses = AscoX4GaGK[0].EntryOrder;
+            Slot[] first = AscoX4GaGK[1].EntryOrder;
+            bool children = first[2].Volume + first[3].Volume + first[4].Volume + first[5].Volume > 0;
+            if (spouses[0].Volume > 0) {
+                if (AscoX4GaGK[1].qapGeKXT8F + AscoX4GaGK[2].qapGeKXT8F + AscoX4GaGK[3].qapGeKXT8F == 0) {
+                    spouses[0].Price = 1;
+                    return 0;
+                }
+
+                spouses[0].Price = children ? 0.25 : 0.5;
+                return 1 - spouses[0].Price;
+            }
+
+            if (spouses[1].Volume > 0) {
+                double share = children ? 0.125 : 0.25;
+                spouses[1].Price = share / spouses[1].Volume;
+                return 1 - share;
+            }
+
+            return 1;
+        }
+
         /// <summary>
         /// Splits avrgPrice among the group's filled slots. Slots 4 and 5 are folded onto slots 2
         /// and 3 for the calculation and moved back at the end, so each branch only has to reason

@@ -25,6 +25,11 @@ namespace CyneTra
         public static string versionName = "نسخه آزمایشی";
         public static string version = Application.ProductVersion;
 
+        /// <summary>The title line of MainForm's receipt: the program's name, address and phone.</summary>
+        public static string P_Name = Application.ProductName;
+        public static string P_Address = "";
+        public static string P_Phone = "";
+
         public static EasyEncryption ESLock = new EasyEncryption("LICENSE_KEY_PLACEHOLDER", "APP_ID_PLACEHOLDER");
 
         #region numberTool
