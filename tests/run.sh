@@ -7,6 +7,4 @@ dotnet build tests/CyneTra.Tests/CyneTra.Tests.csproj -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 cd tests/CyneTra.Tests/bin/Debug/net48
 export MONO_IOMAP=all
-# FormPrint writes Internet Explorer's page setup; on Windows that key always exists.
-mkdir -p ~/.mono/registry/CurrentUser/software/microsoft/internet\ explorer/pagesetup
 xvfb-run -a mono "$runner" CyneTra.Tests.dll -parallel none

@@ -42,7 +42,7 @@ namespace CyneTra
             this.panel1 = new System.Windows.Forms.Panel();
             base.SuspendLayout();
             this.lblText.BackColor = Color.Transparent;
-            this.lblText.Font = new Font("tahoma.ttf", 11.25f);
+            this.lblText.Font = new Font("Tahoma", 11.25f);
             this.lblText.Location = new Point(12, 80);
             this.lblText.Name = "lblText";
             this.lblText.RightToLeft = RightToLeft.Yes;
@@ -50,7 +50,7 @@ namespace CyneTra
             this.lblText.TabIndex = 0x1c;
             this.lblText.Text = "شماره سند حسابداری قبلاً در این سال مالی ثبت شده است.";
             this.btnClose.BackColor = Color.Transparent;
-            this.btnClose.Font = new Font("tahoma.ttf", 12f);
+            this.btnClose.Font = new Font("Tahoma", 12f);
             this.btnClose.Image = null;
             this.btnClose.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnClose.Location = new Point(0x7f, 0x80);
@@ -63,7 +63,7 @@ namespace CyneTra
             this.monoFlat_Label1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.monoFlat_Label1.AutoSize = true;
             this.monoFlat_Label1.BackColor = Color.Transparent;
-            this.monoFlat_Label1.Font = new Font("tahoma.ttf", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.monoFlat_Label1.Font = new Font("Tahoma", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.monoFlat_Label1.ForeColor = Color.White;
             this.monoFlat_Label1.Location = new Point(0x15c, 0x22);
             this.monoFlat_Label1.Name = "monoFlat_Label1";

@@ -174,6 +174,9 @@ namespace CyneTra
             {
                 chkZoj.Checked = false;
                 chkZoj.Enabled = false;
+                lblQanun.Visible = true;
+                radioJadid.Visible = true;
+                radioQadim.Visible = true;
             }
 
         }

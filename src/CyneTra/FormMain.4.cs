@@ -27,9 +27,8 @@ namespace CyneTra
             // midnight can show the old date with the new time.
             string textDateEn = Farsi.EnToFa(Farsi.GetShortShamsiDate(DateTime.Today));
             string textTimeEn = Farsi.EnToFa(DateTime.Now.ToString("HH:mm"));
-            // This is the column count, not the row count, even though it is written into
-            // data-count.
-            string textRecordCount = listResult.Columns.Count.ToString();
+            // The row count, written into data-count.
+            string textRecordCount = listResult.Items.Count.ToString();
 
             string htmlCSS = HTMLReportStyles.LatoStyle;
             // The closing </center> has no opening tag in this method and depends on the markup
@@ -126,9 +125,8 @@ namespace CyneTra
             foreach (ListViewItem item2 in listResult.Items)
             {
                 sb.Append("<tr>");
-                // The lblMatarak argument has no matching placeholder in the format string, so
-                // string.Format ignores it and only subitems 0 and 2 appear.
-                sb.Append(string.Format("<td>{0}&nbsp;&nbsp;&nbsp;&nbsp;</td><td>{1}</td>", item2.SubItems[0].Text, item2.SubItems[2].Text, lblMatarak.Text));
+                // The third cell repeats the same lblMatarak text on every row.
+                sb.Append(string.Format("<td>{0}&nbsp;&nbsp;&nbsp;&nbsp;</td><td>{1}</td><td>{2}</td>", item2.SubItems[0].Text, item2.SubItems[2].Text, lblMatarak.Text));
                 sb.Append("</tr>");
             }
             sb.Append("</tbody></table></div></div></div></div></div></div>");
@@ -146,9 +144,10 @@ namespace CyneTra
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lblComments_Click(object sender, EventArgs e)
         {
-            // ShowDialog blocks until the comment form closes. The form is never disposed here.
+            // ShowDialog blocks until the comment form closes, and the form is then disposed.
             CommentForm commForm = new CommentForm();
             commForm.ShowDialog();
+            commForm.Dispose();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lblLaw_Click(object sender, EventArgs e)

@@ -1078,7 +1078,7 @@ namespace CyneTra
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(112, 18);
             this.label21.TabIndex = 71;
-            this.label21.Text = "دایی ابوینی : ";
+            this.label21.Text = "عمه امی : ";
             // 
             // cmbDayiO
             // 
@@ -1121,7 +1121,7 @@ namespace CyneTra
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(110, 18);
             this.label22.TabIndex = 69;
-            this.label22.Text = "دایی پدری/مادری";
+            this.label22.Text = "عمو امی : ";
             // 
             // cmbDayiA
             // 
@@ -1164,7 +1164,7 @@ namespace CyneTra
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(108, 18);
             this.label23.TabIndex = 67;
-            this.label23.Text = "دایی مادری : ";
+            this.label23.Text = "عمه ابی : ";
             // 
             // cmbDayi2
             // 
@@ -1207,7 +1207,7 @@ namespace CyneTra
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(106, 18);
             this.label24.TabIndex = 65;
-            this.label24.Text = "عمو ابوینی : ";
+            this.label24.Text = "عمو ابی : ";
             // 
             // cmbAmuO
             // 
@@ -1250,7 +1250,7 @@ namespace CyneTra
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(127, 18);
             this.label25.TabIndex = 63;
-            this.label25.Text = "عمو پدری/مادری : ";
+            this.label25.Text = "دایی ابوینی : ";
             // 
             // cmbAmuA
             // 
@@ -1293,7 +1293,7 @@ namespace CyneTra
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(122, 18);
             this.label26.TabIndex = 61;
-            this.label26.Text = "عمو مادری : ";
+            this.label26.Text = "عمو ابوینی : ";
             // 
             // cmbAmu2
             // 
@@ -1336,7 +1336,7 @@ namespace CyneTra
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(112, 18);
             this.label15.TabIndex = 59;
-            this.label15.Text = "خاله ابوینی : ";
+            this.label15.Text = "خاله امی : ";
             // 
             // cmbXaleO
             // 
@@ -1379,7 +1379,7 @@ namespace CyneTra
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(115, 18);
             this.label9.TabIndex = 57;
-            this.label9.Text = "خاله پدری/مادری";
+            this.label9.Text = "دایی امی : ";
             // 
             // cmbXaleA
             // 
@@ -1422,7 +1422,7 @@ namespace CyneTra
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(111, 18);
             this.label18.TabIndex = 55;
-            this.label18.Text = "خاله مادری : ";
+            this.label18.Text = "دایی ابی : ";
             // 
             // cmbXale2
             // 
@@ -1465,7 +1465,7 @@ namespace CyneTra
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(108, 18);
             this.label19.TabIndex = 53;
-            this.label19.Text = "دایی ابی/یا مادری";
+            this.label19.Text = "خاله ابی : ";
             // 
             // cmbAmeO
             // 
@@ -1508,7 +1508,7 @@ namespace CyneTra
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(124, 18);
             this.label20.TabIndex = 51;
-            this.label20.Text = "عمه پدری/مادری";
+            this.label20.Text = "خاله ابوینی : ";
             // 
             // cmbAmeA
             // 
@@ -1551,7 +1551,7 @@ namespace CyneTra
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(124, 18);
             this.label27.TabIndex = 49;
-            this.label27.Text = "عمه مادری : ";
+            this.label27.Text = "عمه ابوینی : ";
             // 
             // cmbAme2
             // 

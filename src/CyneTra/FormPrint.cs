@@ -49,15 +49,17 @@ namespace CyneTra
             bool writable = true;
             string name = "footer";
             object value = "";
-            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(str, writable);
+            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(str);
             registryKey.SetValue(name, value);
             name = "header";
             value = "";
+            registryKey.Close();
             registryKey = Registry.CurrentUser.OpenSubKey(str, writable);
             registryKey.SetValue(name, value);
             name = "Shrink_To_Fit";
             // "no" prints at actual size instead of scaling the page down to fit.
             value = "no";
+            registryKey.Close();
             registryKey = Registry.CurrentUser.OpenSubKey(str, writable);
             registryKey.SetValue(name, value);
             registryKey.Close();
@@ -109,7 +111,7 @@ namespace CyneTra
             this.radioText.AutoSize = true;
             this.radioText.BackColor = System.Drawing.Color.Transparent;
             this.radioText.Checked = true;
-            this.radioText.Font = new System.Drawing.Font("tahoma.ttf", 9.75f, System.Drawing.FontStyle.Bold);
+            this.radioText.Font = new System.Drawing.Font("Tahoma", 9.75f, System.Drawing.FontStyle.Bold);
             this.radioText.ForeColor = System.Drawing.Color.White;
             this.radioText.Location = new System.Drawing.Point(0x1a9, 0x21);
             this.radioText.Name = "radioText";
@@ -122,7 +124,7 @@ namespace CyneTra
             this.radioText.CheckedChanged += new System.EventHandler(this.radioText_CheckedChanged);
             this.radioTable.AutoSize = true;
             this.radioTable.BackColor = System.Drawing.Color.Transparent;
-            this.radioTable.Font = new System.Drawing.Font("tahoma.ttf", 9.75f, System.Drawing.FontStyle.Bold);
+            this.radioTable.Font = new System.Drawing.Font("Tahoma", 9.75f, System.Drawing.FontStyle.Bold);
             this.radioTable.ForeColor = System.Drawing.Color.White;
             this.radioTable.Location = new System.Drawing.Point(0x100, 0x21);
             this.radioTable.Name = "radioTable";

@@ -169,7 +169,7 @@ namespace CyneTra
 
         private void OnDigitsOnlyKeyPress(object A_0, KeyPressEventArgs A_1)
         {
-            if ((A_1.KeyChar < '0') && (A_1.KeyChar > '9'))
+            if (!char.IsControl(A_1.KeyChar) && (A_1.KeyChar < '0' || A_1.KeyChar > '9') && (A_1.KeyChar < '۰' || A_1.KeyChar > '۹'))
             {
                 A_1.Handled = true;
             }

@@ -332,6 +332,9 @@ namespace CyneTra {
                         w1 = 0;
                     if (vol89 == 1 && vol23 == 0)
                         w0 = 0.5 / 3;
+                    // With nobody in slots 0, 1 or 4 to 7, slots 2, 3, 8 and 9 take the whole of avrgPrice.
+                    if (vol01 + vol4567 == 0)
+                        w0 = avrgPrice;
 
                     int[] idx = { 2, 3, 8, 9 };
                     int d = vol23 + AscoX4GaGK[2].EntryOrder[8].Volume + AscoX4GaGK[2].EntryOrder[9].Volume;
@@ -415,7 +418,8 @@ namespace CyneTra {
         /// <summary>
         /// Splits avrgPrice between two halves: slots 0 to 5 and slots 6 to 11. The upper half gets
         /// a third when both halves have filled slots. Within each half, the last two slots take a
-        /// sixth of that half's share for one unit, or a third for two or more units.
+        /// sixth of that half's share for one unit, or a third for two or more units, and all of
+        /// it when the half's other slots are empty.
         /// </summary>
         void DistributeFourthGroup(double avrgPrice) {
             if (AscoX4GaGK[3].TotalVolume == 1) {
@@ -457,6 +461,9 @@ namespace CyneTra {
                     vol11 = 0;
                 if (vol56 == 0) {
                     vol10 = vol05;
+                } else if (AscoX4GaGK[3].EntryOrder[6].Volume + AscoX4GaGK[3].EntryOrder[7].Volume
+                    + AscoX4GaGK[3].EntryOrder[8].Volume + AscoX4GaGK[3].EntryOrder[9].Volume == 0) {
+                    vol11 = vol05;
                 } else if (vol56 == 1) {
                     // One unit in slots 10 and 11 gives 1/6 of vol05 to them and 5/6 to slots 6 to
                     // 9. For example, with vol05 = 1/3 that is 1/18 and 5/18.
@@ -470,7 +477,7 @@ namespace CyneTra {
                 int vol = 0;
                 if (vol10 > 0) {
                     // Slots 6 and 8 count double against slots 7 and 9. If only slots 10 and 11
-                    // are filled, vol is 0, but no slot here receives a price.
+                    // are filled, vol10 is 0 and they take the whole of vol05 instead.
                     vol = (AscoX4GaGK[3].EntryOrder[6].Volume + AscoX4GaGK[3].EntryOrder[8].Volume) * 2
                         + AscoX4GaGK[3].EntryOrder[7].Volume + AscoX4GaGK[3].EntryOrder[9].Volume;
                     if (AscoX4GaGK[3].EntryOrder[6].Volume > 0)
@@ -504,6 +511,9 @@ namespace CyneTra {
                     v1 = 0;
                 if (vol01 == 0) {
                     v0 = vol14;
+                } else if (AscoX4GaGK[3].EntryOrder[0].Volume + AscoX4GaGK[3].EntryOrder[1].Volume
+                    + AscoX4GaGK[3].EntryOrder[2].Volume + AscoX4GaGK[3].EntryOrder[3].Volume == 0) {
+                    v1 = vol14;
                 } else if (vol01 == 1) {
                     v1 = vol14 / 6;
                     v0 = vol14 * 5 / 6;

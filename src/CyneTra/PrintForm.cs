@@ -49,9 +49,8 @@ namespace CyneTra
         {
             /* Needed for printing header and footer to save the inputs as follows*/
             string regKeyPath = @"Software\Microsoft\Internet Explorer\PageSetup";
-            // Opened writable; if the PageSetup key does not exist, OpenSubKey returns null and
-            // the SetValue calls throw.
-            var regKey = Registry.CurrentUser.OpenSubKey(regKeyPath, true);
+            // Opened writable, and created first when the PageSetup key does not exist yet.
+            var regKey = Registry.CurrentUser.CreateSubKey(regKeyPath);
             // These are per-user Internet Explorer settings, so they stay in effect for other
             // browser printing after this form closes.
             regKey.SetValue("footer", "");

@@ -814,10 +814,10 @@ namespace CyneTra
             }
             html.Append("</font></p>");
             html.Append("<br>");
-            // fonts[4] (title) is applied to the table as a whole; fonts[3] (table) is applied to
-            // each header and total label.
-            html.Append("<table dir='rtl' border='0' cellspacing='0' width='100%' style='page-break-after: auto;" + FontReports.ReportBuilder.FormatFontStyle(fonts[4]) + "'>");
-            html.Append("<tr><td colspan='" + columnCount.ToString() + "'" + titleStyle + ">" + FontReports.ReportBuilder.FormatFontLabel(fonts[3], GetText(titleText)) + "</td></tr>");
+            // fonts[3] (table) is applied to the table as a whole and to each header label;
+            // fonts[4] (title) is applied to the title row.
+            html.Append("<table dir='rtl' border='0' cellspacing='0' width='100%' style='page-break-after: auto;" + FontReports.ReportBuilder.FormatFontStyle(fonts[3]) + "'>");
+            html.Append("<tr><td colspan='" + columnCount.ToString() + "'" + titleStyle + ">" + FontReports.ReportBuilder.FormatFontLabel(fonts[4], GetText(titleText)) + "</td></tr>");
             html.Append("<tr class='header'>");
             foreach (string header in headerText)
             {

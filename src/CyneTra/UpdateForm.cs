@@ -113,6 +113,8 @@ namespace CyneTra
             catch (Exception)
             {
                 MessageBoxFa.Show("اجرای فایل نصب با خطا مواجه شد", "ارتباط با سرور بروزرسانی", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                this.lblInfo.Text = "اجرای فایل نصب با خطا مواجه شد";
+                this.btnCheck.Enabled = true;
                 try
                 {
                     File.Delete(info.path);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -76,6 +77,14 @@ namespace CyneTra.Tests
                 Ui.Click(form, "btnNext1_Click");
                 Ui.Click(form, "btnNext2_Click");
                 Assert.Equal(2, C<TabControl>(form, "tabMain").SelectedIndex);
+
+                // The label beside each box names the heir that its count is computed for.
+                foreach (string heir in new[] { "Amu2", "Ame2", "AmuA", "AmeA", "AmuO", "AmeO", "Dayi2", "Xale2", "DayiA", "XaleA", "DayiO", "XaleO" })
+                {
+                    ComboBox box = C<ComboBox>(form, "cmb" + heir);
+                    Label label = box.Parent.Controls.OfType<Label>().Single(l => System.Math.Abs(l.Top - box.Top) < 10 && l.Left > box.Left && l.Left - box.Right < 20);
+                    Assert.StartsWith((string)typeof(FarsiUnmanaged).GetField(heir).GetValue(null), label.Text);
+                }
 
                 C<ComboBox>(form, "cmbAmu2").SelectedIndex = 1;
                 C<ComboBox>(form, "cmbDayi2").SelectedIndex = 1;
@@ -162,12 +171,15 @@ namespace CyneTra.Tests
         {
             using (FormMain form = new FormMain())
             {
-                // A husband and wives exclude each other.
+                // A husband and wives exclude each other; wives bring up the choice of law.
+                form.Show();
                 CheckBox zoj = C<CheckBox>(form, "chkZoj");
                 ComboBox zoje = C<ComboBox>(form, "cmbZoje");
                 zoje.SelectedIndex = 2;
                 Assert.False(zoj.Enabled);
+                Assert.True(C<Control>(form, "radioQadim").Visible);
                 zoje.SelectedIndex = 0;
+                Assert.False(C<Control>(form, "radioQadim").Visible);
                 zoj.Checked = true;
                 Assert.False(zoje.Enabled);
                 Assert.Equal(0, zoje.SelectedIndex);

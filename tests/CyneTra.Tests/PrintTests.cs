@@ -8,6 +8,8 @@ namespace CyneTra.Tests
         [Fact]
         public void PrintShowsBothReportsOfTheResult()
         {
+            // FormPrint makes Internet Explorer's page setup key when the profile has none yet.
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\Microsoft\Internet Explorer\PageSetup", false);
             using (FormMain form = new FormMain())
             {
                 Ui.Get<TextBox>(form, "txtArse").Text = "800";

@@ -241,7 +241,7 @@ namespace App.Database
                 // A non-null DateTime is written as an Access #yyyy/MM/dd HH:mm:ss# literal with
                 // no placeholder. AddParameters adds nothing for it, so the remaining parameters
                 // stay aligned.
-                if (queryField.Value != DBNull.Value && queryField.DataType == DBDataType.DateTime)
+                if (queryField.Value != DBNull.Value && queryField.Value != null && queryField.DataType == DBDataType.DateTime)
                 {
                     names += ", " + queryField.Name;
                     values += ", #" + ((DateTime)queryField.Value).ToString("yyyy/MM/dd HH:mm:ss") + "#";
@@ -272,7 +272,7 @@ namespace App.Database
             string names = "";
             for (int i = 1; i < queryFields.Count; i++)
             {
-                if (queryFields[i].Value != DBNull.Value && queryFields[i].DataType == DBDataType.DateTime)
+                if (queryFields[i].Value != DBNull.Value && queryFields[i].Value != null && queryFields[i].DataType == DBDataType.DateTime)
                 {
                     names += ", " + queryFields[i].Name + "=#" + ((DateTime)queryFields[i].Value).ToString("yyyy/MM/dd HH:mm:ss") + "#";
                 }
@@ -305,7 +305,7 @@ namespace App.Database
             string names = "";
             for (int i = 1; i < queryFields.Count; i++)
             {
-                if (queryFields[i].Value != DBNull.Value && queryFields[i].DataType == DBDataType.DateTime)
+                if (queryFields[i].Value != DBNull.Value && queryFields[i].Value != null && queryFields[i].DataType == DBDataType.DateTime)
                 {
                     names += ", " + queryFields[i].Name + "=#" + ((DateTime)queryFields[i].Value).ToString("yyyy/MM/dd HH:mm:ss") + "#";
                 }
@@ -331,7 +331,7 @@ namespace App.Database
             {
                 names += ", " + queryField.Name + "=@" + queryField.Name;
             }
-            string strSQL = "UPDATE " + table + " SET " + names.Substring(4);
+            string strSQL = "UPDATE " + table + " SET " + names.Substring(2);
             Utils.OpenConnection();
             OleDbCommand command = new OleDbCommand(strSQL, MainConnection);
             foreach (DBQueryField queryField in queryFields)
@@ -374,7 +374,7 @@ namespace App.Database
         public static bool HasMatchingRow(string table, string NameField, int id, string strSQL)
         {
             Utils.OpenConnection();
-            int result = (int)ExecuteScalarSql("DELETE FROM " + table + " WHERE " + table + "." + NameField + "=" + id.ToString() + strSQL);
+            int result = Convert.ToInt32(ExecuteScalarSql("SELECT COUNT(*) FROM " + table + " WHERE " + table + "." + NameField + "=" + id.ToString() + strSQL));
             MainConnection.Close();
             return result > 0;
         }
