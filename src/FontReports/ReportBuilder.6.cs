@@ -10,9 +10,8 @@ namespace FontReports
     {
 		/// <summary>
 		/// Builds one slip as an HTML string. SignName and SignExtra are read by fixed index: 0 to
-		/// 7 are always reached, and 8, 9 and 10 only when SignExtra holds more than eight entries.
-		/// A list with exactly nine or ten entries throws when index 9 or 10 is read. SignPic and
-		/// SignValue are not read here.
+		/// 7 are always reached, and 8, 9 and 10 each only when SignExtra holds that index. SignPic
+		/// and SignValue are not read here.
 		/// </summary>
 		public static string BuildReport(string _Id, List<string> SignName, List<string> SignExtra, List<string> SignPic, List<string[]> SignValue)
 		{
@@ -52,8 +51,8 @@ namespace FontReports
             Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[1])) + "</td></tr>");
             Print_Html.Append("<tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[1]) + "</td></tr>");
             Print_Html.Append("<tr>    </tr>");
-            // The Count check guards only indexes 8 and 9. Index 10 has its own check further
-            // down.
+            // Each of indexes 8 and 9 is read only when the list holds it. Index 10 has its own
+            // check further down.
             if (SignExtra.Count > 8)
             {
                 if (SignExtra[8] != "")
@@ -63,7 +62,7 @@ namespace FontReports
                     Print_Html.Append("<tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[8]) + "</td></tr>");
                     Print_Html.Append("<tr>    </tr>");
                 }
-                if (SignExtra[9] != "")
+                if (SignExtra.Count > 9 && SignExtra[9] != "")
                 {
                     Print_Html.Append("<tr>    </tr>");
                     Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[9])) + "</td></tr>");
@@ -94,7 +93,7 @@ namespace FontReports
             }
             // This field is framed by two hr_line divs and gets its own nested table inside the
             // main table.
-            if (SignExtra.Count > 8 && SignExtra[10] != "")
+            if (SignExtra.Count > 10 && SignExtra[10] != "")
             {
                 Print_Html.Append("<div id='hr_line'></div>");
                 Print_Html.Append("<table><tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[10])) + "</td>   </tr>");
@@ -133,9 +132,9 @@ namespace FontReports
                 if (Spec_display.FactorSignPic == 2 && !_Id.Contains("order"))
                 {
                     // The image width is 40% of the reduced slip width, and the height is the
-                    // fixed 5.5. The src path ends at "Sign", and each img tag below appends
+                    // fixed 5.5. The quoted src path ends at "Sign", and each img tag below appends
                     // ".gif'".
-                    Print_SignPicSize = " width=" + (Print_FishWidth * 0.4).ToString() + " height=" + Print_FishH + " src=" + ValdaLor.Code.Spec.CurrentDirectory + "\\Sign";
+                    Print_SignPicSize = " width=" + (Print_FishWidth * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + " height=" + Print_FishH + " src='" + ValdaLor.Code.Spec.CurrentDirectory + "\\Sign";
                 }
                 // The "invoice2" test is already covered by "invoice", so the first check decides
                 // it. Invoice IDs use the Print_FontFour cell layout, and all other IDs use the
@@ -169,11 +168,11 @@ namespace FontReports
                 }
                 else if (Spec_display.SignCount == 2)
                 {
-                    Print_Html.Append("<tr><  ><div id=right' " + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + Print_SignStyle + "</div></td    ><td " + FormatFontLabel(_FontD[3], Spec_display.SignList[2]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></></tr>");
+                    Print_Html.Append("<tr><td ><div id='right' " + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + Print_SignStyle + "</div></td    ><td " + FormatFontLabel(_FontD[3], Spec_display.SignList[2]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td></tr>");
                 }
                 else if (Spec_display.SignCount == 3)
                 {
-                    Print_Html.Append("<tr><     ><div id='right' width=22%' " + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + Print_SignStyle + "</></><td" + FormatFontLabel(_FontD[3], Spec_display.SignList[2]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td>");
+                    Print_Html.Append("<tr><td ><div id='right' width=22%' " + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + Print_SignStyle + "</div></td><td " + FormatFontLabel(_FontD[3], Spec_display.SignList[2]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td>");
                     Print_Html.Append("<td width=22%' " + FormatFontLabel(_FontD[3], Spec_display.SignList[4]) + Print_SignStyle + "</td></tr>");
                 }
                 else if (Spec_display.SignCount == 4)

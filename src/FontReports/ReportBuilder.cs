@@ -14,11 +14,10 @@ namespace FontReports
         /// </summary>
         public static string FormatFontWithText(Font f, string text, string top)
         {
-            // Size uses float.ToString with the current culture, so the decimal mark in the output
-            // follows the thread culture. ParseFont, by contrast, reads with the invariant
-            // culture.
+            // Size is written with the invariant culture, the one ParseFont reads it with, so the
+            // decimal mark is always a dot.
             string str = StringTable.StringDecoder.cdTZ9Yfdvt(523965661 >> 2 ^ 130970819) + f.FontFamily.Name;
-            str = str + StringTable.StringDecoder.cdTZ9Yfdvt(-858557867 ^ -858537863) + f.Size.ToString() + StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(1959524137 - 1912710813) ^ 46850758);
+            str = str + StringTable.StringDecoder.cdTZ9Yfdvt(-858557867 ^ -858537863) + f.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(1959524137 - 1912710813) ^ 46850758);
             str = str + StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(173301868 - -963232206) ^ 1136562322) + top + StringTable.StringDecoder.cdTZ9Yfdvt(1133891950 ^ 5993006 ^ 1137578492);
             // The opening markup goes bold first, then italic, and the closing markup below
             // reverses that order, so the tags nest properly around text. Keep the two sequences
@@ -51,7 +50,7 @@ namespace FontReports
         public static string FormatFontLabel(Font f, string text)
         {
             string str = StringTable.StringDecoder.cdTZ9Yfdvt(1133891950 ^ 5993006 ^ 1137578676) + f.FontFamily.Name;
-            str = str + StringTable.StringDecoder.cdTZ9Yfdvt(~891023568 ^ -890979069) + f.Size.ToString() + StringTable.StringDecoder.cdTZ9Yfdvt(1313989670 << 1 ^ -1667007666);
+            str = str + StringTable.StringDecoder.cdTZ9Yfdvt(~891023568 ^ -890979069) + f.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.cdTZ9Yfdvt(1313989670 << 1 ^ -1667007666);
             if (f.Bold)
             {
                 str += StringTable.StringDecoder.cdTZ9Yfdvt(976863095 ^ 976817587);
@@ -79,7 +78,7 @@ namespace FontReports
         /// </summary>
         public static string FormatFontStyle(Font F)
         {
-            string text = StringTable.StringDecoder.cdTZ9Yfdvt(473471150 ^ 473443276) + F.FontFamily.Name + StringTable.StringDecoder.cdTZ9Yfdvt(-966351238 << 2 ^ 429534148) + F.Size.ToString() + StringTable.StringDecoder.cdTZ9Yfdvt(1095228480 ^ 1095200718);
+            string text = StringTable.StringDecoder.cdTZ9Yfdvt(473471150 ^ 473443276) + F.FontFamily.Name + StringTable.StringDecoder.cdTZ9Yfdvt(-966351238 << 2 ^ 429534148) + F.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.cdTZ9Yfdvt(1095228480 ^ 1095200718);
             if (F.Bold)
             {
                 text += StringTable.StringDecoder.cdTZ9Yfdvt(~-608034380 ^ 608005509);
@@ -98,7 +97,7 @@ namespace FontReports
         /// </summary>
         public static string FormatFontWithNumber(Font font, int number)
         {
-            string str = StringTable.StringDecoder.cdTZ9Yfdvt(-728327193 ^ -728356731) + font.FontFamily.Name + StringTable.StringDecoder.cdTZ9Yfdvt(-185219076 ^ -185240112) + font.Size.ToString() + StringTable.StringDecoder.cdTZ9Yfdvt(-1819622345 ^ -1819643875) + number.ToString() + StringTable.StringDecoder.cdTZ9Yfdvt(1406184633 ^ 1406146619) + number.ToString() + StringTable.StringDecoder.cdTZ9Yfdvt(-506273605 ^ -506309601);
+            string str = StringTable.StringDecoder.cdTZ9Yfdvt(-728327193 ^ -728356731) + font.FontFamily.Name + StringTable.StringDecoder.cdTZ9Yfdvt(-185219076 ^ -185240112) + font.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.cdTZ9Yfdvt(-1819622345 ^ -1819643875) + number.ToString() + StringTable.StringDecoder.cdTZ9Yfdvt(1406184633 ^ 1406146619) + number.ToString() + StringTable.StringDecoder.cdTZ9Yfdvt(-506273605 ^ -506309601);
             if (font.Bold)
             {
                 str += StringTable.StringDecoder.cdTZ9Yfdvt(~666635506 ^ -666681149);

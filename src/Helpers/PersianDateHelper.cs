@@ -781,13 +781,13 @@ namespace Helpers
         }
 
         /// <summary>
-        /// Rounding the value to a whole number at the very start means the fractional part seen by
-        /// the r &lt; 0 branch below is always zero. Negative input gets the word for "minus" and
+        /// The value is first rounded to the decimal places that a negative DisplayData.FormatMoney
+        /// asks for, or to a whole number otherwise. Negative input gets the word for "minus" and
         /// is then spelled as its absolute value.
         /// </summary>
         public static string FormatMoneyInWords(double number)
         {
-            number = Math.Round(number);
+            number = Math.Round(number, Math.Max(0, -DisplayData.FormatMoney));
             long round;
             string result = "";
             // DisplayData.FormatMoney sets the rounding step. A value of zero or more rounds to a

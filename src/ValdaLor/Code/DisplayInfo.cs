@@ -95,7 +95,8 @@ namespace ValdaLor.Code
             //Backup
             dr.Read();
             // The backup row must hold at least three '#'-separated parts: a bool, a day count and
-            // a path. Fewer parts, or text that does not parse, throws and stops the whole Read.
+            // a path. Fewer parts, or text that does not parse, throws and stops the whole Read. A
+            // fourth part is the last backup date; without it the 2017 default below is used.
             string[] BackupValues = dr["Value"].ToString().Split(separator);
             BackupAuto = bool.Parse(BackupValues[0]);
             BackupDays = int.Parse(BackupValues[1]);
@@ -105,7 +106,7 @@ namespace ValdaLor.Code
             {
                 LastBackup = dr["Value"] == DBNull.Value ? new DateTime(2017, 1, 1) :
                                                string.IsNullOrEmpty(dr["Value"].ToString()) ? new DateTime(2017, 1, 1) :
-                                               PersianDateHelper.ParseDateOrDefault(dr["Value"].ToString());
+                                               PersianDateHelper.ParseDateOrDefault(BackupValues[3]);
             }
             catch
             {

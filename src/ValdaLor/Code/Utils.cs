@@ -370,6 +370,16 @@ namespace ValdaLor.Code
             string field2, DateTime? date3, DateTime? date4)
         {
             string where = "";
+
+            // Both end dates move to the next day, as in GetDateCmd, so the last day is included.
+            if (date2 != null)
+            {
+                date2 = date2.Value.AddDays(1);
+            }
+            if (date4 != null)
+            {
+                date4 = date4.Value.AddDays(1);
+            }
             
             if (date1 != null && date2 != null)
             {
@@ -760,7 +770,6 @@ namespace ValdaLor.Code
                     info.Logo = 1;
                 }
 
-                reader.Read();
                 if (reader["Tel"].ToString() == "1")
                 {
                     info.Tel = 1;
@@ -770,7 +779,6 @@ namespace ValdaLor.Code
                     info.FactorGroup = 1;
                 }
 
-                reader.Read();
                 if (reader["Address"].ToString() == "1")
                 {
                     info.Address = 1;
@@ -780,7 +788,6 @@ namespace ValdaLor.Code
                     info.FactorSubGroup = 1;
                 }
 
-                reader.Read();
                 if (reader["FactorSerial"].ToString() == "1")
                 {
                     info.FactorSerial = 1;
@@ -1184,18 +1191,13 @@ namespace ValdaLor.Code
 
         public static void TextReplace(ToolStrip ts, string oldText, string newText)
         {
-            // The outer loop only repeats the inner pass once for each item, so every replacement
-            // is applied Items.Count times. With newText containing oldText, the text grows on
-            // each pass.
-            foreach (var item in ts.Items)
+            // Each item's text and tooltip are replaced once.
+            for (int i = 0; i < ts.Items.Count; i++)
             {
-                for (int i = 0; i < ts.Items.Count; i++)
+                ts.Items[i].Text = ts.Items[i].Text.Replace(oldText, newText);
+                if (ts.Items[i].ToolTipText != null)
                 {
-                    ts.Items[i].Text = ts.Items[i].Text.Replace(oldText, newText);
-                    if (ts.Items[i].ToolTipText != null)
-                    {
-                        ts.Items[i].ToolTipText = ts.Items[i].ToolTipText.Replace(oldText, newText);
-                    }
+                    ts.Items[i].ToolTipText = ts.Items[i].ToolTipText.Replace(oldText, newText);
                 }
             }
         }

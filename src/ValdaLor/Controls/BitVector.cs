@@ -91,7 +91,7 @@ namespace ValdaLor.Controls
             }
             set
             {
-                if ((start > end || start > 31 || start < 0) || (end > 31 || end < 1)) { throw new ArgumentException(); }
+                if ((start > end || start > 31 || start < 0) || (end > 31 || end < 0)) { throw new ArgumentException(); }
                 if (value > (uint.MaxValue >> (31 - end + start))) { throw new InvalidOperationException(); }
                 // Shifting a uint by 32 acts as a shift by 0, so the end == 31 and start == 0
                 // cases use explicit empty masks.
@@ -118,12 +118,12 @@ namespace ValdaLor.Controls
         {
             get
             {
-                if ((start > end || start > 63 || start < 0) || (end > 63 || end < 1)) { throw new ArgumentException(); }
+                if ((start > end || start > 63 || start < 0) || (end > 63 || end < 0)) { throw new ArgumentException(); }
                 return ((Data >> start) & (ulong.MaxValue >> (63 - end + start)));
             }
             set
             {
-                if ((start > end || start > 63 || start < 0) || (end > 63 || end < 1)) { throw new ArgumentException(); }
+                if ((start > end || start > 63 || start < 0) || (end > 63 || end < 0)) { throw new ArgumentException(); }
                 if (value > (ulong.MaxValue >> (63 - end + start))) { throw new InvalidOperationException(); }
                 // Shifting a ulong by 64 acts as a shift by 0, hence the explicit empty masks for
                 // end == 63 and start == 0.

@@ -17,7 +17,7 @@ namespace ValdaLor.Controls
         private bool AcceptNeg = false;
         private bool HasDec = false;
         private double Value = 0;
-        private string Formater = "#,###,###,###,###,###,###";
+        private string Formater = "#,###,###,###,###,###,##0";
 
         public NumericTextBox()
         {
