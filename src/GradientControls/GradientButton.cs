@@ -88,6 +88,12 @@ namespace GradientControls
             // brushes are rebuilt only for a positive size.
             if (base.Width > 0 && base.Height > 0)
             {
+                // The previous path, brushes and pressed pen are disposed before they are rebuilt.
+                this.shape?.Dispose();
+                this.normalBrush?.Dispose();
+                this.pressedBrush?.Dispose();
+                this.pressedBorderBrush?.Dispose();
+                this.pressedPen?.Dispose();
                 this.shape = new GraphicsPath();
                 this.bounds = new Rectangle(0, 0, base.Width, base.Height);
                 // An angle of 90 runs the gradient from top to bottom, with the lighter blue at
@@ -117,7 +123,9 @@ namespace GradientControls
             graphics.SmoothingMode = SmoothingMode.HighQuality;
             // The image position follows ContentAlignment. The text ignores it and uses
             // TextAlignment across the whole bounds.
-            PointF location = GetImageLocation(this.GetStringFormat(this.ContentAlignment), base.Size, this.ImageSize);
+            StringFormat imageFormat = this.GetStringFormat(this.ContentAlignment);
+            PointF location = GetImageLocation(imageFormat, base.Size, this.ImageSize);
+            imageFormat.Dispose();
             switch (this.mouseState)
             {
                 case 0:

@@ -68,11 +68,13 @@ namespace RoundedControls
         {
             // The border is orange only while the inner box has focus. Refresh repaints straight
             // away instead of waiting for the next paint.
+            borderPen.Dispose();
             borderPen = new Pen(Color.FromArgb(205, 87, 40));
             Refresh();
         }
         private void InnerTextBox_Leave(object sender, EventArgs e)
         {
+            borderPen.Dispose();
             borderPen = new Pen(Color.FromArgb(180, 180, 180));
             Refresh();
         }
@@ -80,7 +82,8 @@ namespace RoundedControls
         {
             base.OnResize(e);
             // The path is rebuilt on every resize, and OnPaint depends on it. In the constructor,
-            // setting Size creates the first path.
+            // setting Size creates the first path. The previous path is disposed.
+            borderPath?.Dispose();
             borderPath = new GraphicsPath();
             GraphicsPath path = borderPath;
             // Four 10x10 corner arcs, clockwise from the top-left. The right and bottom arcs start
@@ -129,6 +132,8 @@ namespace RoundedControls
             DoubleBuffered = true;
             InnerTextBox.Enter += InnerTextBox_Enter;
             InnerTextBox.Leave += InnerTextBox_Leave;
+            // Text lives in the inner box, so its changes, typed or set, raise this TextChanged.
+            InnerTextBox.TextChanged += (sender, e) => OnTextChanged(e);
             TextChanged += SyncInnerText;
         }
         protected override void OnPaint(PaintEventArgs e)
@@ -143,7 +148,7 @@ namespace RoundedControls
             graphics.FillPath(Brushes.White, borderPath);
             graphics.DrawPath(borderPen, borderPath);
             graphics.Dispose();
-            e.Graphics.DrawImage((Bitmap)bitmap.Clone(), 0, 0);
+            e.Graphics.DrawImage(bitmap, 0, 0);
             bitmap.Dispose();
         }
     }
