@@ -673,7 +673,7 @@ namespace CyneTra
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(134, 18);
             this.label6.TabIndex = 47;
-            this.label6.Text = "برادر و خواهر ناتنی : ";
+            this.label6.Text = "خواهر ابوینی : ";
             // 
             // chkJadeA
             // 
@@ -690,7 +690,7 @@ namespace CyneTra
             this.chkJadeA.Ripple = true;
             this.chkJadeA.Size = new System.Drawing.Size(83, 30);
             this.chkJadeA.TabIndex = 46;
-            this.chkJadeA.Text = "ابوینی";
+            this.chkJadeA.Text = "جده ابی";
             this.chkJadeA.UseVisualStyleBackColor = true;
             this.chkJadeA.CheckedChanged += new System.EventHandler(this.chkLevel2_CheckedChanged);
             // 
@@ -709,7 +709,7 @@ namespace CyneTra
             this.chkJadeO.Ripple = true;
             this.chkJadeO.Size = new System.Drawing.Size(87, 30);
             this.chkJadeO.TabIndex = 45;
-            this.chkJadeO.Text = "ابی/مادری";
+            this.chkJadeO.Text = "جده امی";
             this.chkJadeO.UseVisualStyleBackColor = true;
             this.chkJadeO.CheckedChanged += new System.EventHandler(this.chkLevel2_CheckedChanged);
             // 
@@ -721,7 +721,7 @@ namespace CyneTra
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(122, 18);
             this.label13.TabIndex = 44;
-            this.label13.Text = "خواهر ناتنی ابی : ";
+            this.label13.Text = "خواهر امی : ";
             // 
             // cmbXaharO
             // 
@@ -764,7 +764,7 @@ namespace CyneTra
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(111, 18);
             this.label14.TabIndex = 42;
-            this.label14.Text = "برادر ناتنی ابی : ";
+            this.label14.Text = "برادر امی : ";
             // 
             // cmbBaradarO
             // 
@@ -807,7 +807,7 @@ namespace CyneTra
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(118, 18);
             this.label10.TabIndex = 40;
-            this.label10.Text = "خواهر ناتنی مادری";
+            this.label10.Text = "خواهر ابی : ";
             // 
             // cmbXaharA
             // 
@@ -850,7 +850,7 @@ namespace CyneTra
             this.lbl.Name = "lbl";
             this.lbl.Size = new System.Drawing.Size(107, 18);
             this.lbl.TabIndex = 38;
-            this.lbl.Text = "برادر ناتنی مادری";
+            this.lbl.Text = "برادر ابی : ";
             // 
             // cmbBaradarA
             // 
@@ -926,7 +926,7 @@ namespace CyneTra
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(123, 18);
             this.label12.TabIndex = 31;
-            this.label12.Text = "واقعی یا ابوینی";
+            this.label12.Text = "برادر ابوینی : ";
             // 
             // cmbBaradar2
             // 
@@ -976,7 +976,7 @@ namespace CyneTra
             this.chkJadO.Ripple = true;
             this.chkJadO.Size = new System.Drawing.Size(80, 30);
             this.chkJadO.TabIndex = 25;
-            this.chkJadO.Text = "ابی یا مادری";
+            this.chkJadO.Text = "جد امی";
             this.chkJadO.UseVisualStyleBackColor = true;
             this.chkJadO.CheckedChanged += new System.EventHandler(this.chkLevel2_CheckedChanged);
             // 
@@ -995,7 +995,7 @@ namespace CyneTra
             this.chkJadA.Ripple = true;
             this.chkJadA.Size = new System.Drawing.Size(76, 30);
             this.chkJadA.TabIndex = 24;
-            this.chkJadA.Text = "مادری";
+            this.chkJadA.Text = "جد ابی";
             this.chkJadA.UseVisualStyleBackColor = true;
             this.chkJadA.CheckedChanged += new System.EventHandler(this.chkLevel2_CheckedChanged);
             // 

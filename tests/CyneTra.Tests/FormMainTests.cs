@@ -46,6 +46,17 @@ namespace CyneTra.Tests
             }
         }
     
+        /// <summary>The label beside each box names the heir that its count is computed for.</summary>
+        static void AssertLabelsNameTheirHeirs(FormMain form, params string[] heirs)
+        {
+            foreach (string heir in heirs)
+            {
+                ComboBox box = C<ComboBox>(form, "cmb" + heir);
+                Label label = box.Parent.Controls.OfType<Label>().Single(l => System.Math.Abs(l.Top - box.Top) < 10 && l.Left > box.Left && l.Left - box.Right < 20);
+                Assert.StartsWith((string)typeof(FarsiUnmanaged).GetField(heir).GetValue(null), label.Text);
+            }
+        }
+
         [Fact]
         public void LevelTwoSplitsFullSiblingsTwoToOne()
         {
@@ -55,6 +66,11 @@ namespace CyneTra.Tests
                 Assert.Equal("1,000,000", C<TextBox>(form, "txtArse").Text);
                 Ui.Click(form, "btnNext1_Click");
                 Assert.Equal(1, C<TabControl>(form, "tabMain").SelectedIndex);
+                AssertLabelsNameTheirHeirs(form, "Baradar2", "Xahar2", "BaradarA", "XaharA", "BaradarO", "XaharO");
+                foreach (string heir in new[] { "JadA", "JadeA", "JadO", "JadeO" })
+                {
+                    Assert.Equal(typeof(FarsiUnmanaged).GetField(heir).GetValue(null), C<CheckBox>(form, "chk" + heir).Text);
+                }
 
                 C<ComboBox>(form, "cmbBaradar2").SelectedIndex = 2;
                 C<ComboBox>(form, "cmbXahar2").SelectedIndex = 1;
@@ -78,14 +94,7 @@ namespace CyneTra.Tests
                 Ui.Click(form, "btnNext2_Click");
                 Assert.Equal(2, C<TabControl>(form, "tabMain").SelectedIndex);
 
-                // The label beside each box names the heir that its count is computed for.
-                foreach (string heir in new[] { "Amu2", "Ame2", "AmuA", "AmeA", "AmuO", "AmeO", "Dayi2", "Xale2", "DayiA", "XaleA", "DayiO", "XaleO" })
-                {
-                    ComboBox box = C<ComboBox>(form, "cmb" + heir);
-                    Label label = box.Parent.Controls.OfType<Label>().Single(l => System.Math.Abs(l.Top - box.Top) < 10 && l.Left > box.Left && l.Left - box.Right < 20);
-                    Assert.StartsWith((string)typeof(FarsiUnmanaged).GetField(heir).GetValue(null), label.Text);
-                }
-
+                AssertLabelsNameTheirHeirs(form, "Amu2", "Ame2", "AmuA", "AmeA", "AmuO", "AmeO", "Dayi2", "Xale2", "DayiA", "XaleA", "DayiO", "XaleO");
                 C<ComboBox>(form, "cmbAmu2").SelectedIndex = 1;
                 C<ComboBox>(form, "cmbDayi2").SelectedIndex = 1;
                 Ui.Click(form, "btnNext3_Click");
