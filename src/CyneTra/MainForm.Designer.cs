@@ -42,7 +42,7 @@ namespace CyneTra {
             lst[index++].Add(new ReceiptLine("", LineKinds.CellKind.Blank, 1));
 
             foreach (ListViewItem item in resultList.Items) {
-                string temp = string.Format("    {0}       {1}        {2}", item.SubItems[0].Text, item.SubItems[2].Text, dateLabel.Text);
+                string temp = string.Format("    {0}       {1}        {2}", item.SubItems[0].Text, item.SubItems[2].Text, amountLabel.Text);
 
                 lst.Add(new List<ReceiptLine>());
                 lst[index++].Add(new ReceiptLine(temp, LineKinds.CellKind.Body, 1));
@@ -53,7 +53,7 @@ namespace CyneTra {
         }
 
         #region SystemEvents
-        private void OnAboutClick2(object sender, EventArgs e) {
+        private void OnCommentClick(object sender, EventArgs e) {
             CommentForm form = new CommentForm(0);
             form.ShowDialog();
         }
@@ -88,52 +88,52 @@ namespace CyneTra {
 
         private System.ComponentModel.IContainer components = null;
         /// <summary>The four heir groups of 2, 6, 10 and 12 slots (FormMain's layers).</summary>
-        private Totals.ChannelGroup[] AscoX4GaGK;
+        private Totals.ChannelGroup[] groups;
         /// <summary>The amount entered, and the least common multiple of the shares.</summary>
-        private ulong quantity;
-        private ulong erwota9JPT;
+        private ulong amount;
+        private ulong totalShares;
         private TooltipQues tooltip;
         private PopupControl.Popup descriptionPopup;
         private MaterialSkin.Controls.MaterialTabControl mainTabs;
         private System.Windows.Forms.ListView resultList;
         private System.Windows.Forms.Label lcmLabel;
-        private System.Windows.Forms.Label dateLabel;
+        private System.Windows.Forms.Label amountLabel;
         private ValdaLor.Controls.NumericTextBox amountBox;
         private System.Windows.Forms.TextBox customTextBox;
         private MonoFlat_Button_2 nextFirstButton;
-        private MonoFlat_Button_2 loadButton;
-        private MaterialSkin.Controls.MaterialCheckBox optionSpouse;
-        private System.Windows.Forms.ComboBox spouseCombo;
-        private MaterialSkin.Controls.MaterialCheckBox optionExtra;
-        private MaterialSkin.Controls.MaterialCheckBox optionPremium;
-        private System.Windows.Forms.ComboBox secondaryCombo;
-        private System.Windows.Forms.ComboBox primaryCombo;
-        private MaterialSkin.Controls.MaterialCheckBox optionAdvanced;
-        private MaterialSkin.Controls.MaterialCheckBox optionACheck;
-        private MaterialSkin.Controls.MaterialCheckBox alternateCheckBox;
-        private MaterialSkin.Controls.MaterialCheckBox optionGift;
-        private MaterialSkin.Controls.MaterialCheckBox optionExpress;
-        private MaterialSkin.Controls.MaterialCheckBox optionDelivery;
-        private MaterialSkin.Controls.MaterialCheckBox optionInsurance;
-        private System.Windows.Forms.ComboBox secondBranchComboBox;
-        private System.Windows.Forms.ComboBox ketgID4DOU;
-        private System.Windows.Forms.ComboBox lengthCombo;
-        private System.Windows.Forms.ComboBox finishCombo;
-        private System.Windows.Forms.ComboBox materialCombo;
-        private System.Windows.Forms.ComboBox colorCombo;
-        private System.Windows.Forms.ComboBox fourthComboF;
-        private System.Windows.Forms.ComboBox fourthComboL;
-        private System.Windows.Forms.ComboBox fourthComboE;
-        private System.Windows.Forms.ComboBox c3ggekEWSB;
-        private System.Windows.Forms.ComboBox fourthComboA;
-        private System.Windows.Forms.ComboBox fourthComboD;
-        private System.Windows.Forms.ComboBox fourthComboC;
-        private System.Windows.Forms.ComboBox fourthComboI;
-        private System.Windows.Forms.ComboBox fourthComboB;
-        private System.Windows.Forms.ComboBox fourthComboH;
-        private System.Windows.Forms.ComboBox fourthComboG;
-        private System.Windows.Forms.ComboBox fourthComboJ;
-        private System.Windows.Forms.Panel footerPanel;
+        private MonoFlat_Button_2 nextSecondButton;
+        private MaterialSkin.Controls.MaterialCheckBox chkZoj;
+        private System.Windows.Forms.ComboBox cmbZoje;
+        private MaterialSkin.Controls.MaterialCheckBox chkPedar;
+        private MaterialSkin.Controls.MaterialCheckBox chkMadar;
+        private System.Windows.Forms.ComboBox cmbPesar;
+        private System.Windows.Forms.ComboBox cmbDoxtar;
+        private MaterialSkin.Controls.MaterialCheckBox chkNavePesar;
+        private MaterialSkin.Controls.MaterialCheckBox chkNaveDoxtar;
+        private MaterialSkin.Controls.MaterialCheckBox chkHajab;
+        private MaterialSkin.Controls.MaterialCheckBox chkJadA;
+        private MaterialSkin.Controls.MaterialCheckBox chkJadeA;
+        private MaterialSkin.Controls.MaterialCheckBox chkJadO;
+        private MaterialSkin.Controls.MaterialCheckBox chkJadeO;
+        private System.Windows.Forms.ComboBox cmbBaradar2;
+        private System.Windows.Forms.ComboBox cmbXahar2;
+        private System.Windows.Forms.ComboBox cmbBaradarA;
+        private System.Windows.Forms.ComboBox cmbXaharA;
+        private System.Windows.Forms.ComboBox cmbBaradarO;
+        private System.Windows.Forms.ComboBox cmbXaharO;
+        private System.Windows.Forms.ComboBox cmbAmu2;
+        private System.Windows.Forms.ComboBox cmbAme2;
+        private System.Windows.Forms.ComboBox cmbAmuA;
+        private System.Windows.Forms.ComboBox cmbAmeA;
+        private System.Windows.Forms.ComboBox cmbAmuO;
+        private System.Windows.Forms.ComboBox cmbAmeO;
+        private System.Windows.Forms.ComboBox cmbDayi2;
+        private System.Windows.Forms.ComboBox cmbXale2;
+        private System.Windows.Forms.ComboBox cmbDayiA;
+        private System.Windows.Forms.ComboBox cmbXaleA;
+        private System.Windows.Forms.ComboBox cmbDayiO;
+        private System.Windows.Forms.ComboBox cmbXaleO;
+        private System.Windows.Forms.Panel sidePanel;
         private TranspCtrl sidePanelOverlay;
         private System.Windows.Forms.PictureBox iconPicture2;
         private System.Windows.Forms.Label footerLabel;

@@ -22,7 +22,7 @@ namespace CyneTra
         /// </summary>
         private bool ValidateFirstGroup()
         {
-            if ((this.secondaryCombo.SelectedIndex > 0) || (this.primaryCombo.SelectedIndex > 0) || this.optionAdvanced.Checked || this.optionACheck.Checked || this.optionExtra.Checked || this.optionPremium.Checked)
+            if ((this.cmbPesar.SelectedIndex > 0) || (this.cmbDoxtar.SelectedIndex > 0) || this.chkNavePesar.Checked || this.chkNaveDoxtar.Checked || this.chkPedar.Checked || this.chkMadar.Checked)
             {
                 this.nextFirstButton.Text = StringDecoder.cdTZ9Yfdvt(335689559 ^ -2021128936 ^ -1819694763);
                 return true;
@@ -37,36 +37,36 @@ namespace CyneTra
         /// </summary>
         private bool ValidateSecondGroup()
         {
-            if ((this.secondBranchComboBox.SelectedIndex > 0) || (this.ketgID4DOU.SelectedIndex > 0) || (this.lengthCombo.SelectedIndex > 0) || (this.finishCombo.SelectedIndex > 0) || (this.materialCombo.SelectedIndex > 0) || (this.colorCombo.SelectedIndex > 0) || this.optionGift.Checked || this.optionExpress.Checked || this.optionDelivery.Checked || this.optionInsurance.Checked)
+            if ((this.cmbBaradar2.SelectedIndex > 0) || (this.cmbXahar2.SelectedIndex > 0) || (this.cmbBaradarA.SelectedIndex > 0) || (this.cmbXaharA.SelectedIndex > 0) || (this.cmbBaradarO.SelectedIndex > 0) || (this.cmbXaharO.SelectedIndex > 0) || this.chkJadA.Checked || this.chkJadeA.Checked || this.chkJadO.Checked || this.chkJadeO.Checked)
             {
-                this.loadButton.Text = StringDecoder.cdTZ9Yfdvt(-1377389912 ^ -1377490510);
+                this.nextSecondButton.Text = StringDecoder.cdTZ9Yfdvt(-1377389912 ^ -1377490510);
                 return true;
             }
-            this.loadButton.Text = StringDecoder.cdTZ9Yfdvt(1889231245 ^ 1889073849);
+            this.nextSecondButton.Text = StringDecoder.cdTZ9Yfdvt(1889231245 ^ 1889073849);
             return false;
         }
 
-        private void OnCalculateClick(object A_0, EventArgs A_1)
+        private void OnCalculateClick(object sender, EventArgs e)
         {
-            // TryParse writes the out field on failure as well, so quantity is 0 whenever the
+            // TryParse writes the out field on failure as well, so amount is 0 whenever the
             // error dialog is shown.
-            this.quantity = 0UL;
+            this.amount = 0UL;
             // The separator text is stripped and Persian digits become Latin before parsing, so
             // input shown in Persian digits parses. Because the target is ulong, a sign, a decimal
             // point or a value above ulong.MaxValue all fail here.
-            if (!ulong.TryParse(PersianDateHelper.ToLatinDigits(this.amountBox.Text.Replace(StringDecoder.cdTZ9Yfdvt(unchecked(-1438728776 + -70351427) ^ -1509022689), "")), out this.quantity))
+            if (!ulong.TryParse(PersianDateHelper.ToLatinDigits(this.amountBox.Text.Replace(StringDecoder.cdTZ9Yfdvt(unchecked(-1438728776 + -70351427) ^ -1509022689), "")), out this.amount))
             {
                 new FormError().ShowDialog();
             }
             else if (this.ValidateFirstGroup())
             {
-                // Values are stored before bhEGnhkS92 runs on entries 0 and 1. The rate is
+                // Values are stored before Recalculate runs on entries 0 and 1. The rate is
                 // computed only after that, and results are recalculated only after the
                 // distribution, so keep this order.
                 this.StoreGroupOneValues();
                 this.StoreGroupTwoValues();
-                this.AscoX4GaGK[0].bhEGnhkS92();
-                this.AscoX4GaGK[1].bhEGnhkS92();
+                this.groups[0].Recalculate();
+                this.groups[1].Recalculate();
                 double n = this.ComputeRate();
                 this.DistributeSecondGroup(n);
                 this.RecalculateResults();
@@ -79,17 +79,15 @@ namespace CyneTra
             }
         }
 
-        private void OnSecondCalculateClick(object A_0, EventArgs A_1)
+        private void OnSecondCalculateClick(object sender, EventArgs e)
         {
             if (this.ValidateSecondGroup())
             {
                 this.StoreGroupOneValues();
                 this.StoreGroupThreeValues();
-                this.AscoX4GaGK[0].bhEGnhkS92();
-                this.AscoX4GaGK[2].bhEGnhkS92();
-                // This value is overwritten by ComputeRate on the next line.
-                double n = 1.0;
-                n = this.ComputeRate();
+                this.groups[0].Recalculate();
+                this.groups[2].Recalculate();
+                double n = this.ComputeRate();
                 this.DistributeThirdGroup(n);
                 this.RecalculateResults();
                 this.mainTabs.SelectedIndex = 3;
@@ -101,63 +99,62 @@ namespace CyneTra
             }
         }
 
-        private void OnBackToStartClick(object A_0, EventArgs A_1)
+        private void OnBackToStartClick(object sender, EventArgs e)
         {
             this.mainTabs.SelectedIndex = 0;
         }
 
-        private void OnValidateSecondClick(object A_0, EventArgs A_1)
+        private void OnValidateSecondClick(object sender, EventArgs e)
         {
             this.ValidateSecondGroup();
         }
 
-        private void OnFourthGroupSelectionChanged(object A_0, EventArgs A_1)
+        private void OnFourthGroupSelectionChanged(object sender, EventArgs e)
         {
-            if ((this.fourthComboF.SelectedIndex > 0) || (this.fourthComboL.SelectedIndex > 0) || (this.fourthComboC.SelectedIndex > 0) || (this.fourthComboI.SelectedIndex > 0))
+            if ((this.cmbAmu2.SelectedIndex > 0) || (this.cmbAme2.SelectedIndex > 0) || (this.cmbDayi2.SelectedIndex > 0) || (this.cmbXale2.SelectedIndex > 0))
             {
-                this.fourthComboE.Enabled = false;
-                this.c3ggekEWSB.Enabled = false;
-                this.fourthComboB.Enabled = false;
-                this.fourthComboH.Enabled = false;
-                this.fourthComboE.SelectedIndex = 0;
-                this.c3ggekEWSB.SelectedIndex = 0;
-                this.fourthComboB.SelectedIndex = 0;
-                this.fourthComboH.SelectedIndex = 0;
+                this.cmbAmuA.Enabled = false;
+                this.cmbAmeA.Enabled = false;
+                this.cmbDayiA.Enabled = false;
+                this.cmbXaleA.Enabled = false;
+                this.cmbAmuA.SelectedIndex = 0;
+                this.cmbAmeA.SelectedIndex = 0;
+                this.cmbDayiA.SelectedIndex = 0;
+                this.cmbXaleA.SelectedIndex = 0;
             }
             else
             {
-                this.fourthComboE.Enabled = true;
-                this.c3ggekEWSB.Enabled = true;
-                this.fourthComboB.Enabled = true;
-                this.fourthComboH.Enabled = true;
+                this.cmbAmuA.Enabled = true;
+                this.cmbAmeA.Enabled = true;
+                this.cmbDayiA.Enabled = true;
+                this.cmbXaleA.Enabled = true;
             }
         }
 
-        private void OnThirdCalculateClick(object A_0, EventArgs A_1)
+        private void OnThirdCalculateClick(object sender, EventArgs e)
         {
             // Unlike the other calculate handlers, there is no validation here. The distribution
-            // step is skipped when the two qapGeKXT8F values sum to 0, but results are still
+            // step is skipped when the two TotalQuantity values sum to 0, but results are still
             // recalculated and tab 3 is shown.
             this.StoreGroupOneValues();
             this.StoreGroupFourValues();
-            this.AscoX4GaGK[0].bhEGnhkS92();
-            this.AscoX4GaGK[3].bhEGnhkS92();
-            if ((this.AscoX4GaGK[0].qapGeKXT8F + this.AscoX4GaGK[3].qapGeKXT8F) > 0)
+            this.groups[0].Recalculate();
+            this.groups[3].Recalculate();
+            if ((this.groups[0].TotalQuantity + this.groups[3].TotalQuantity) > 0)
             {
-                double n = 1.0;
-                n = this.ComputeRate();
+                double n = this.ComputeRate();
                 this.DistributeFourthGroup(n);
             }
             this.RecalculateResults();
             this.mainTabs.SelectedIndex = 3;
         }
 
-        private void OnGoToQuantityClick(object A_0, EventArgs A_1)
+        private void OnGoToQuantityClick(object sender, EventArgs e)
         {
             this.mainTabs.SelectedIndex = 1;
         }
 
-        private void OnResetClick(object A_0, EventArgs A_1)
+        private void OnResetClick(object sender, EventArgs e)
         {
             // Resetting puts the amount box back to its start text in Persian digits.
             // InitializeGroups runs after the tab switch.
@@ -167,34 +164,34 @@ namespace CyneTra
             this.InitializeGroups();
         }
 
-        private void OnDigitsOnlyKeyPress(object A_0, KeyPressEventArgs A_1)
+        private void OnDigitsOnlyKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsControl(A_1.KeyChar) && (A_1.KeyChar < '0' || A_1.KeyChar > '9') && (A_1.KeyChar < '۰' || A_1.KeyChar > '۹'))
+            if (!char.IsControl(e.KeyChar) && (e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar < '۰' || e.KeyChar > '۹'))
             {
-                A_1.Handled = true;
+                e.Handled = true;
             }
             // Every typed digit is shown as its Persian form. ToLatinDigits in the calculate
             // handler undoes this before parsing.
-            A_1.KeyChar = PersianDateHelper.ToPersianDigit(A_1.KeyChar);
+            e.KeyChar = PersianDateHelper.ToPersianDigit(e.KeyChar);
         }
 
         /// <summary>
         /// Slides the panel open or shut in 21 steps of 10 pixels, repainting with DoEvents at each
         /// step. The UI thread is blocked for the whole slide.
         /// </summary>
-        private void ToggleSidePanel(object A_0, EventArgs A_1)
+        private void ToggleSidePanel(object sender, EventArgs e)
         {
-            if (!this.footerPanel.Visible)
+            if (!this.sidePanel.Visible)
             {
-                this.footerPanel.Visible = true;
-                this.footerPanel.Width = 0;
+                this.sidePanel.Visible = true;
+                this.sidePanel.Width = 0;
                 // The panel starts at X 550 with width 0. After 21 steps X is 550 - 210 = 340 and
                 // the width is 200, so the panel grows leftward.
-                this.footerPanel.Location = new Point(550, 0x18);
+                this.sidePanel.Location = new Point(550, 24);
                 for (int j = 0; j <= 200; j += 10)
                 {
-                    this.footerPanel.Width = j;
-                    this.footerPanel.Location = new Point(this.footerPanel.Location.X - 10, this.footerPanel.Location.Y);
+                    this.sidePanel.Width = j;
+                    this.sidePanel.Location = new Point(this.sidePanel.Location.X - 10, this.sidePanel.Location.Y);
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(1);
                 }
@@ -206,15 +203,15 @@ namespace CyneTra
                 // by the branch above.
                 for (int i = 200; i >= 0; i -= 10)
                 {
-                    this.footerPanel.Width = i;
-                    this.footerPanel.Location = new Point(this.footerPanel.Location.X + 10, this.footerPanel.Location.Y);
+                    this.sidePanel.Width = i;
+                    this.sidePanel.Location = new Point(this.sidePanel.Location.X + 10, this.sidePanel.Location.Y);
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(1);
                 }
                 // The last loop step already leaves the width at 0. Setting it again keeps the
                 // hidden state explicit.
-                this.footerPanel.Width = 0;
-                this.footerPanel.Visible = false;
+                this.sidePanel.Width = 0;
+                this.sidePanel.Visible = false;
                 this.sidePanelOverlay.Visible = false;
             }
         }
@@ -223,38 +220,38 @@ namespace CyneTra
         /// Each name pair is one navigation item's icon and its label. Hovering either part colours
         /// both parts with the same light shade.
         /// </summary>
-        private void HighlightControlLight(object A_0, EventArgs A_1)
+        private void HighlightControlLight(object sender, EventArgs e)
         {
-            Control a_ = (Control) A_0;
-            a_.BackColor = Color.FromArgb(0x58, 0x75, 130);
-            string name = a_.Name;
+            Control control = (Control) sender;
+            control.BackColor = Color.FromArgb(88, 117, 130);
+            string name = control.Name;
             if ((name == StringDecoder.cdTZ9Yfdvt(unchecked(-1438728776 + -70351427) ^ -1508976583)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1378089594 + -619819981) ^ 758242761)))
             {
-                this.iconPicture2.BackColor = this.footerLabel.BackColor = Color.FromArgb(0x58, 0x75, 130);
+                this.iconPicture2.BackColor = this.footerLabel.BackColor = Color.FromArgb(88, 117, 130);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(-501243129 >> 2 ^ -125537347)) || (name == StringDecoder.cdTZ9Yfdvt(-1558388983 << 3 ^ 417686470)))
             {
-                this.iconStepTwo.BackColor = this.labelStepTwo.BackColor = Color.FromArgb(0x58, 0x75, 130);
+                this.iconStepTwo.BackColor = this.labelStepTwo.BackColor = Color.FromArgb(88, 117, 130);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(-1633474821 ^ -1633632933)) || (name == StringDecoder.cdTZ9Yfdvt(-439221789 ^ -439248299)))
             {
-                this.iconStepFour.BackColor = this.hintLabel.BackColor = Color.FromArgb(0x58, 0x75, 130);
+                this.iconStepFour.BackColor = this.hintLabel.BackColor = Color.FromArgb(88, 117, 130);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(792338086 << 3 ^ 2043899644)) || (name == StringDecoder.cdTZ9Yfdvt(-422966104 ^ -1959882556 ^ 1843857328)))
             {
-                this.iconStepThree.BackColor = this.labelStepThree.BackColor = Color.FromArgb(0x58, 0x75, 130);
+                this.iconStepThree.BackColor = this.labelStepThree.BackColor = Color.FromArgb(88, 117, 130);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(-1210807786 ^ -1210641926)) || (name == StringDecoder.cdTZ9Yfdvt(1691837037 ^ 1691680363)))
             {
-                this.headerPicture.BackColor = this.footnoteLabel.BackColor = Color.FromArgb(0x58, 0x75, 130);
+                this.headerPicture.BackColor = this.footnoteLabel.BackColor = Color.FromArgb(88, 117, 130);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(-1041533862 << 6 ^ 2061404832)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1959524137 - 1912710813) ^ 46779580)))
             {
-                this.footerPicture.BackColor = this.infoLabelB.BackColor = Color.FromArgb(0x58, 0x75, 130);
+                this.footerPicture.BackColor = this.infoLabelB.BackColor = Color.FromArgb(88, 117, 130);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(-1790719699 ^ -1790945939)) || (name == StringDecoder.cdTZ9Yfdvt(714075828 >> 3 ^ 89285004)))
             {
-                this.dividerPicture.BackColor = this.dividerLabel.BackColor = Color.FromArgb(0x58, 0x75, 130);
+                this.dividerPicture.BackColor = this.dividerLabel.BackColor = Color.FromArgb(88, 117, 130);
             }
         }
 
@@ -262,64 +259,64 @@ namespace CyneTra
         /// This mirrors HighlightControlLight with the darker shade. Both methods must list the
         /// same name pairs, or an item stays highlighted.
         /// </summary>
-        private void HighlightControlDark(object A_0, EventArgs A_1)
+        private void HighlightControlDark(object sender, EventArgs e)
         {
-            Control a_ = (Control) A_0;
-            a_.BackColor = Color.FromArgb(0x44, 90, 100);
-            string name = a_.Name;
+            Control control = (Control) sender;
+            control.BackColor = Color.FromArgb(68, 90, 100);
+            string name = control.Name;
             if ((name == StringDecoder.cdTZ9Yfdvt(-12803546 << 5 ^ -409477236)) || (name == StringDecoder.cdTZ9Yfdvt(523965661 >> 2 ^ 130899539)))
             {
-                this.iconPicture2.BackColor = this.footerLabel.BackColor = Color.FromArgb(0x44, 90, 100);
+                this.iconPicture2.BackColor = this.footerLabel.BackColor = Color.FromArgb(68, 90, 100);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(1404682949 ^ 1404721593)) || (name == StringDecoder.cdTZ9Yfdvt(1313989670 << 1 ^ -1667214398)))
             {
-                this.iconStepTwo.BackColor = this.labelStepTwo.BackColor = Color.FromArgb(0x44, 90, 100);
+                this.iconStepTwo.BackColor = this.labelStepTwo.BackColor = Color.FromArgb(68, 90, 100);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(-1126798838 ^ -1126829654)) || (name == StringDecoder.cdTZ9Yfdvt(523965661 >> 2 ^ 130899585)))
             {
-                this.iconStepFour.BackColor = this.hintLabel.BackColor = Color.FromArgb(0x44, 90, 100);
+                this.iconStepFour.BackColor = this.hintLabel.BackColor = Color.FromArgb(68, 90, 100);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(-1544381862 ^ -1544486506)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1650525362 + 79052678) ^ 1729421284)))
             {
-                this.iconStepThree.BackColor = this.labelStepThree.BackColor = Color.FromArgb(0x44, 90, 100);
+                this.iconStepThree.BackColor = this.labelStepThree.BackColor = Color.FromArgb(68, 90, 100);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(-12803546 << 5 ^ -409477332)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1378089594 + -619819981) ^ 758241963)))
             {
-                this.headerPicture.BackColor = this.footnoteLabel.BackColor = Color.FromArgb(0x44, 90, 100);
+                this.headerPicture.BackColor = this.footnoteLabel.BackColor = Color.FromArgb(68, 90, 100);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(unchecked(-(1547774475)) ^ -1547875883)) || (name == StringDecoder.cdTZ9Yfdvt(-322392342 ^ -322227494)))
             {
-                this.footerPicture.BackColor = this.infoLabelB.BackColor = Color.FromArgb(0x44, 90, 100);
+                this.footerPicture.BackColor = this.infoLabelB.BackColor = Color.FromArgb(68, 90, 100);
             }
             else if ((name == StringDecoder.cdTZ9Yfdvt(1138150633 ^ 1138053289)) || (name == StringDecoder.cdTZ9Yfdvt(-2093409375 ^ -2093316101)))
             {
-                this.dividerPicture.BackColor = this.dividerLabel.BackColor = Color.FromArgb(0x44, 90, 100);
+                this.dividerPicture.BackColor = this.dividerLabel.BackColor = Color.FromArgb(68, 90, 100);
             }
         }
 
-        private void OnHoverEnter(object A_0, EventArgs A_1)
+        private void OnHoverEnter(object sender, EventArgs e)
         {
-            Control a_ = (Control) A_0;
-            a_.BackColor = Color.FromArgb(0x3d, 0x47, 0x4c);
+            Control control = (Control) sender;
+            control.BackColor = Color.FromArgb(61, 71, 76);
         }
 
-        private void OnHoverLeave(object A_0, EventArgs A_1)
+        private void OnHoverLeave(object sender, EventArgs e)
         {
-            Control a_ = (Control) A_0;
-            a_.BackColor = Color.FromArgb(0x26, 50, 0x38);
+            Control control = (Control) sender;
+            control.BackColor = Color.FromArgb(38, 50, 56);
         }
 
-        private void OnAboutClick(object A_0, EventArgs A_1)
+        private void OnAboutClick(object sender, EventArgs e)
         {
             new FormValdaLor().ShowDialog();
         }
 
-        private void OnSidePanelToggleClick(object A_0, EventArgs A_1)
+        private void OnSidePanelToggleClick(object sender, EventArgs e)
         {
-            this.ToggleSidePanel(A_0, A_1);
+            this.ToggleSidePanel(sender, e);
         }
 
-        private void OnOpenDocumentClick(object A_0, EventArgs A_1)
+        private void OnOpenDocumentClick(object sender, EventArgs e)
         {
             try
             {
@@ -333,11 +330,11 @@ namespace CyneTra
             }
         }
 
-        private void ShowDescriptionPopup(object A_0, EventArgs A_1)
+        private void ShowDescriptionPopup(object sender, EventArgs e)
         {
             // A name that matches none of the cases keeps the previous popup text, but the popup
             // is still shown.
-            string name = ((Control) A_0).Name;
+            string name = ((Control) sender).Name;
             if (name == StringDecoder.cdTZ9Yfdvt(-728327193 ^ -728430729))
             {
                 this.tooltip.lblDesc.Text = StringDecoder.cdTZ9Yfdvt(unchecked(-(-957960374)) ^ 958057598);
@@ -354,15 +351,15 @@ namespace CyneTra
             {
                 this.tooltip.lblDesc.Text = StringDecoder.cdTZ9Yfdvt(106447919 ^ 1772000614 ^ 1875210365);
             }
-            this.descriptionPopup.Show((Control)A_0);
+            this.descriptionPopup.Show((Control)sender);
         }
 
-        private void HideDescriptionPopup(object A_0, EventArgs A_1)
+        private void HideDescriptionPopup(object sender, EventArgs e)
         {
             this.descriptionPopup.Close();
         }
 
-        private void OnOpenManualClick(object A_0, EventArgs A_1)
+        private void OnOpenManualClick(object sender, EventArgs e)
         {
             try
             {
@@ -374,17 +371,17 @@ namespace CyneTra
             }
         }
 
-        private void OnUpdateClick(object A_0, EventArgs A_1)
+        private void OnUpdateClick(object sender, EventArgs e)
         {
             new UpdateForm(false).ShowDialog();
         }
 
-        private void OnActivateClick(object A_0, EventArgs A_1)
+        private void OnActivateClick(object sender, EventArgs e)
         {
             new EasyLock.ActivationForm(EasyLock.ActivationType.Extension, Program.ESLock, Program.connection, Program.ESLock.ProgramName).ShowDialog();
         }
 
-        private void OnPrintClick(object A_0, EventArgs A_1)
+        private void OnPrintClick(object sender, EventArgs e)
         {
             new PrintForm(this.BuildPrintData(), this.BuildReportData()).ShowDialog();
         }
@@ -398,9 +395,8 @@ namespace CyneTra
             // rowIndex always points at the last added row. It must be advanced after each row is
             // filled, or cells land in the wrong row.
             int rowIndex = 0;
-            List<List<ReceiptLine>> list = new List<List<ReceiptLine>>();
-            list.Add(new List<ReceiptLine>());
-            List<List<ReceiptLine>> rows = list;
+            List<List<ReceiptLine>> rows = new List<List<ReceiptLine>>();
+            rows.Add(new List<ReceiptLine>());
             rows[rowIndex++].Add(new ReceiptLine(StringDecoder.cdTZ9Yfdvt(-1261781804 ^ 1492430592 ^ -331501212), CellKind.Title, 5));
             rows.Add(new List<ReceiptLine>());
             foreach (ColumnHeader header in this.resultList.Columns)

@@ -10,7 +10,7 @@ namespace CyneTra {
     public partial class MainForm : MaterialForm {
         /// <summary>
         /// Replaces the four groups with empty ones of 2, 6, 10 and 12 slots and gives each slot
-        /// its heir's title, so any earlier volumes and prices are gone.
+        /// its heir's title, so any earlier quantities and weights are gone.
         /// </summary>
         void InitializeGroups() {
             string[][] titles = {
@@ -24,51 +24,51 @@ namespace CyneTra {
                     FarsiUnmanaged.AmuO, FarsiUnmanaged.AmeO, FarsiUnmanaged.Dayi2, FarsiUnmanaged.Xale2,
                     FarsiUnmanaged.DayiA, FarsiUnmanaged.XaleA, FarsiUnmanaged.DayiO, FarsiUnmanaged.XaleO },
             };
-            AscoX4GaGK = new ChannelGroup[titles.Length];
+            groups = new ChannelGroup[titles.Length];
             for (int g = 0; g < titles.Length; g++) {
-                AscoX4GaGK[g] = new ChannelGroup(titles[g].Length);
+                groups[g] = new ChannelGroup(titles[g].Length);
                 for (int i = 0; i < titles[g].Length; i++)
-                    AscoX4GaGK[g].EntryOrder[i].Title = titles[g][i];
+                    groups[g].Items[i].Label = titles[g][i];
             }
         }
 
         /// <summary>
-        /// Stores each group's volumes from its controls: a ticked option is one person and a
+        /// Stores each group's quantities from its controls: a ticked option is one person and a
         /// combo's index is the head count, index 0 being none.
         /// </summary>
         void StoreGroupOneValues() {
-            AscoX4GaGK[0].EntryOrder[0].Volume = optionSpouse.Checked ? 1 : 0;
-            AscoX4GaGK[0].EntryOrder[1].Volume = spouseCombo.SelectedIndex;
+            groups[0].Items[0].Quantity = chkZoj.Checked ? 1 : 0;
+            groups[0].Items[1].Quantity = cmbZoje.SelectedIndex;
         }
 
         void StoreGroupTwoValues() {
-            Slot[] s = AscoX4GaGK[1].EntryOrder;
-            s[0].Volume = optionExtra.Checked ? 1 : 0;
-            s[1].Volume = optionPremium.Checked ? 1 : 0;
-            s[2].Volume = secondaryCombo.SelectedIndex;
-            s[3].Volume = primaryCombo.SelectedIndex;
-            s[4].Volume = optionAdvanced.Checked ? 1 : 0;
-            s[5].Volume = optionACheck.Checked ? 1 : 0;
+            Slot[] s = groups[1].Items;
+            s[0].Quantity = chkPedar.Checked ? 1 : 0;
+            s[1].Quantity = chkMadar.Checked ? 1 : 0;
+            s[2].Quantity = cmbPesar.SelectedIndex;
+            s[3].Quantity = cmbDoxtar.SelectedIndex;
+            s[4].Quantity = chkNavePesar.Checked ? 1 : 0;
+            s[5].Quantity = chkNaveDoxtar.Checked ? 1 : 0;
         }
 
         void StoreGroupThreeValues() {
-            Slot[] s = AscoX4GaGK[2].EntryOrder;
-            s[0].Volume = optionGift.Checked ? 1 : 0;
-            s[1].Volume = optionExpress.Checked ? 1 : 0;
-            s[2].Volume = optionDelivery.Checked ? 1 : 0;
-            s[3].Volume = optionInsurance.Checked ? 1 : 0;
-            ComboBox[] combos = { secondBranchComboBox, ketgID4DOU, lengthCombo, finishCombo, materialCombo, colorCombo };
+            Slot[] s = groups[2].Items;
+            s[0].Quantity = chkJadA.Checked ? 1 : 0;
+            s[1].Quantity = chkJadeA.Checked ? 1 : 0;
+            s[2].Quantity = chkJadO.Checked ? 1 : 0;
+            s[3].Quantity = chkJadeO.Checked ? 1 : 0;
+            ComboBox[] combos = { cmbBaradar2, cmbXahar2, cmbBaradarA, cmbXaharA, cmbBaradarO, cmbXaharO };
             for (int i = 0; i < combos.Length; i++)
-                s[4 + i].Volume = combos[i].SelectedIndex;
+                s[4 + i].Quantity = combos[i].SelectedIndex;
         }
 
         void StoreGroupFourValues() {
             ComboBox[] combos = {
-                fourthComboF, fourthComboL, fourthComboE, c3ggekEWSB, fourthComboA, fourthComboD,
-                fourthComboC, fourthComboI, fourthComboB, fourthComboH, fourthComboG, fourthComboJ
+                cmbAmu2, cmbAme2, cmbAmuA, cmbAmeA, cmbAmuO, cmbAmeO,
+                cmbDayi2, cmbXale2, cmbDayiA, cmbXaleA, cmbDayiO, cmbXaleO
             };
             for (int i = 0; i < combos.Length; i++)
-                AscoX4GaGK[3].EntryOrder[i].Volume = combos[i].SelectedIndex;
+                groups[3].Items[i].Quantity = combos[i].SelectedIndex;
         }
 
         /// <summary>
@@ -77,22 +77,22 @@ namespace CyneTra {
         /// the wives share 1/8, without them 1/2 and 1/4.
         /// </summary>
         double ComputeRate() {
-            Slot[] spouses = AscoX4GaGK[0].EntryOrder;
-            Slot[] first = AscoX4GaGK[1].EntryOrder;
-            bool children = first[2].Volume + first[3].Volume + first[4].Volume + first[5].Volume > 0;
-            if (spouses[0].Volume > 0) {
-                if (AscoX4GaGK[1].qapGeKXT8F + AscoX4GaGK[2].qapGeKXT8F + AscoX4GaGK[3].qapGeKXT8F == 0) {
-                    spouses[0].Price = 1;
+            Slot[] spouses = groups[0].Items;
+            Slot[] first = groups[1].Items;
+            bool children = first[2].Quantity + first[3].Quantity + first[4].Quantity + first[5].Quantity > 0;
+            if (spouses[0].Quantity > 0) {
+                if (groups[1].TotalQuantity + groups[2].TotalQuantity + groups[3].TotalQuantity == 0) {
+                    spouses[0].Weight = 1;
                     return 0;
                 }
 
-                spouses[0].Price = children ? 0.25 : 0.5;
-                return 1 - spouses[0].Price;
+                spouses[0].Weight = children ? 0.25 : 0.5;
+                return 1 - spouses[0].Weight;
             }
 
-            if (spouses[1].Volume > 0) {
+            if (spouses[1].Quantity > 0) {
                 double share = children ? 0.125 : 0.25;
-                spouses[1].Price = share / spouses[1].Volume;
+                spouses[1].Weight = share / spouses[1].Quantity;
                 return 1 - share;
             }
 
@@ -100,176 +100,176 @@ namespace CyneTra {
         }
 
         /// <summary>
-        /// Splits avrgPrice among the group's filled slots. Slots 4 and 5 are folded onto slots 2
+        /// Splits remaining among the group's filled slots. Slots 4 and 5 are folded onto slots 2
         /// and 3 for the calculation and moved back at the end, so each branch only has to reason
         /// about slots 0 to 3.
         /// </summary>
-        void DistributeSecondGroup(double avrgPrice) {
+        void DistributeSecondGroup(double remaining) {
             // Marks slot 2 as holding one unit while slot 4 is filled, so the branches below treat
             // it as present. This is reset to zero after the shares are computed.
-            if (AscoX4GaGK[1].EntryOrder[4].Volume > 0)
-                AscoX4GaGK[1].EntryOrder[2].Volume = 1;
-            if (AscoX4GaGK[1].EntryOrder[5].Volume > 0)
-                AscoX4GaGK[1].EntryOrder[3].Volume = 1;
+            if (groups[1].Items[4].Quantity > 0)
+                groups[1].Items[2].Quantity = 1;
+            if (groups[1].Items[5].Quantity > 0)
+                groups[1].Items[3].Quantity = 1;
 
-            // With Safety equal to 1, the whole share goes to the first slot that has a positive
-            // volume. The other slots keep whatever Price they already had.
-            if (AscoX4GaGK[1].Safety == 1) {
-                for (int i = 0; i < AscoX4GaGK[1].EntryOrder.Length; i++) {
-                    if (AscoX4GaGK[1].EntryOrder[i].Volume <= 0)
+            // With TotalQuantity equal to 1, the whole share goes to the first slot that has a positive
+            // quantity. The other slots keep whatever Weight they already had.
+            if (groups[1].TotalQuantity == 1) {
+                for (int i = 0; i < groups[1].Items.Length; i++) {
+                    if (groups[1].Items[i].Quantity <= 0)
                         continue;
 
-                    AscoX4GaGK[1].EntryOrder[i].Price = avrgPrice;
+                    groups[1].Items[i].Weight = remaining;
                     break;
                 }
-            } else if (AscoX4GaGK[1].EntryOrder[0].Volume > 0 && AscoX4GaGK[1].EntryOrder[1].Volume > 0) {
+            } else if (groups[1].Items[0].Quantity > 0 && groups[1].Items[1].Quantity > 0) {
                 // Both slots 0 and 1 are filled and 2 and 3 are empty. Slot 1 gets a fixed third,
                 // or half of that when the alternate box is ticked, and slot 0 takes the rest.
-                // With avrgPrice 1 that is 2/3 and 1/3, or 5/6 and 1/6.
-                if (AscoX4GaGK[1].EntryOrder[2].Volume == 0 && AscoX4GaGK[1].EntryOrder[3].Volume == 0) {
-                    AscoX4GaGK[1].EntryOrder[1].Price = alternateCheckBox.Checked ? 0.5 / 3d : 1 / 3d;
-                    AscoX4GaGK[1].EntryOrder[0].Price = avrgPrice - AscoX4GaGK[1].EntryOrder[1].Price;
-                } else if (AscoX4GaGK[1].EntryOrder[2].Volume == 0 && AscoX4GaGK[1].EntryOrder[3].Volume == 1) {
+                // With remaining 1 that is 2/3 and 1/3, or 5/6 and 1/6.
+                if (groups[1].Items[2].Quantity == 0 && groups[1].Items[3].Quantity == 0) {
+                    groups[1].Items[1].Weight = chkHajab.Checked ? 0.5 / 3d : 1 / 3d;
+                    groups[1].Items[0].Weight = remaining - groups[1].Items[1].Weight;
+                } else if (groups[1].Items[2].Quantity == 0 && groups[1].Items[3].Quantity == 1) {
                     // The split here depends on which slot of the first group is filled, so that
                     // group must already be set before this method runs.
-                    if (AscoX4GaGK[0].EntryOrder[0].Volume > 0) {
-                        AscoX4GaGK[1].EntryOrder[0].Price = 0.5 / 3d;
-                        AscoX4GaGK[1].EntryOrder[1].Price = 0.5 / 3d;
-                        AscoX4GaGK[1].EntryOrder[3].Price = avrgPrice - 2 * 0.5 / 3d;
-                    } else if (AscoX4GaGK[0].EntryOrder[1].Volume > 0) {
-                        if (alternateCheckBox.Checked) {
+                    if (groups[0].Items[0].Quantity > 0) {
+                        groups[1].Items[0].Weight = 0.5 / 3d;
+                        groups[1].Items[1].Weight = 0.5 / 3d;
+                        groups[1].Items[3].Weight = remaining - 2 * 0.5 / 3d;
+                    } else if (groups[0].Items[1].Quantity > 0) {
+                        if (chkHajab.Checked) {
                             // These fixed values only add up to a whole (0.17708 + 0.16667 +
-                            // 0.53125 ≈ 0.875) and ignore avrgPrice. Slot 3 is treated as having a
-                            // volume of exactly 1.
-                            AscoX4GaGK[1].EntryOrder[0].Price = 0.17708333333333334;
-                            AscoX4GaGK[1].EntryOrder[1].Price = 0.5 / 3d;
-                            AscoX4GaGK[1].EntryOrder[3].Price = 0.53125;
+                            // 0.53125 ≈ 0.875) and ignore remaining. Slot 3 is treated as having a
+                            // quantity of exactly 1.
+                            groups[1].Items[0].Weight = 0.17708333333333334;
+                            groups[1].Items[1].Weight = 0.5 / 3d;
+                            groups[1].Items[3].Weight = 0.53125;
                         } else {
                             // 0.175 + 0.175 + 0.525 = 0.875. This is the same total as the
                             // alternate branch above, split in the ratio 1:1:3.
-                            AscoX4GaGK[1].EntryOrder[0].Price = 0.175;
-                            AscoX4GaGK[1].EntryOrder[1].Price = 0.175;
-                            AscoX4GaGK[1].EntryOrder[3].Price = 0.525;
+                            groups[1].Items[0].Weight = 0.175;
+                            groups[1].Items[1].Weight = 0.175;
+                            groups[1].Items[3].Weight = 0.525;
                         }
                     } else {
-                        if (alternateCheckBox.Checked) {
+                        if (chkHajab.Checked) {
                             // 0.20833 + 0.16667 + 0.625 = 1. This branch covers the case where
                             // neither of the first group's slots 0 or 1 is filled.
-                            AscoX4GaGK[1].EntryOrder[0].Price = 0.20833333333333334;
-                            AscoX4GaGK[1].EntryOrder[1].Price = 0.5 / 3d;
-                            AscoX4GaGK[1].EntryOrder[3].Price = 0.625;
+                            groups[1].Items[0].Weight = 0.20833333333333334;
+                            groups[1].Items[1].Weight = 0.5 / 3d;
+                            groups[1].Items[3].Weight = 0.625;
                         } else {
                             // 0.2 + 0.2 + 0.6 = 1, split in the ratio 1:1:3.
-                            AscoX4GaGK[1].EntryOrder[0].Price = 0.2;
-                            AscoX4GaGK[1].EntryOrder[1].Price = 0.2;
-                            AscoX4GaGK[1].EntryOrder[3].Price = 0.6;
+                            groups[1].Items[0].Weight = 0.2;
+                            groups[1].Items[1].Weight = 0.2;
+                            groups[1].Items[3].Weight = 0.6;
                         }
                     }
-                } else if (AscoX4GaGK[1].EntryOrder[2].Volume == 0 && AscoX4GaGK[1].EntryOrder[3].Volume > 1) {
-                    AscoX4GaGK[1].EntryOrder[0].Price = 0.5 / 3d;
-                    AscoX4GaGK[1].EntryOrder[1].Price = 0.5 / 3d;
+                } else if (groups[1].Items[2].Quantity == 0 && groups[1].Items[3].Quantity > 1) {
+                    groups[1].Items[0].Weight = 0.5 / 3d;
+                    groups[1].Items[1].Weight = 0.5 / 3d;
                     // Slots 0 and 1 take a sixth each. The remainder is divided equally per unit
-                    // of slot 3, so Price here is a per-unit share.
-                    AscoX4GaGK[1].EntryOrder[3].Price = (avrgPrice - 2 * 0.5 / 3d) / AscoX4GaGK[1].EntryOrder[3].Volume;
-                } else if (AscoX4GaGK[1].EntryOrder[2].Volume > 0 && AscoX4GaGK[1].EntryOrder[3].Volume > 0) {
-                    AscoX4GaGK[1].EntryOrder[0].Price = 0.5 / 3d;
-                    AscoX4GaGK[1].EntryOrder[1].Price = 0.5 / 3d;
-                    // Slot 2 units weigh twice as much as slot 3 units. For example, with volumes
+                    // of slot 3, so Weight here is a per-unit share.
+                    groups[1].Items[3].Weight = (remaining - 2 * 0.5 / 3d) / groups[1].Items[3].Quantity;
+                } else if (groups[1].Items[2].Quantity > 0 && groups[1].Items[3].Quantity > 0) {
+                    groups[1].Items[0].Weight = 0.5 / 3d;
+                    groups[1].Items[1].Weight = 0.5 / 3d;
+                    // Slot 2 units weigh twice as much as slot 3 units. For example, with quantities
                     // 1 and 2, v = 4, so slot 2 gets 2/4 of the remainder per unit and slot 3 gets
                     // 1/4.
-                    int v = AscoX4GaGK[1].EntryOrder[2].Volume * 2 + AscoX4GaGK[1].EntryOrder[3].Volume;
-                    AscoX4GaGK[1].EntryOrder[2].Price = (avrgPrice - 2 * 0.5 / 3d) * 2 / v;
-                    AscoX4GaGK[1].EntryOrder[3].Price = (avrgPrice - 2 * 0.5 / 3d) / v;
-                } else if (AscoX4GaGK[1].EntryOrder[2].Volume > 0 && AscoX4GaGK[1].EntryOrder[3].Volume == 0) {
-                    AscoX4GaGK[1].EntryOrder[0].Price = 0.5 / 3d;
-                    AscoX4GaGK[1].EntryOrder[1].Price = 0.5 / 3d;
-                    AscoX4GaGK[1].EntryOrder[2].Price = (avrgPrice - 2 * 0.5 / 3d) / AscoX4GaGK[1].EntryOrder[2].Volume;
+                    int v = groups[1].Items[2].Quantity * 2 + groups[1].Items[3].Quantity;
+                    groups[1].Items[2].Weight = (remaining - 2 * 0.5 / 3d) * 2 / v;
+                    groups[1].Items[3].Weight = (remaining - 2 * 0.5 / 3d) / v;
+                } else if (groups[1].Items[2].Quantity > 0 && groups[1].Items[3].Quantity == 0) {
+                    groups[1].Items[0].Weight = 0.5 / 3d;
+                    groups[1].Items[1].Weight = 0.5 / 3d;
+                    groups[1].Items[2].Weight = (remaining - 2 * 0.5 / 3d) / groups[1].Items[2].Quantity;
                 }
-            } else if (AscoX4GaGK[1].EntryOrder[0].Volume > 0 || AscoX4GaGK[1].EntryOrder[1].Volume > 0) {
+            } else if (groups[1].Items[0].Quantity > 0 || groups[1].Items[1].Quantity > 0) {
                 // Exactly one of slots 0 and 1 is filled. sn selects it, and slot 1 wins the check
                 // below if it is the filled one.
                 int sn = 0;
-                if (AscoX4GaGK[1].EntryOrder[1].Volume > 0)
+                if (groups[1].Items[1].Quantity > 0)
                     sn = 1;
 
-                if (AscoX4GaGK[1].EntryOrder[2].Volume == 0 && AscoX4GaGK[1].EntryOrder[3].Volume == 1) {
-                    if (sn == 1 && alternateCheckBox.Checked) {
-                        AscoX4GaGK[1].EntryOrder[sn].Price = 0.5 / 3d;
-                    } else if (AscoX4GaGK[0].EntryOrder[0].Volume > 0) {
-                        AscoX4GaGK[1].EntryOrder[sn].Price = 0.75 / 4d;
-                    } else if (AscoX4GaGK[0].EntryOrder[1].Volume > 0) {
-                        AscoX4GaGK[1].EntryOrder[sn].Price = 0.875 / 4d;
+                if (groups[1].Items[2].Quantity == 0 && groups[1].Items[3].Quantity == 1) {
+                    if (sn == 1 && chkHajab.Checked) {
+                        groups[1].Items[sn].Weight = 0.5 / 3d;
+                    } else if (groups[0].Items[0].Quantity > 0) {
+                        groups[1].Items[sn].Weight = 0.75 / 4d;
+                    } else if (groups[0].Items[1].Quantity > 0) {
+                        groups[1].Items[sn].Weight = 0.875 / 4d;
                     } else {
                         // Slot 3 takes the rest, so the filled single slot gets a quarter of
-                        // avrgPrice when the first group has neither slot 0 nor slot 1 filled.
-                        AscoX4GaGK[1].EntryOrder[sn].Price = avrgPrice / 4d;
+                        // remaining when the first group has neither slot 0 nor slot 1 filled.
+                        groups[1].Items[sn].Weight = remaining / 4d;
                     }
 
-                    AscoX4GaGK[1].EntryOrder[3].Price = avrgPrice - AscoX4GaGK[1].EntryOrder[sn].Price;
-                } else if (AscoX4GaGK[1].EntryOrder[2].Volume == 0 && AscoX4GaGK[1].EntryOrder[3].Volume > 1) {
-                    if (sn == 1 && alternateCheckBox.Checked) {
-                        AscoX4GaGK[1].EntryOrder[sn].Price = 0.5 / 3d;
-                    } else if (AscoX4GaGK[0].EntryOrder[0].Volume > 0) {
-                        AscoX4GaGK[1].EntryOrder[sn].Price = 0.5 / 3d;
-                    } else if (AscoX4GaGK[0].EntryOrder[1].Volume > 0) {
-                        AscoX4GaGK[1].EntryOrder[sn].Price = 0.7 / 4d;
+                    groups[1].Items[3].Weight = remaining - groups[1].Items[sn].Weight;
+                } else if (groups[1].Items[2].Quantity == 0 && groups[1].Items[3].Quantity > 1) {
+                    if (sn == 1 && chkHajab.Checked) {
+                        groups[1].Items[sn].Weight = 0.5 / 3d;
+                    } else if (groups[0].Items[0].Quantity > 0) {
+                        groups[1].Items[sn].Weight = 0.5 / 3d;
+                    } else if (groups[0].Items[1].Quantity > 0) {
+                        groups[1].Items[sn].Weight = 0.7 / 4d;
                     } else {
-                        AscoX4GaGK[1].EntryOrder[sn].Price = 0.8 / 4d;
+                        groups[1].Items[sn].Weight = 0.8 / 4d;
                     }
 
-                    // This is a per-unit price. Slot 3 has more than one unit, so the remainder is
+                    // This is a per-unit weight. Slot 3 has more than one unit, so the remainder is
                     // spread across them.
-                    AscoX4GaGK[1].EntryOrder[3].Price = (avrgPrice - AscoX4GaGK[1].EntryOrder[sn].Price) / AscoX4GaGK[1].EntryOrder[3].Volume;
-                } else if (AscoX4GaGK[1].EntryOrder[2].Volume > 0 && AscoX4GaGK[1].EntryOrder[3].Volume > 0) {
-                    AscoX4GaGK[1].EntryOrder[sn].Price = 0.5 / 3d;
-                    int v = AscoX4GaGK[1].EntryOrder[2].Volume * 2 + AscoX4GaGK[1].EntryOrder[3].Volume;
-                    AscoX4GaGK[1].EntryOrder[2].Price = (avrgPrice - 0.5 / 3d) * 2 / v;
-                    AscoX4GaGK[1].EntryOrder[3].Price = (avrgPrice - 0.5 / 3d) / v;
-                } else if (AscoX4GaGK[1].EntryOrder[2].Volume > 0 && AscoX4GaGK[1].EntryOrder[3].Volume == 0) {
-                    AscoX4GaGK[1].EntryOrder[sn].Price = 0.5 / 3d;
-                    AscoX4GaGK[1].EntryOrder[2].Price = (avrgPrice - 0.5 / 3d) / AscoX4GaGK[1].EntryOrder[2].Volume;
+                    groups[1].Items[3].Weight = (remaining - groups[1].Items[sn].Weight) / groups[1].Items[3].Quantity;
+                } else if (groups[1].Items[2].Quantity > 0 && groups[1].Items[3].Quantity > 0) {
+                    groups[1].Items[sn].Weight = 0.5 / 3d;
+                    int v = groups[1].Items[2].Quantity * 2 + groups[1].Items[3].Quantity;
+                    groups[1].Items[2].Weight = (remaining - 0.5 / 3d) * 2 / v;
+                    groups[1].Items[3].Weight = (remaining - 0.5 / 3d) / v;
+                } else if (groups[1].Items[2].Quantity > 0 && groups[1].Items[3].Quantity == 0) {
+                    groups[1].Items[sn].Weight = 0.5 / 3d;
+                    groups[1].Items[2].Weight = (remaining - 0.5 / 3d) / groups[1].Items[2].Quantity;
                 }
-            } else if (AscoX4GaGK[1].EntryOrder[2].Volume == 0 && AscoX4GaGK[1].EntryOrder[3].Volume > 0) {
+            } else if (groups[1].Items[2].Quantity == 0 && groups[1].Items[3].Quantity > 0) {
                 // Only slot 3 is in use, so each of its units gets an equal part of the whole.
-                AscoX4GaGK[1].EntryOrder[3].Price = avrgPrice / AscoX4GaGK[1].EntryOrder[3].Volume;
-            } else if (AscoX4GaGK[1].EntryOrder[2].Volume > 0 && AscoX4GaGK[1].EntryOrder[3].Volume > 0) {
+                groups[1].Items[3].Weight = remaining / groups[1].Items[3].Quantity;
+            } else if (groups[1].Items[2].Quantity > 0 && groups[1].Items[3].Quantity > 0) {
                 // This applies the same 2:1 weighting per unit between slots 2 and 3 with nothing
-                // reserved. The shares sum to avrgPrice: 2·v2·p + v3·p = avrgPrice.
-                int v = AscoX4GaGK[1].EntryOrder[2].Volume * 2 + AscoX4GaGK[1].EntryOrder[3].Volume;
-                AscoX4GaGK[1].EntryOrder[2].Price = avrgPrice * 2 / v;
-                AscoX4GaGK[1].EntryOrder[3].Price = avrgPrice / v;
-            } else if (AscoX4GaGK[1].EntryOrder[2].Volume > 0 && AscoX4GaGK[1].EntryOrder[3].Volume == 0) {
-                AscoX4GaGK[1].EntryOrder[2].Price = avrgPrice / AscoX4GaGK[1].EntryOrder[2].Volume;
+                // reserved. The shares sum to remaining: 2·v2·p + v3·p = remaining.
+                int v = groups[1].Items[2].Quantity * 2 + groups[1].Items[3].Quantity;
+                groups[1].Items[2].Weight = remaining * 2 / v;
+                groups[1].Items[3].Weight = remaining / v;
+            } else if (groups[1].Items[2].Quantity > 0 && groups[1].Items[3].Quantity == 0) {
+                groups[1].Items[2].Weight = remaining / groups[1].Items[2].Quantity;
             }
 
             // This moves the share computed for slot 2 over to slot 4 and undoes the placeholder
-            // volume set at the start. It must run after every branch above has read slot 2.
-            if (AscoX4GaGK[1].EntryOrder[4].Volume > 0) {
-                AscoX4GaGK[1].EntryOrder[2].Volume = 0;
-                AscoX4GaGK[1].EntryOrder[4].Price = AscoX4GaGK[1].EntryOrder[2].Price;
-                AscoX4GaGK[1].EntryOrder[2].Price = 0;
+            // quantity set at the start. It must run after every branch above has read slot 2.
+            if (groups[1].Items[4].Quantity > 0) {
+                groups[1].Items[2].Quantity = 0;
+                groups[1].Items[4].Weight = groups[1].Items[2].Weight;
+                groups[1].Items[2].Weight = 0;
             }
 
-            if (AscoX4GaGK[1].EntryOrder[5].Volume > 0) {
-                AscoX4GaGK[1].EntryOrder[3].Volume = 0;
-                AscoX4GaGK[1].EntryOrder[5].Price = AscoX4GaGK[1].EntryOrder[3].Price;
-                AscoX4GaGK[1].EntryOrder[3].Price = 0;
+            if (groups[1].Items[5].Quantity > 0) {
+                groups[1].Items[3].Quantity = 0;
+                groups[1].Items[5].Weight = groups[1].Items[3].Weight;
+                groups[1].Items[3].Weight = 0;
             }
         }
 
         /// <summary>
-        /// Splits avrgPrice among the third group's slots. Slots 0 to 3, slots 4 to 7 and slots 8
-        /// and 9 follow different rules. Price is per unit, except in the branch for slots 0 to 3,
+        /// Splits remaining among the third group's slots. Slots 0 to 3, slots 4 to 7 and slots 8
+        /// and 9 follow different rules. Weight is per unit, except in the branch for slots 0 to 3,
         /// where it is the slot's whole share.
         /// </summary>
-        void DistributeThirdGroup(double avrgPrice) {
-            // A single unit in total means the first filled slot takes everything.
-            if (AscoX4GaGK[2].TotalVolume == 1) {
-                for (int i = 0; i < AscoX4GaGK[2].EntryOrder.Length; i++) {
-                    if (AscoX4GaGK[2].EntryOrder[i].Volume <= 0)
+        void DistributeThirdGroup(double remaining) {
+            // A single filled slot takes everything.
+            if (groups[2].NonZeroCount == 1) {
+                for (int i = 0; i < groups[2].Items.Length; i++) {
+                    if (groups[2].Items[i].Quantity <= 0)
                         continue;
 
-                    AscoX4GaGK[2].EntryOrder[i].Price = avrgPrice / AscoX4GaGK[2].EntryOrder[i].Volume;
+                    groups[2].Items[i].Weight = remaining / groups[2].Items[i].Quantity;
                     break;
                 }
 
@@ -278,17 +278,17 @@ namespace CyneTra {
 
             int vol = 0;
             for (int x = 0; x < 4; x++)
-                vol += AscoX4GaGK[2].EntryOrder[x].Volume;
+                vol += groups[2].Items[x].Quantity;
 
-            int vol01 = AscoX4GaGK[2].EntryOrder[0].Volume + AscoX4GaGK[2].EntryOrder[1].Volume;
-            int vol23 = AscoX4GaGK[2].EntryOrder[2].Volume + AscoX4GaGK[2].EntryOrder[3].Volume;
-            int vol89 = AscoX4GaGK[2].EntryOrder[8].Volume + AscoX4GaGK[2].EntryOrder[9].Volume;
-            int vol4567 = AscoX4GaGK[2].EntryOrder[4].Volume + AscoX4GaGK[2].EntryOrder[5].Volume
-                + AscoX4GaGK[2].EntryOrder[6].Volume + AscoX4GaGK[2].EntryOrder[7].Volume;
+            int vol01 = groups[2].Items[0].Quantity + groups[2].Items[1].Quantity;
+            int vol23 = groups[2].Items[2].Quantity + groups[2].Items[3].Quantity;
+            int vol89 = groups[2].Items[8].Quantity + groups[2].Items[9].Quantity;
+            int vol4567 = groups[2].Items[4].Quantity + groups[2].Items[5].Quantity
+                + groups[2].Items[6].Quantity + groups[2].Items[7].Quantity;
             if (vol > 0) {
                 // Every unit is in slots 0 to 3. Slots 2 and 3 share a third when slots 0 or 1 are
                 // also filled, and take everything when they are not.
-                if (AscoX4GaGK[2].TotalVolume == vol) {
+                if (groups[2].NonZeroCount == vol) {
                     double v0,
                         v1;
                     if (vol01 > 0 && vol23 > 0)
@@ -296,32 +296,32 @@ namespace CyneTra {
                     else if (vol01 > 0)
                         v1 = 0;
                     else
-                        v1 = avrgPrice;
+                        v1 = remaining;
 
-                    v0 = avrgPrice - v1;
+                    v0 = remaining - v1;
 
                     if (v0 > 0) {
-                        // A volume total of 2 is read as both slots holding one unit, split 2:1.
+                        // A quantity total of 2 is read as both slots holding one unit, split 2:1.
                         // If one slot holds 2 units, it still takes 2/3, and the other slot, which
                         // is empty, is given 1/3.
                         if (vol01 == 2) {
-                            AscoX4GaGK[2].EntryOrder[0].Price = v0 * 2 / 3;
-                            AscoX4GaGK[2].EntryOrder[1].Price = v0 / 3;
-                        } else if (AscoX4GaGK[2].EntryOrder[0].Volume > 0) {
-                            AscoX4GaGK[2].EntryOrder[0].Price = v0;
+                            groups[2].Items[0].Weight = v0 * 2 / 3;
+                            groups[2].Items[1].Weight = v0 / 3;
+                        } else if (groups[2].Items[0].Quantity > 0) {
+                            groups[2].Items[0].Weight = v0;
                         } else {
-                            AscoX4GaGK[2].EntryOrder[1].Price = v0;
+                            groups[2].Items[1].Weight = v0;
                         }
                     }
 
                     if (v1 > 0) {
                         if (vol23 == 2) {
-                            AscoX4GaGK[2].EntryOrder[2].Price = v1 / 2;
-                            AscoX4GaGK[2].EntryOrder[3].Price = v1 / 2;
-                        } else if (AscoX4GaGK[2].EntryOrder[2].Volume > 0) {
-                            AscoX4GaGK[2].EntryOrder[2].Price = v1;
+                            groups[2].Items[2].Weight = v1 / 2;
+                            groups[2].Items[3].Weight = v1 / 2;
+                        } else if (groups[2].Items[2].Quantity > 0) {
+                            groups[2].Items[2].Weight = v1;
                         } else {
-                            AscoX4GaGK[2].EntryOrder[3].Price = v1;
+                            groups[2].Items[3].Weight = v1;
                         }
                     }
                 } else {
@@ -332,24 +332,24 @@ namespace CyneTra {
                         w1 = 0;
                     if (vol89 == 1 && vol23 == 0)
                         w0 = 0.5 / 3;
-                    // With nobody in slots 0, 1 or 4 to 7, slots 2, 3, 8 and 9 take the whole of avrgPrice.
+                    // With nobody in slots 0, 1 or 4 to 7, slots 2, 3, 8 and 9 take the whole of remaining.
                     if (vol01 + vol4567 == 0)
-                        w0 = avrgPrice;
+                        w0 = remaining;
 
                     int[] idx = { 2, 3, 8, 9 };
-                    int d = vol23 + AscoX4GaGK[2].EntryOrder[8].Volume + AscoX4GaGK[2].EntryOrder[9].Volume;
+                    int d = vol23 + groups[2].Items[8].Quantity + groups[2].Items[9].Quantity;
                     foreach (int i in idx) {
-                        if (AscoX4GaGK[2].EntryOrder[i].Volume > 0)
-                            AscoX4GaGK[2].EntryOrder[i].Price = w0 / d;
+                        if (groups[2].Items[i].Quantity > 0)
+                            groups[2].Items[i].Weight = w0 / d;
                     }
 
                     // With no units in slots 2, 3, 8 or 9, nothing was reserved, so the whole of
-                    // avrgPrice goes to the 2:1 weighted slots below. d is zero in that case, but
-                    // no price was written using it.
+                    // remaining goes to the 2:1 weighted slots below. d is zero in that case, but
+                    // no weight was written using it.
                     if (d == 0)
                         w0 = 0;
 
-                    w1 = avrgPrice - w0;
+                    w1 = remaining - w0;
 
                     int vol2 = 0;
                     // Slots 0, 4 and 6 count double against slots 1, 5 and 7. For example, one
@@ -358,27 +358,27 @@ namespace CyneTra {
                     int[] idx2 = { 0, 4, 6 };
                     int[] idx3 = { 1, 5, 7 };
                     foreach (int i in idx2)
-                        vol2 += AscoX4GaGK[2].EntryOrder[i].Volume * 2;
+                        vol2 += groups[2].Items[i].Quantity * 2;
 
                     foreach (int i in idx3)
-                        vol2 += AscoX4GaGK[2].EntryOrder[i].Volume;
+                        vol2 += groups[2].Items[i].Quantity;
 
                     foreach (int i in idx2) {
-                        if (AscoX4GaGK[2].EntryOrder[i].Volume > 0)
-                            AscoX4GaGK[2].EntryOrder[i].Price = w1 * 2 / vol2;
+                        if (groups[2].Items[i].Quantity > 0)
+                            groups[2].Items[i].Weight = w1 * 2 / vol2;
                     }
 
                     foreach (int i in idx3) {
-                        if (AscoX4GaGK[2].EntryOrder[i].Volume > 0)
-                            AscoX4GaGK[2].EntryOrder[i].Price = w1 / vol2;
+                        if (groups[2].Items[i].Quantity > 0)
+                            groups[2].Items[i].Weight = w1 / vol2;
                     }
                 }
             } else {
                 // Only slots 8 and 9 hold units here, and each unit gets an equal part. This
                 // assumes vol89 is above zero, otherwise the division gives infinity.
                 if (vol4567 == 0) {
-                    AscoX4GaGK[2].EntryOrder[8].Price = avrgPrice / vol89;
-                    AscoX4GaGK[2].EntryOrder[9].Price = avrgPrice / vol89;
+                    groups[2].Items[8].Weight = remaining / vol89;
+                    groups[2].Items[9].Weight = remaining / vol89;
                     return;
                 }
 
@@ -392,42 +392,42 @@ namespace CyneTra {
                 }
 
                 // The reserved share for slots 8 and 9 is taken off before slots 4 to 7 are
-                // weighted, so the whole sum stays equal to the original avrgPrice.
-                avrgPrice -= v0;
+                // weighted, so the whole sum stays equal to the original remaining.
+                remaining -= v0;
                 if (v0 > 0) {
-                    AscoX4GaGK[2].EntryOrder[8].Price = v0 / vol89;
-                    AscoX4GaGK[2].EntryOrder[9].Price = v0 / vol89;
+                    groups[2].Items[8].Weight = v0 / vol89;
+                    groups[2].Items[9].Weight = v0 / vol89;
                 }
 
-                int vol45 = (AscoX4GaGK[2].EntryOrder[4].Volume + AscoX4GaGK[2].EntryOrder[6].Volume) * 2
-                    + AscoX4GaGK[2].EntryOrder[5].Volume + AscoX4GaGK[2].EntryOrder[7].Volume;
-                if (AscoX4GaGK[2].EntryOrder[4].Volume > 0)
-                    AscoX4GaGK[2].EntryOrder[4].Price = avrgPrice * 2 / vol45;
+                int vol45 = (groups[2].Items[4].Quantity + groups[2].Items[6].Quantity) * 2
+                    + groups[2].Items[5].Quantity + groups[2].Items[7].Quantity;
+                if (groups[2].Items[4].Quantity > 0)
+                    groups[2].Items[4].Weight = remaining * 2 / vol45;
 
-                if (AscoX4GaGK[2].EntryOrder[5].Volume > 0)
-                    AscoX4GaGK[2].EntryOrder[5].Price = avrgPrice / vol45;
+                if (groups[2].Items[5].Quantity > 0)
+                    groups[2].Items[5].Weight = remaining / vol45;
 
-                if (AscoX4GaGK[2].EntryOrder[6].Volume > 0)
-                    AscoX4GaGK[2].EntryOrder[6].Price = avrgPrice * 2 / vol45;
+                if (groups[2].Items[6].Quantity > 0)
+                    groups[2].Items[6].Weight = remaining * 2 / vol45;
 
-                if (AscoX4GaGK[2].EntryOrder[7].Volume > 0)
-                    AscoX4GaGK[2].EntryOrder[7].Price = avrgPrice / vol45;
+                if (groups[2].Items[7].Quantity > 0)
+                    groups[2].Items[7].Weight = remaining / vol45;
             }
         }
 
         /// <summary>
-        /// Splits avrgPrice between two halves: slots 0 to 5 and slots 6 to 11. The upper half gets
+        /// Splits remaining between two halves: slots 0 to 5 and slots 6 to 11. The upper half gets
         /// a third when both halves have filled slots. Within each half, the last two slots take a
         /// sixth of that half's share for one unit, or a third for two or more units, and all of
         /// it when the half's other slots are empty.
         /// </summary>
-        void DistributeFourthGroup(double avrgPrice) {
-            if (AscoX4GaGK[3].TotalVolume == 1) {
-                for (int i = 0; i < AscoX4GaGK[3].EntryOrder.Length; i++) {
-                    if (AscoX4GaGK[3].EntryOrder[i].Volume <= 0)
+        void DistributeFourthGroup(double remaining) {
+            if (groups[3].NonZeroCount == 1) {
+                for (int i = 0; i < groups[3].Items.Length; i++) {
+                    if (groups[3].Items[i].Quantity <= 0)
                         continue;
 
-                    AscoX4GaGK[3].EntryOrder[i].Price = avrgPrice / AscoX4GaGK[3].EntryOrder[i].Volume;
+                    groups[3].Items[i].Weight = remaining / groups[3].Items[i].Quantity;
                     break;
                 }
 
@@ -438,31 +438,31 @@ namespace CyneTra {
             // part.
             int ms01 = 0;
             for (int i = 0; i < 6; i++) {
-                if (AscoX4GaGK[3].EntryOrder[i].Volume > 0)
+                if (groups[3].Items[i].Quantity > 0)
                     ms01++;
             }
 
             int m56 = 0;
             for (int i = 6; i < 12; i++) {
-                if (AscoX4GaGK[3].EntryOrder[i].Volume > 0)
+                if (groups[3].Items[i].Quantity > 0)
                     m56++;
             }
 
-            double vol14 = avrgPrice,
-                vol05 = avrgPrice;
+            double vol14 = remaining,
+                vol05 = remaining;
             if (ms01 > 0 && m56 > 0) {
                 vol05 = 0.5 / 1.5;
-                vol14 = avrgPrice - vol05;
+                vol14 = remaining - vol05;
             }
 
             if (m56 > 0) {
-                int vol56 = AscoX4GaGK[3].EntryOrder[10].Volume + AscoX4GaGK[3].EntryOrder[11].Volume;
+                int vol56 = groups[3].Items[10].Quantity + groups[3].Items[11].Quantity;
                 double vol10 = 0,
                     vol11 = 0;
                 if (vol56 == 0) {
                     vol10 = vol05;
-                } else if (AscoX4GaGK[3].EntryOrder[6].Volume + AscoX4GaGK[3].EntryOrder[7].Volume
-                    + AscoX4GaGK[3].EntryOrder[8].Volume + AscoX4GaGK[3].EntryOrder[9].Volume == 0) {
+                } else if (groups[3].Items[6].Quantity + groups[3].Items[7].Quantity
+                    + groups[3].Items[8].Quantity + groups[3].Items[9].Quantity == 0) {
                     vol11 = vol05;
                 } else if (vol56 == 1) {
                     // One unit in slots 10 and 11 gives 1/6 of vol05 to them and 5/6 to slots 6 to
@@ -478,41 +478,41 @@ namespace CyneTra {
                 if (vol10 > 0) {
                     // Slots 6 and 8 count double against slots 7 and 9. If only slots 10 and 11
                     // are filled, vol10 is 0 and they take the whole of vol05 instead.
-                    vol = (AscoX4GaGK[3].EntryOrder[6].Volume + AscoX4GaGK[3].EntryOrder[8].Volume) * 2
-                        + AscoX4GaGK[3].EntryOrder[7].Volume + AscoX4GaGK[3].EntryOrder[9].Volume;
-                    if (AscoX4GaGK[3].EntryOrder[6].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[6].Price = vol10 * 2 / vol;
+                    vol = (groups[3].Items[6].Quantity + groups[3].Items[8].Quantity) * 2
+                        + groups[3].Items[7].Quantity + groups[3].Items[9].Quantity;
+                    if (groups[3].Items[6].Quantity > 0)
+                        groups[3].Items[6].Weight = vol10 * 2 / vol;
 
-                    if (AscoX4GaGK[3].EntryOrder[8].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[8].Price = vol10 * 2 / vol;
+                    if (groups[3].Items[8].Quantity > 0)
+                        groups[3].Items[8].Weight = vol10 * 2 / vol;
 
-                    if (AscoX4GaGK[3].EntryOrder[7].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[7].Price = vol10 / vol;
+                    if (groups[3].Items[7].Quantity > 0)
+                        groups[3].Items[7].Weight = vol10 / vol;
 
-                    if (AscoX4GaGK[3].EntryOrder[9].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[9].Price = vol10 / vol;
+                    if (groups[3].Items[9].Quantity > 0)
+                        groups[3].Items[9].Weight = vol10 / vol;
                 }
 
                 if (vol11 > 0) {
-                    vol = AscoX4GaGK[3].EntryOrder[10].Volume + AscoX4GaGK[3].EntryOrder[11].Volume;
-                    if (AscoX4GaGK[3].EntryOrder[10].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[10].Price = vol11 / vol;
+                    vol = groups[3].Items[10].Quantity + groups[3].Items[11].Quantity;
+                    if (groups[3].Items[10].Quantity > 0)
+                        groups[3].Items[10].Weight = vol11 / vol;
 
-                    if (AscoX4GaGK[3].EntryOrder[11].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[11].Price = vol11 / vol;
+                    if (groups[3].Items[11].Quantity > 0)
+                        groups[3].Items[11].Weight = vol11 / vol;
                 }
             }
 
             if (ms01 > 0) {
                 // This mirrors the upper half, with slots 4 and 5 taking the place of slots 10 and
                 // 11, and slots 0 to 3 taking the place of slots 6 to 9.
-                int vol01 = AscoX4GaGK[3].EntryOrder[4].Volume + AscoX4GaGK[3].EntryOrder[5].Volume;
+                int vol01 = groups[3].Items[4].Quantity + groups[3].Items[5].Quantity;
                 double v0 = 0,
                     v1 = 0;
                 if (vol01 == 0) {
                     v0 = vol14;
-                } else if (AscoX4GaGK[3].EntryOrder[0].Volume + AscoX4GaGK[3].EntryOrder[1].Volume
-                    + AscoX4GaGK[3].EntryOrder[2].Volume + AscoX4GaGK[3].EntryOrder[3].Volume == 0) {
+                } else if (groups[3].Items[0].Quantity + groups[3].Items[1].Quantity
+                    + groups[3].Items[2].Quantity + groups[3].Items[3].Quantity == 0) {
                     v1 = vol14;
                 } else if (vol01 == 1) {
                     v1 = vol14 / 6;
@@ -524,69 +524,69 @@ namespace CyneTra {
 
                 int d = 0;
                 if (v0 > 0) {
-                    d = (AscoX4GaGK[3].EntryOrder[0].Volume + AscoX4GaGK[3].EntryOrder[2].Volume) * 2
-                        + AscoX4GaGK[3].EntryOrder[1].Volume + AscoX4GaGK[3].EntryOrder[3].Volume;
-                    if (AscoX4GaGK[3].EntryOrder[0].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[0].Price = v0 * 2 / d;
+                    d = (groups[3].Items[0].Quantity + groups[3].Items[2].Quantity) * 2
+                        + groups[3].Items[1].Quantity + groups[3].Items[3].Quantity;
+                    if (groups[3].Items[0].Quantity > 0)
+                        groups[3].Items[0].Weight = v0 * 2 / d;
 
-                    if (AscoX4GaGK[3].EntryOrder[2].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[2].Price = v0 * 2 / d;
+                    if (groups[3].Items[2].Quantity > 0)
+                        groups[3].Items[2].Weight = v0 * 2 / d;
 
-                    if (AscoX4GaGK[3].EntryOrder[1].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[1].Price = v0 / d;
+                    if (groups[3].Items[1].Quantity > 0)
+                        groups[3].Items[1].Weight = v0 / d;
 
-                    if (AscoX4GaGK[3].EntryOrder[3].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[3].Price = v0 / d;
+                    if (groups[3].Items[3].Quantity > 0)
+                        groups[3].Items[3].Weight = v0 / d;
                 }
 
                 if (v1 > 0) {
-                    d = AscoX4GaGK[3].EntryOrder[4].Volume + AscoX4GaGK[3].EntryOrder[5].Volume;
-                    if (AscoX4GaGK[3].EntryOrder[4].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[4].Price = v1 / d;
+                    d = groups[3].Items[4].Quantity + groups[3].Items[5].Quantity;
+                    if (groups[3].Items[4].Quantity > 0)
+                        groups[3].Items[4].Weight = v1 / d;
 
-                    if (AscoX4GaGK[3].EntryOrder[5].Volume > 0)
-                        AscoX4GaGK[3].EntryOrder[5].Price = v1 / d;
+                    if (groups[3].Items[5].Quantity > 0)
+                        groups[3].Items[5].Weight = v1 / d;
                 }
             }
         }
 
         /// <summary>
-        /// Adds one table row: count, amount for the chosen quantity, the slot's part of the common
+        /// Adds one table row: count, its part of the amount, the slot's part of the common
         /// base, and its percentage, each in Persian digits.
         /// </summary>
-        void AddResultRow(Slot tr) {
-            ListViewItem a = new ListViewItem(
+        void AddResultRow(Slot slot) {
+            ListViewItem item = new ListViewItem(
                 new string[] {
-                    tr.Title,
-                    PersianDateHelper.ToPersianDigits(tr.Volume.ToString()),
-                    PersianDateHelper.ToPersianDigits(string.Format("{0:0.00}", tr.Price * quantity)),
-                    PersianDateHelper.ToPersianDigits((tr.Price * erwota9JPT).ToString("0")),
-                    PersianDateHelper.ToPersianDigits((tr.Price * 100).ToString("0.0000")),
+                    slot.Label,
+                    PersianDateHelper.ToPersianDigits(slot.Quantity.ToString()),
+                    PersianDateHelper.ToPersianDigits(string.Format("{0:0.00}", slot.Weight * amount)),
+                    PersianDateHelper.ToPersianDigits((slot.Weight * totalShares).ToString("0")),
+                    PersianDateHelper.ToPersianDigits((slot.Weight * 100).ToString("0.0000")),
                 }
             );
-            resultList.Items.Add(a);
+            resultList.Items.Add(item);
         }
 
         /// <summary>
         /// Rebuilds the table. For each filled slot it finds the smallest whole denominator n, so
-        /// that i/n ≈ Price for some i below 100. It then takes the least common multiple of all
+        /// that i/n ≈ Weight for some i below 100. It then takes the least common multiple of all
         /// those n as the common base.
         /// </summary>
         void RecalculateResults() {
             resultList.Items.Clear();
             resultList.Refresh();
             lcmLabel.Text = "";
-            dateLabel.Text = "";
+            amountLabel.Text = "";
             LinkedList<ulong> lcm = new LinkedList<ulong>();
-            foreach (ChannelGroup pr in AscoX4GaGK) {
-                foreach (Slot tr in pr.EntryOrder) {
-                    if (tr.Volume > 0) {
+            foreach (ChannelGroup group in groups) {
+                foreach (Slot slot in group.Items) {
+                    if (slot.Quantity > 0) {
                         for (int i = 1; i < 100; i++) {
-                            // Finds the denominator that makes i/Price a near-integer within
-                            // 0.001. For example, a Price of 1/6 gives n = 6 at i = 1. A slot with
+                            // Finds the denominator that makes i/Weight a near-integer within
+                            // 0.001. For example, a Weight of 1/6 gives n = 6 at i = 1. A slot with
                             // no such i under 100 adds nothing to the list.
-                            uint n = (uint)Math.Round(i / tr.Price);
-                            if (!(Math.Abs(n - i / tr.Price) < 0.001))
+                            uint n = (uint)Math.Round(i / slot.Weight);
+                            if (!(Math.Abs(n - i / slot.Weight) < 0.001))
                                 continue;
 
                             lcm.AddLast(n);
@@ -599,31 +599,31 @@ namespace CyneTra {
             if (lcm.Count > 0) {
                 ulong[] a = new ulong[lcm.Count];
                 lcm.CopyTo(a, 0);
-                // The least common multiple is stored in erwota9JPT, which is also read by
+                // The least common multiple is stored in totalShares, which is also read by
                 // AddResultRow. It must be set before any row is added.
-                erwota9JPT = ValdaLor.Classes.Inherit.Lcm(a);
-                lcmLabel.Text = PersianDateHelper.ToPersianDigits(erwota9JPT.ToString("N0"));
-                dateLabel.Text = PersianDateHelper.ToPersianDigits(string.Format("{0}", quantity)) + " لیتر شاخص";
-                foreach (ChannelGroup pr in AscoX4GaGK) {
-                    foreach (Slot tr in pr.EntryOrder) {
-                        if (tr.Volume > 0)
-                            AddResultRow(tr);
+                totalShares = ValdaLor.Classes.Inherit.Lcm(a);
+                lcmLabel.Text = PersianDateHelper.ToPersianDigits(totalShares.ToString("N0"));
+                amountLabel.Text = PersianDateHelper.ToPersianDigits(string.Format("{0}", amount)) + " لیتر شاخص";
+                foreach (ChannelGroup group in groups) {
+                    foreach (Slot slot in group.Items) {
+                        if (slot.Quantity > 0)
+                            AddResultRow(slot);
                     }
                 }
             }
         }
 
         void OnBranchSelectionChanged(object sender, EventArgs e) {
-            // A selection past the first item in either branch box locks the length and finish
-            // boxes back to their first item.
-            if (secondBranchComboBox.SelectedIndex > 0 || ketgID4DOU.SelectedIndex > 0) {
-                lengthCombo.Enabled = false;
-                finishCombo.Enabled = false;
-                lengthCombo.SelectedIndex = 0;
-                finishCombo.SelectedIndex = 0;
+            // A full brother or sister locks the paternal brother and sister boxes back to their
+            // first item.
+            if (cmbBaradar2.SelectedIndex > 0 || cmbXahar2.SelectedIndex > 0) {
+                cmbBaradarA.Enabled = false;
+                cmbXaharA.Enabled = false;
+                cmbBaradarA.SelectedIndex = 0;
+                cmbXaharA.SelectedIndex = 0;
             } else {
-                lengthCombo.Enabled = true;
-                finishCombo.Enabled = true;
+                cmbBaradarA.Enabled = true;
+                cmbXaharA.Enabled = true;
             }
 
             ValidateSecondGroup();

@@ -15,23 +15,5 @@ namespace Records
             Quantity = quantity;
             Weight = weight;
         }
-
-        public string Title
-        {
-            get { return Label; }
-            set { Label = value; }
-        }
-
-        public int Volume
-        {
-            get { return Quantity; }
-            set { Quantity = value; }
-        }
-
-        public double Price
-        {
-            get { return Weight; }
-            set { Weight = value; }
-        }
     }
 }

@@ -18,33 +18,6 @@ namespace Totals
                 Items[j] = new Slot("", 0, 0);
         }
 
-        public Slot[] EntryOrder
-        {
-            get { return Items; }
-        }
-
-        /// <summary>The number of people in all slots (TotalQuantity).</summary>
-        public int Safety
-        {
-            get { return TotalQuantity; }
-        }
-
-        public int qapGeKXT8F
-        {
-            get { return TotalQuantity; }
-        }
-
-        /// <summary>The number of slots holding anyone (NonZeroCount).</summary>
-        public int TotalVolume
-        {
-            get { return NonZeroCount; }
-        }
-
-        public void bhEGnhkS92()
-        {
-            Recalculate();
-        }
-
         public void Recalculate()
         {
             // Reset first so repeated calls recount instead of accumulating. The totals are stale
