@@ -2140,7 +2140,7 @@ namespace CyneTra
             this.Sizable = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.TransparencyKey = System.Drawing.Color.Fuchsia;
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FormMain_Load);
             this.tabMain.ResumeLayout(false);
             this.tabPageLevel1.ResumeLayout(false);
             this.groupLevel1.ResumeLayout(false);

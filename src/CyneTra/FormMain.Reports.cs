@@ -21,19 +21,19 @@ namespace CyneTra
         /// and an optional licence note.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private string ReportMethod()
+        private string BuildTableReport()
         {
             // The date and time are taken by two separate clock reads, so a report built across
             // midnight can show the old date with the new time.
-            string textDateEn = Farsi.EnToFa(Farsi.GetShortShamsiDate(DateTime.Today));
-            string textTimeEn = Farsi.EnToFa(DateTime.Now.ToString("HH:mm"));
+            string textDate = Farsi.EnToFa(Farsi.GetShortShamsiDate(DateTime.Today));
+            string textTime = Farsi.EnToFa(DateTime.Now.ToString("HH:mm"));
             // The row count, written into data-count.
             string textRecordCount = listResult.Items.Count.ToString();
 
             string htmlCSS = HTMLReportStyles.LatoStyle;
             // The closing </center> has no opening tag in this method and depends on the markup
             // that the shared style string emits.
-            string customerTitle = "تاریخ: " + textDateEn + " " + "ساعت: " + textTimeEn + "</center>";
+            string customerTitle = "تاریخ: " + textDate + " " + "ساعت: " + textTime + "</center>";
 
             string bottomCom = HTMLReportStyles.footerViolet;
 
@@ -87,11 +87,11 @@ namespace CyneTra
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private string ReportMethod2()
+        private string BuildTextReport()
         {
-            string textDateEn = Farsi.EnToFa(Farsi.GetShortShamsiDate(DateTime.Today));
+            string textDate = Farsi.EnToFa(Farsi.GetShortShamsiDate(DateTime.Today));
             string htmlCSS = HTMLReportStyles.LatoStyle;
-            string customerTitle = "تاریخ: " + textDateEn + " " + "ساعت: " + Farsi.EnToFa(DateTime.Now.ToString("HH:mm")) + "</center>";
+            string customerTitle = "تاریخ: " + textDate + " " + "ساعت: " + Farsi.EnToFa(DateTime.Now.ToString("HH:mm")) + "</center>";
             string bottomCom = HTMLReportStyles.footerViolet;
             StringBuilder sb = new StringBuilder();
             sb.Append(htmlCSS);
@@ -112,21 +112,21 @@ namespace CyneTra
             sb.Append("</tbody></table></div></div></div></div>");
             sb.Append("<div class='col-md-4'><div class='panel panel-success'><div class='panel-heading'><h3 class='panel-title'>" + "کالاهای دارای مانده در سهام مشتری " + "</h3></div>");
             sb.Append("<div class='panel-body exsludeMarginH'><div class='tbl-content'><table cellpadding='0' cellspacing='0' border='0' class='table'><tbody>");
-            foreach (ListViewItem item1 in listResult.Items)
+            foreach (ListViewItem item in listResult.Items)
             {
                 sb.Append("<tr>");
                 // Reads SubItems[4], so every item needs at least five subitems.
-                sb.Append(string.Format("<td>{0}&nbsp;&nbsp;&nbsp;&nbsp;</td><td>{1}</td>", item1.SubItems[0].Text, item1.SubItems[4].Text));
+                sb.Append(string.Format("<td>{0}&nbsp;&nbsp;&nbsp;&nbsp;</td><td>{1}</td>", item.SubItems[0].Text, item.SubItems[4].Text));
                 sb.Append("</tr>");
             }
             sb.Append("</tbody></table></div></div></div></div>");
             sb.Append("<div class='col-md-4'><div class='panel panel-info'><div class='panel-heading'><h3 class='panel-title'>" + "کالاهای دارای مانده در متارک مشتری " + "</h3></div>");
             sb.Append("<div class='panel-body exsludeMarginH'><div class='tbl-content'><table cellpadding='0' cellspacing='0' border='0' class='table'><tbody>");
-            foreach (ListViewItem item2 in listResult.Items)
+            foreach (ListViewItem item in listResult.Items)
             {
                 sb.Append("<tr>");
                 // The third cell repeats the same lblMatarak text on every row.
-                sb.Append(string.Format("<td>{0}&nbsp;&nbsp;&nbsp;&nbsp;</td><td>{1}</td><td>{2}</td>", item2.SubItems[0].Text, item2.SubItems[2].Text, lblMatarak.Text));
+                sb.Append(string.Format("<td>{0}&nbsp;&nbsp;&nbsp;&nbsp;</td><td>{1}</td><td>{2}</td>", item.SubItems[0].Text, item.SubItems[2].Text, lblMatarak.Text));
                 sb.Append("</tr>");
             }
             sb.Append("</tbody></table></div></div></div></div></div></div>");
@@ -145,9 +145,9 @@ namespace CyneTra
         private void lblComments_Click(object sender, EventArgs e)
         {
             // ShowDialog blocks until the comment form closes, and the form is then disposed.
-            CommentForm commForm = new CommentForm();
-            commForm.ShowDialog();
-            commForm.Dispose();
+            CommentForm commentForm = new CommentForm();
+            commentForm.ShowDialog();
+            commentForm.Dispose();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lblLaw_Click(object sender, EventArgs e)
@@ -158,9 +158,9 @@ namespace CyneTra
                 // missing handler lands in the catch and is shown to the user as a message.
                 Process.Start(Program.currentDirectory + "/Law.html");
             }
-            catch (Exception enx)
+            catch (Exception ex)
             {
-                MessageBox.Show(enx.Message);
+                MessageBox.Show(ex.Message);
             }
         }
     }

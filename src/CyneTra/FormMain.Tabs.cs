@@ -437,7 +437,7 @@ namespace CyneTra
         /// <summary>
         /// Checks for updates at most once every 7 days.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void FormMain_Load(object sender, EventArgs e)
         {
             DateTime d = System.DateTime.Now;
             TimeSpan t_Now = new TimeSpan(d.Ticks);
@@ -688,7 +688,7 @@ namespace CyneTra
         {
             // Both report builders run before the print form opens, so the report reflects the
             // result currently on screen.
-            FormPrint frm = new FormPrint(ReportMethod(), ReportMethod2());
+            FormPrint frm = new FormPrint(BuildTableReport(), BuildTextReport());
             frm.ShowDialog();
         }
 

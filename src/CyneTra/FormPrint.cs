@@ -12,7 +12,7 @@ namespace CyneTra
     public class FormPrint : MaterialForm
     {
         // Methods
-        public FormPrint(string str, string str2)
+        public FormPrint(string tableReport, string textReport)
         {
             this.InitializeComponent();
             base.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
@@ -22,10 +22,10 @@ namespace CyneTra
             this.materialSkinManager.AddFormToManage(this);
             this.materialSkinManager.Theme = MaterialSkinManager.Themes.LIGHT;
             this.materialSkinManager.ColorScheme = new ColorScheme(Primary.BlueGrey700, Primary.BlueGrey900, Primary.BlueGrey100, Accent.LightBlue200, TextShade.WHITE);
-            // The text view (html2) loads first because radioText starts checked; both must change
+            // The text view (textHtml) loads first because radioText starts checked; both must change
             // together.
-            this.webBrowser1.DocumentText = this.html2 = str2;
-            this.html = str;
+            this.webBrowser1.DocumentText = this.textHtml = textReport;
+            this.tableHtml = tableReport;
             this.IESetupFooterHeader();
         }
 
@@ -45,23 +45,16 @@ namespace CyneTra
         /// </summary>
         public void IESetupFooterHeader()
         {
-            string str = "SOFTWARE\\Microsoft\\Internet Explorer\\PageSetup";
-            bool writable = true;
-            string name = "footer";
-            object value = "";
-            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(str);
-            registryKey.SetValue(name, value);
-            name = "header";
-            value = "";
+            string keyPath = "SOFTWARE\\Microsoft\\Internet Explorer\\PageSetup";
+            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(keyPath);
+            registryKey.SetValue("footer", "");
             registryKey.Close();
-            registryKey = Registry.CurrentUser.OpenSubKey(str, writable);
-            registryKey.SetValue(name, value);
-            name = "Shrink_To_Fit";
+            registryKey = Registry.CurrentUser.OpenSubKey(keyPath, true);
+            registryKey.SetValue("header", "");
+            registryKey.Close();
+            registryKey = Registry.CurrentUser.OpenSubKey(keyPath, true);
             // "no" prints at actual size instead of scaling the page down to fit.
-            value = "no";
-            registryKey.Close();
-            registryKey = Registry.CurrentUser.OpenSubKey(str, writable);
-            registryKey.SetValue(name, value);
+            registryKey.SetValue("Shrink_To_Fit", "no");
             registryKey.Close();
         }
 
@@ -171,11 +164,11 @@ namespace CyneTra
         {
             if (this.radioText.Checked)
             {
-                this.webBrowser1.DocumentText = this.html2;
+                this.webBrowser1.DocumentText = this.textHtml;
             }
             else
             {
-                this.webBrowser1.DocumentText = this.html;
+                this.webBrowser1.DocumentText = this.tableHtml;
             }
         }
 
@@ -185,8 +178,8 @@ namespace CyneTra
 
         // Fields
         private IContainer components;
-        private string html;
-        private string html2;
+        private string tableHtml;
+        private string textHtml;
         private MaterialSkinManager materialSkinManager;
         private PictureBox picPrev;
         private PictureBox picPrint;

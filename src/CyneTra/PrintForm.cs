@@ -15,7 +15,7 @@ namespace CyneTra
     {
         MaterialSkinManager skinManager;
         String reportTextTable;
-        string reportTextHttml;
+        string reportTextHtml;
         private IContainer components;
         private WebBrowser webBrowser;
         private PictureBox printReportBtn;
@@ -34,7 +34,7 @@ namespace CyneTra
             skinManager.ColorScheme = new ColorScheme(Primary.BlueGrey700, Primary.BlueGrey900, Primary.BlueGrey100, Accent.LightBlue200, TextShade.WHITE);
             // Loads the full report first, matching fullReportRadio being checked by default; the
             // HTML copy is kept so the radio handler can switch back to it.
-            this.webBrowser.DocumentText = reportTextHttml = reportText;
+            this.webBrowser.DocumentText = reportTextHtml = reportText;
             reportTextTable = reportTable;
             // Runs once per form, before any print or preview, so the browser's page setup holds
             // an empty header and footer when the dialogs open.
@@ -73,7 +73,7 @@ namespace CyneTra
         {
             // Only the full report radio is wired; since the two radios share a container, its
             // CheckedChanged fires when either one is chosen.
-            this.webBrowser.DocumentText = fullReportRadio.Checked ? this.reportTextHttml : this.reportTextTable;
+            this.webBrowser.DocumentText = fullReportRadio.Checked ? this.reportTextHtml : this.reportTextTable;
         }
 
         protected override void Dispose(bool disposing)

@@ -307,7 +307,7 @@ namespace CyneTra
             App.Database.DatabaseHelper.ExecuteSql("UPDATE Settings SET Logo='" + SqlText(strS) + "'");
 
             System.ComponentModel.TypeConverter fontConverter = new System.Drawing.FontConverter();
-            string strX = "";
+            string a4Fonts = "";
 
             // Slots 0 to 4 come from this form. Slots 5 to 14 are re-saved unchanged from the
             // shared settings, so the Font column always lists 15 fonts, each followed by '#'.
@@ -315,26 +315,26 @@ namespace CyneTra
             {
                 ValdaLor.Code.Utils.DisplayData.Fonts[i] = DisplayData.Fonts[i];
                 // The invariant culture keeps the stored text readable on any machine locale.
-                strX = strX + fontConverter.ConvertToString(null, System.Globalization.CultureInfo.InvariantCulture, DisplayData.Fonts[i]) + "#";
+                a4Fonts = a4Fonts + fontConverter.ConvertToString(null, System.Globalization.CultureInfo.InvariantCulture, DisplayData.Fonts[i]) + "#";
             }
-            string strXX = "";
+            string a5Fonts = "";
             for (int j = 5; j < 10; j++)
             {
-                strXX = strXX + fontConverter.ConvertToString(null, System.Globalization.CultureInfo.InvariantCulture, ValdaLor.Code.Utils.DisplayData.Fonts[j]) + "#";
+                a5Fonts = a5Fonts + fontConverter.ConvertToString(null, System.Globalization.CultureInfo.InvariantCulture, ValdaLor.Code.Utils.DisplayData.Fonts[j]) + "#";
             }
-            string strXXX = "";
+            string fishFonts = "";
 
             for (int k = 10; k < 15; k++)
             {
-                strXXX = strXXX + fontConverter.ConvertToString(null, System.Globalization.CultureInfo.InvariantCulture, ValdaLor.Code.Utils.DisplayData.Fonts[k]) + "#";
+                fishFonts = fishFonts + fontConverter.ConvertToString(null, System.Globalization.CultureInfo.InvariantCulture, ValdaLor.Code.Utils.DisplayData.Fonts[k]) + "#";
             }
 
             ValdaLor.Code.Utils.DisplayData.LogoSizeA4 = DisplayData.LogoSizeA4;
             // After the 15 fonts come four values joined by '#': the A4 logo size, the A5 logo
             // size, the fish logo size and the fish width. Only the A4 size is edited here.
-            string strXXXX = strX + strXX + strXXX + DisplayData.LogoSizeA4 + "#" + ValdaLor.Code.Utils.DisplayData.LogoSizeA5 + "#" + ValdaLor.Code.Utils.DisplayData.LogoSizeFish + "#" + ValdaLor.Code.Utils.DisplayData.FishWidth;
+            string fontSetting = a4Fonts + a5Fonts + fishFonts + DisplayData.LogoSizeA4 + "#" + ValdaLor.Code.Utils.DisplayData.LogoSizeA5 + "#" + ValdaLor.Code.Utils.DisplayData.LogoSizeFish + "#" + ValdaLor.Code.Utils.DisplayData.FishWidth;
 
-            App.Database.DatabaseHelper.ExecuteSql("UPDATE Settings SET Font='" + SqlText(strXXXX) + "'");
+            App.Database.DatabaseHelper.ExecuteSql("UPDATE Settings SET Font='" + SqlText(fontSetting) + "'");
             
             App.Database.DatabaseHelper.MainConnection.Close();
 

@@ -225,10 +225,10 @@ namespace FontReports
             // BuildReportHtml fills fonts and head, and both are used after this point. At least
             // five fonts are indexed, so the array must have a length of 5 or more.
             builder.Append(BuildReportHtml(isPrint, out fonts, out head));
-            int colunmNum = columnNames.Count;
+            int columnCount = columnNames.Count;
             builder.Append("闀<p style=\"" + FormatFontStyle(fonts[4]) + "\"><b>");
             builder.Append("</b><table style=\"width:");
-            builder.Append("闄<thead><tr class=\"\"tr_bg\"\"><td>" + colunmNum.ToString() + "鑼" + FormatFontLabel(fonts[3], Helpers.PersianDateHelper.ConvertDigitsForDisplay(TitleString)) + "</td></tr></thead>");
+            builder.Append("闄<thead><tr class=\"\"tr_bg\"\"><td>" + columnCount.ToString() + "鑼" + FormatFontLabel(fonts[3], Helpers.PersianDateHelper.ConvertDigitsForDisplay(TitleString)) + "</td></tr></thead>");
             builder.Append("闃<tr style=\"font-family:Arial;font-size:10.5pt\">");
             // Headings are written in list order, one cell per column name, with the same digit
             // conversion used for the title.
@@ -245,9 +245,9 @@ namespace FontReports
                 // example, 5 columns with 3 titles gives 5 - (3 - 1) = 3. The row is written only
                 // when that difference is positive.
                 int length = removeColsTitles.Length - 1;
-                if ((colunmNum - length) > 0)
+                if ((columnCount - length) > 0)
                 {
-                    builder.Append("<tr style=\"font-family:Arial;font-size:" + (colunmNum - length).ToString() + "pt\">" + FormatFontLabel(fonts[3], Helpers.PersianDateHelper.ConvertDigitsForDisplay(removeColsTitles[0])) + "</tr>");
+                    builder.Append("<tr style=\"font-family:Arial;font-size:" + (columnCount - length).ToString() + "pt\">" + FormatFontLabel(fonts[3], Helpers.PersianDateHelper.ConvertDigitsForDisplay(removeColsTitles[0])) + "</tr>");
                     for (int k = 1; k < removeColsTitles.Length; k++)
                     {
                         builder.Append("<td>" + FormatFontLabel(fonts[3], Helpers.PersianDateHelper.ConvertDigitsForDisplay(removeColsTitles[k])) + "</td>");
@@ -255,7 +255,7 @@ namespace FontReports
                     builder.Append("</tr>");
                 }
             }
-            foreach (string[] strArray2 in datas)
+            foreach (string[] row in datas)
             {
                 builder.Append("<tr style=\"font-family:Arial;font-size:10.5pt\">");
                 // Every row is walked up to the length of the first row, so datas[0] sets the
@@ -267,13 +267,13 @@ namespace FontReports
                     // Cells that already hold an img tag are written as they are, so that digit
                     // conversion cannot touch the markup. The null check comes first so that
                     // Contains is never called on a null cell.
-                    if ((strArray2[m] != null) && strArray2[m].Contains("<img"))
+                    if ((row[m] != null) && row[m].Contains("<img"))
                     {
-                        builder.Append("<td>" + strArray2[m] + "</td>");
+                        builder.Append("<td>" + row[m] + "</td>");
                     }
                     else
                     {
-                        builder.Append("<td>" + Helpers.PersianDateHelper.ConvertDigitsForDisplay(strArray2[m]) + "</td>");
+                        builder.Append("<td>" + Helpers.PersianDateHelper.ConvertDigitsForDisplay(row[m]) + "</td>");
                     }
                 }
                 builder.Append("</tr>");
@@ -281,7 +281,7 @@ namespace FontReports
             // When widths is null, no summary row is written.
             if (widths != null)
             {
-                int num6 = 0;
+                int filledCount = 0;
                 // The count starts at 1 because widths[0] is the summary row's label. Only
                 // non-empty entries count, and the same entries are skipped below, so the cells
                 // written match this count. For example, 6 columns with widths
@@ -290,17 +290,17 @@ namespace FontReports
                 {
                     if (widths[n] != "")
                     {
-                        num6++;
+                        filledCount++;
                     }
                 }
-                if ((colunmNum - num6) > 0)
+                if ((columnCount - filledCount) > 0)
                 {
-                    builder.Append("<tr style=\"font-family:Arial;font-size:" + (colunmNum - num6).ToString() + "pt\">" + FormatFontLabel(fonts[3], Helpers.PersianDateHelper.ConvertDigitsForDisplay(widths[0])) + "</tr>");
-                    for (int num7 = 1; num7 < widths.Length; num7++)
+                    builder.Append("<tr style=\"font-family:Arial;font-size:" + (columnCount - filledCount).ToString() + "pt\">" + FormatFontLabel(fonts[3], Helpers.PersianDateHelper.ConvertDigitsForDisplay(widths[0])) + "</tr>");
+                    for (int k = 1; k < widths.Length; k++)
                     {
-                        if (widths[num7] != "")
+                        if (widths[k] != "")
                         {
-                            builder.Append("<td>" + FormatFontLabel(fonts[3], Helpers.PersianDateHelper.ConvertDigitsForDisplay(widths[num7])) + "</td>");
+                            builder.Append("<td>" + FormatFontLabel(fonts[3], Helpers.PersianDateHelper.ConvertDigitsForDisplay(widths[k])) + "</td>");
                         }
                     }
                     builder.Append("</tr>");
@@ -316,17 +316,17 @@ namespace FontReports
             // own setting.
             if ((displayData.Tel == 3) || (displayData.Address == 3))
             {
-                string str2 = "";
+                string contacts = "";
                 if (displayData.Tel == 3)
                 {
-                    str2 = str2 + FormatFontLabel(fonts[1], Helpers.PersianDateHelper.ConvertDigitsForDisplay(displayData.TelText)) + "闄<r";
+                    contacts = contacts + FormatFontLabel(fonts[1], Helpers.PersianDateHelper.ConvertDigitsForDisplay(displayData.TelText)) + "闄<r";
                 }
                 if (displayData.Address == 3)
                 {
-                    str2 = str2 + FormatFontLabel(fonts[2], displayData.AddressText) + "闄<l";
+                    contacts = contacts + FormatFontLabel(fonts[2], displayData.AddressText) + "闄<l";
                 }
                 builder.Append("<p style=\"width:95%;float:left\">");
-                builder.Append("<p style=\"width:5%;float:right\">" + str2 + "</p>");
+                builder.Append("<p style=\"width:5%;float:right\">" + contacts + "</p>");
                 builder.Append("</p>");
             }
             builder.Append(BuildDirectoryInfo(head));

@@ -804,24 +804,24 @@ namespace Helpers
             {
                 round = (long)Math.Floor(number);
                 // This scales the fraction into an integer with -r digits. For example, with r =
-                // -2 a fraction of 0.25 gives num2 = 25.
-                long num2 = (long)Math.Round(((number - Math.Floor(number)) * Math.Pow(10, r * -1)));
+                // -2 a fraction of 0.25 gives fraction = 25.
+                long fraction = (long)Math.Round(((number - Math.Floor(number)) * Math.Pow(10, r * -1)));
                 // Trailing zeros are stripped so the fraction word matches the significant digits.
-                // With r = -2, a num2 of 50 becomes 5 and is then read as tenths. The num2 != 0
+                // With r = -2, a fraction of 50 becomes 5 and is then read as tenths. The fraction != 0
                 // test keeps this loop from spinning forever on zero.
-                while ((num2 % 10) == 0 && num2 != 0)
+                while ((fraction % 10) == 0 && fraction != 0)
                 {
-                    num2 = num2 / 10;
+                    fraction = fraction / 10;
                     r = r + 1;
                 }
 
                 result = result + NumberToWords(round.ToString());
-                if (num2 > 0)
+                if (fraction > 0)
                 {
-                    result = result + " و " + NumberToWords(num2.ToString());
-                    // Only fraction lengths of 1 to 5 get a suffix. A longer num2 is spelled with
+                    result = result + " و " + NumberToWords(fraction.ToString());
+                    // Only fraction lengths of 1 to 5 get a suffix. A longer fraction is spelled with
                     // no fraction word.
-                    switch (num2.ToString().Length)
+                    switch (fraction.ToString().Length)
                     {
                         case 1:
                             result = result + " دهم ";

@@ -20,8 +20,8 @@ namespace CyneTra.Tests
                 string table = null, text = null;
                 var seen = Ui.Answer(() => Ui.Click(form, "btnPrint_Click"), dialog =>
                 {
-                    table = Ui.Get<string>(dialog, "html");
-                    text = Ui.Get<string>(dialog, "html2");
+                    table = Ui.Get<string>(dialog, "tableHtml");
+                    text = Ui.Get<string>(dialog, "textHtml");
                     // Under Mono the WebBrowser renders nothing and gives no DocumentText back.
                     Ui.Get<RadioButton>(dialog, "radioTable").Checked = true;
                 });

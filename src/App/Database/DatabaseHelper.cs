@@ -74,8 +74,7 @@ namespace App.Database
 
         public static bool RecordExistsCore(string table, string where, string NameField, string whereNameField, string whereoffer, string whereDoc, string whereDoc2, string whereoffer2, int id, bool LoadLocal)
         {
-            bool flag;
-            flag = false;
+            bool exists = false;
             // TOP 1 is enough because only the presence of a row is tested.
             string strSQL = "SELECT TOP 1 * FROM " + table + " WHERE " + where + "=@where";
 
@@ -105,14 +104,14 @@ namespace App.Database
                 command.Parameters.AddWithValue("@whereDoc", whereDoc2);
 
             OleDbDataReader reader = command.ExecuteReader();
-            if (reader.HasRows) flag = true;
+            if (reader.HasRows) exists = true;
             reader.Close();
 
             // Closed only when this method opened it; with LoadLocal the caller owns the
             // connection.
             if (!LoadLocal) MainConnection.Close();
 
-            return flag;
+            return exists;
         }
 
         public static bool RecordExistsAlt(string table, string where, string NameField, string whereNameField, string whereoffer, string whereoffer2, int id)
@@ -136,8 +135,7 @@ namespace App.Database
         /// </summary>
         public static bool RecordExistsAltCore(string table, string where, string NameField, string whereNameField, string whereoffer, string whereDoc, string whereDoc2, string whereoffer2, int id, bool LoadLocal)
         {
-            bool flag;
-            flag = false;
+            bool exists = false;
             string strSQL = "SELECT TOP 1 * FROM " + table + " WHERE " + where + "=@where";
 
             if (whereNameField != null && whereoffer != null)
@@ -159,12 +157,12 @@ namespace App.Database
                 command.Parameters.AddWithValue("@whereDoc", whereDoc2);
 
             OleDbDataReader reader = command.ExecuteReader();
-            if (reader.HasRows) flag = true;
+            if (reader.HasRows) exists = true;
             reader.Close();
 
             if (!LoadLocal) MainConnection.Close();
 
-            return flag;
+            return exists;
         }
 
         // --- DB SQL ---

@@ -9,26 +9,25 @@ namespace CyneTra.Code
         public static string GetLongShamsiDate(DateTime dt)
         {
             PersianCalendar persianCalendar = new PersianCalendar();
-            string text = persianCalendar.GetYear(dt).ToString();
-            string text2 = persianCalendar.GetMonth(dt).ToString();
-            string text3 = persianCalendar.GetDayOfMonth(dt).ToString();
-            return text3 + " " + GetMonth(text2) + " " + text;
+            string year = persianCalendar.GetYear(dt).ToString();
+            string month = persianCalendar.GetMonth(dt).ToString();
+            string day = persianCalendar.GetDayOfMonth(dt).ToString();
+            return day + " " + GetMonth(month) + " " + year;
         }
 
         public static string GetShortShamsiDate(DateTime dt)
         {
             PersianCalendar persianCalendar = new PersianCalendar();
-            string text = persianCalendar.GetYear(dt).ToString();
-            string text2 = persianCalendar.GetMonth(dt).ToString("00");
-            string text3 = persianCalendar.GetDayOfMonth(dt).ToString("00");
-            return text + "/" + text2 + "/" + text3;
+            string year = persianCalendar.GetYear(dt).ToString();
+            string month = persianCalendar.GetMonth(dt).ToString("00");
+            string day = persianCalendar.GetDayOfMonth(dt).ToString("00");
+            return year + "/" + month + "/" + day;
         }
 
         public static string GetMonth(string str)
         {
             string result = "";
-            string text = str;
-            if (text != null)
+            if (str != null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>(12)
                 {
@@ -82,7 +81,7 @@ namespace CyneTra.Code
                     }
                 };
                 int value;
-                if (dictionary.TryGetValue(text, out value))
+                if (dictionary.TryGetValue(str, out value))
                 {
                     switch (value)
                     {
@@ -130,8 +129,7 @@ namespace CyneTra.Code
 
         public static int GetMonthNumber(string month)
         {
-            string text = month;
-            if (text != null)
+            if (month != null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>(12)
                 {
@@ -185,7 +183,7 @@ namespace CyneTra.Code
                     }
                 };
                 int value;
-                if (dictionary.TryGetValue(text, out value))
+                if (dictionary.TryGetValue(month, out value))
                 {
                     switch (value)
                     {
@@ -255,19 +253,19 @@ namespace CyneTra.Code
             {
                 return "";
             }
-            string text2 = "";
+            string result = "";
             for (int i = 0; i < text.Length; i++)
             {
                 if (text[i] >= '0' && text[i] <= '9')
                 {
-                    text2 += ((char)(text[i] + 1728)).ToString();
+                    result += ((char)(text[i] + 1728)).ToString();
                 }
                 else
                 {
-                    text2 += text[i];
+                    result += text[i];
                 }
             }
-            return text2;
+            return result;
         }
 
         public static char EnToFa(char ch)
@@ -285,19 +283,19 @@ namespace CyneTra.Code
             {
                 return "";
             }
-            string text2 = "";
+            string result = "";
             for (int i = 0; i < text.Length; i++)
             {
                 if (text[i] >= '۰' && text[i] <= '۹')
                 {
-                    text2 += ((char)(text[i] - 1728)).ToString();
+                    result += ((char)(text[i] - 1728)).ToString();
                 }
                 else
                 {
-                    text2 += text[i];
+                    result += text[i];
                 }
             }
-            return text2;
+            return result;
         }
 
         public static char FaToEn(char ch)
@@ -312,16 +310,16 @@ namespace CyneTra.Code
         public static int SetTime(string time)
         {
             string[] array = time.Split(':');
-            int num = int.Parse(array[0]);
-            int num2 = int.Parse(array[1]);
-            return num * 60 + num2;
+            int hours = int.Parse(array[0]);
+            int minutes = int.Parse(array[1]);
+            return hours * 60 + minutes;
         }
 
         public static string GetTime(int time)
         {
-            int num = time / 60;
-            int num2 = time % 60;
-            return num.ToString("00") + ":" + num2.ToString("00");
+            int hours = time / 60;
+            int minutes = time % 60;
+            return hours.ToString("00") + ":" + minutes.ToString("00");
         }
     }
 }
