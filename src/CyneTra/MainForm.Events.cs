@@ -24,10 +24,10 @@ namespace CyneTra
         {
             if ((this.cmbPesar.SelectedIndex > 0) || (this.cmbDoxtar.SelectedIndex > 0) || this.chkNavePesar.Checked || this.chkNaveDoxtar.Checked || this.chkPedar.Checked || this.chkMadar.Checked)
             {
-                this.nextFirstButton.Text = StringDecoder.cdTZ9Yfdvt(335689559 ^ -2021128936 ^ -1819694763);
+                this.nextFirstButton.Text = StringDecoder.Decode(335689559 ^ -2021128936 ^ -1819694763);
                 return true;
             }
-            this.nextFirstButton.Text = StringDecoder.cdTZ9Yfdvt(-806584772 ^ -806361848);
+            this.nextFirstButton.Text = StringDecoder.Decode(-806584772 ^ -806361848);
             return false;
         }
 
@@ -39,10 +39,10 @@ namespace CyneTra
         {
             if ((this.cmbBaradar2.SelectedIndex > 0) || (this.cmbXahar2.SelectedIndex > 0) || (this.cmbBaradarA.SelectedIndex > 0) || (this.cmbXaharA.SelectedIndex > 0) || (this.cmbBaradarO.SelectedIndex > 0) || (this.cmbXaharO.SelectedIndex > 0) || this.chkJadA.Checked || this.chkJadeA.Checked || this.chkJadO.Checked || this.chkJadeO.Checked)
             {
-                this.nextSecondButton.Text = StringDecoder.cdTZ9Yfdvt(-1377389912 ^ -1377490510);
+                this.nextSecondButton.Text = StringDecoder.Decode(-1377389912 ^ -1377490510);
                 return true;
             }
-            this.nextSecondButton.Text = StringDecoder.cdTZ9Yfdvt(1889231245 ^ 1889073849);
+            this.nextSecondButton.Text = StringDecoder.Decode(1889231245 ^ 1889073849);
             return false;
         }
 
@@ -54,7 +54,7 @@ namespace CyneTra
             // The separator text is stripped and Persian digits become Latin before parsing, so
             // input shown in Persian digits parses. Because the target is ulong, a sign, a decimal
             // point or a value above ulong.MaxValue all fail here.
-            if (!ulong.TryParse(PersianDateHelper.ToLatinDigits(this.amountBox.Text.Replace(StringDecoder.cdTZ9Yfdvt(unchecked(-1438728776 + -70351427) ^ -1509022689), "")), out this.amount))
+            if (!ulong.TryParse(PersianDateHelper.ToLatinDigits(this.amountBox.Text.Replace(StringDecoder.Decode(unchecked(-1438728776 + -70351427) ^ -1509022689), "")), out this.amount))
             {
                 new FormError().ShowDialog();
             }
@@ -158,7 +158,7 @@ namespace CyneTra
         {
             // Resetting puts the amount box back to its start text in Persian digits.
             // InitializeGroups runs after the tab switch.
-            this.amountBox.Text = PersianDateHelper.ToPersianDigits(StringDecoder.cdTZ9Yfdvt(unchecked(-(-957960374)) ^ 958002290));
+            this.amountBox.Text = PersianDateHelper.ToPersianDigits(StringDecoder.Decode(unchecked(-(-957960374)) ^ 958002290));
             this.customTextBox.Text = "";
             this.mainTabs.SelectedIndex = 0;
             this.InitializeGroups();
@@ -225,31 +225,31 @@ namespace CyneTra
             Control control = (Control) sender;
             control.BackColor = Color.FromArgb(88, 117, 130);
             string name = control.Name;
-            if ((name == StringDecoder.cdTZ9Yfdvt(unchecked(-1438728776 + -70351427) ^ -1508976583)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1378089594 + -619819981) ^ 758242761)))
+            if ((name == StringDecoder.Decode(unchecked(-1438728776 + -70351427) ^ -1508976583)) || (name == StringDecoder.Decode(unchecked(1378089594 + -619819981) ^ 758242761)))
             {
                 this.iconPicture2.BackColor = this.footerLabel.BackColor = Color.FromArgb(88, 117, 130);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(-501243129 >> 2 ^ -125537347)) || (name == StringDecoder.cdTZ9Yfdvt(-1558388983 << 3 ^ 417686470)))
+            else if ((name == StringDecoder.Decode(-501243129 >> 2 ^ -125537347)) || (name == StringDecoder.Decode(-1558388983 << 3 ^ 417686470)))
             {
                 this.iconStepTwo.BackColor = this.labelStepTwo.BackColor = Color.FromArgb(88, 117, 130);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(-1633474821 ^ -1633632933)) || (name == StringDecoder.cdTZ9Yfdvt(-439221789 ^ -439248299)))
+            else if ((name == StringDecoder.Decode(-1633474821 ^ -1633632933)) || (name == StringDecoder.Decode(-439221789 ^ -439248299)))
             {
                 this.iconStepFour.BackColor = this.hintLabel.BackColor = Color.FromArgb(88, 117, 130);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(792338086 << 3 ^ 2043899644)) || (name == StringDecoder.cdTZ9Yfdvt(-422966104 ^ -1959882556 ^ 1843857328)))
+            else if ((name == StringDecoder.Decode(792338086 << 3 ^ 2043899644)) || (name == StringDecoder.Decode(-422966104 ^ -1959882556 ^ 1843857328)))
             {
                 this.iconStepThree.BackColor = this.labelStepThree.BackColor = Color.FromArgb(88, 117, 130);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(-1210807786 ^ -1210641926)) || (name == StringDecoder.cdTZ9Yfdvt(1691837037 ^ 1691680363)))
+            else if ((name == StringDecoder.Decode(-1210807786 ^ -1210641926)) || (name == StringDecoder.Decode(1691837037 ^ 1691680363)))
             {
                 this.headerPicture.BackColor = this.footnoteLabel.BackColor = Color.FromArgb(88, 117, 130);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(-1041533862 << 6 ^ 2061404832)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1959524137 - 1912710813) ^ 46779580)))
+            else if ((name == StringDecoder.Decode(-1041533862 << 6 ^ 2061404832)) || (name == StringDecoder.Decode(unchecked(1959524137 - 1912710813) ^ 46779580)))
             {
                 this.footerPicture.BackColor = this.infoLabelB.BackColor = Color.FromArgb(88, 117, 130);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(-1790719699 ^ -1790945939)) || (name == StringDecoder.cdTZ9Yfdvt(714075828 >> 3 ^ 89285004)))
+            else if ((name == StringDecoder.Decode(-1790719699 ^ -1790945939)) || (name == StringDecoder.Decode(714075828 >> 3 ^ 89285004)))
             {
                 this.dividerPicture.BackColor = this.dividerLabel.BackColor = Color.FromArgb(88, 117, 130);
             }
@@ -264,31 +264,31 @@ namespace CyneTra
             Control control = (Control) sender;
             control.BackColor = Color.FromArgb(68, 90, 100);
             string name = control.Name;
-            if ((name == StringDecoder.cdTZ9Yfdvt(-12803546 << 5 ^ -409477236)) || (name == StringDecoder.cdTZ9Yfdvt(523965661 >> 2 ^ 130899539)))
+            if ((name == StringDecoder.Decode(-12803546 << 5 ^ -409477236)) || (name == StringDecoder.Decode(523965661 >> 2 ^ 130899539)))
             {
                 this.iconPicture2.BackColor = this.footerLabel.BackColor = Color.FromArgb(68, 90, 100);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(1404682949 ^ 1404721593)) || (name == StringDecoder.cdTZ9Yfdvt(1313989670 << 1 ^ -1667214398)))
+            else if ((name == StringDecoder.Decode(1404682949 ^ 1404721593)) || (name == StringDecoder.Decode(1313989670 << 1 ^ -1667214398)))
             {
                 this.iconStepTwo.BackColor = this.labelStepTwo.BackColor = Color.FromArgb(68, 90, 100);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(-1126798838 ^ -1126829654)) || (name == StringDecoder.cdTZ9Yfdvt(523965661 >> 2 ^ 130899585)))
+            else if ((name == StringDecoder.Decode(-1126798838 ^ -1126829654)) || (name == StringDecoder.Decode(523965661 >> 2 ^ 130899585)))
             {
                 this.iconStepFour.BackColor = this.hintLabel.BackColor = Color.FromArgb(68, 90, 100);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(-1544381862 ^ -1544486506)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1650525362 + 79052678) ^ 1729421284)))
+            else if ((name == StringDecoder.Decode(-1544381862 ^ -1544486506)) || (name == StringDecoder.Decode(unchecked(1650525362 + 79052678) ^ 1729421284)))
             {
                 this.iconStepThree.BackColor = this.labelStepThree.BackColor = Color.FromArgb(68, 90, 100);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(-12803546 << 5 ^ -409477332)) || (name == StringDecoder.cdTZ9Yfdvt(unchecked(1378089594 + -619819981) ^ 758241963)))
+            else if ((name == StringDecoder.Decode(-12803546 << 5 ^ -409477332)) || (name == StringDecoder.Decode(unchecked(1378089594 + -619819981) ^ 758241963)))
             {
                 this.headerPicture.BackColor = this.footnoteLabel.BackColor = Color.FromArgb(68, 90, 100);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(unchecked(-(1547774475)) ^ -1547875883)) || (name == StringDecoder.cdTZ9Yfdvt(-322392342 ^ -322227494)))
+            else if ((name == StringDecoder.Decode(unchecked(-(1547774475)) ^ -1547875883)) || (name == StringDecoder.Decode(-322392342 ^ -322227494)))
             {
                 this.footerPicture.BackColor = this.infoLabelB.BackColor = Color.FromArgb(68, 90, 100);
             }
-            else if ((name == StringDecoder.cdTZ9Yfdvt(1138150633 ^ 1138053289)) || (name == StringDecoder.cdTZ9Yfdvt(-2093409375 ^ -2093316101)))
+            else if ((name == StringDecoder.Decode(1138150633 ^ 1138053289)) || (name == StringDecoder.Decode(-2093409375 ^ -2093316101)))
             {
                 this.dividerPicture.BackColor = this.dividerLabel.BackColor = Color.FromArgb(68, 90, 100);
             }
@@ -322,7 +322,7 @@ namespace CyneTra
             {
                 // The file is opened with its associated program. Failures such as a missing file
                 // are reported by their message rather than thrown.
-                System.Diagnostics.Process.Start(Spec.CurrentDirectory + StringDecoder.cdTZ9Yfdvt(-1301679697 >> 6 ^ -20300878));
+                System.Diagnostics.Process.Start(Spec.CurrentDirectory + StringDecoder.Decode(-1301679697 >> 6 ^ -20300878));
             }
             catch (Exception exception)
             {
@@ -335,21 +335,21 @@ namespace CyneTra
             // A name that matches none of the cases keeps the previous popup text, but the popup
             // is still shown.
             string name = ((Control) sender).Name;
-            if (name == StringDecoder.cdTZ9Yfdvt(-728327193 ^ -728430729))
+            if (name == StringDecoder.Decode(-728327193 ^ -728430729))
             {
-                this.tooltip.lblDesc.Text = StringDecoder.cdTZ9Yfdvt(unchecked(-(-957960374)) ^ 958057598);
+                this.tooltip.lblDesc.Text = StringDecoder.Decode(unchecked(-(-957960374)) ^ 958057598);
             }
-            else if (name == StringDecoder.cdTZ9Yfdvt(529346361 ^ 529445799))
+            else if (name == StringDecoder.Decode(529346361 ^ 529445799))
             {
-                this.tooltip.lblDesc.Text = StringDecoder.cdTZ9Yfdvt(-303932583 ^ -303970825);
+                this.tooltip.lblDesc.Text = StringDecoder.Decode(-303932583 ^ -303970825);
             }
-            else if (name == StringDecoder.cdTZ9Yfdvt(-362589276 ^ -362754296))
+            else if (name == StringDecoder.Decode(-362589276 ^ -362754296))
             {
-                this.tooltip.lblDesc.Text = StringDecoder.cdTZ9Yfdvt(unchecked(1158296207 + -370718915) ^ 787670558);
+                this.tooltip.lblDesc.Text = StringDecoder.Decode(unchecked(1158296207 + -370718915) ^ 787670558);
             }
-            else if (name == StringDecoder.cdTZ9Yfdvt(2047550938 ^ 2047392096))
+            else if (name == StringDecoder.Decode(2047550938 ^ 2047392096))
             {
-                this.tooltip.lblDesc.Text = StringDecoder.cdTZ9Yfdvt(106447919 ^ 1772000614 ^ 1875210365);
+                this.tooltip.lblDesc.Text = StringDecoder.Decode(106447919 ^ 1772000614 ^ 1875210365);
             }
             this.descriptionPopup.Show((Control)sender);
         }
@@ -363,7 +363,7 @@ namespace CyneTra
         {
             try
             {
-                System.Diagnostics.Process.Start(Spec.CurrentDirectory + StringDecoder.cdTZ9Yfdvt(-2144677538 ^ -2144767032));
+                System.Diagnostics.Process.Start(Spec.CurrentDirectory + StringDecoder.Decode(-2144677538 ^ -2144767032));
             }
             catch (Exception exception)
             {
@@ -397,7 +397,7 @@ namespace CyneTra
             int rowIndex = 0;
             List<List<ReceiptLine>> rows = new List<List<ReceiptLine>>();
             rows.Add(new List<ReceiptLine>());
-            rows[rowIndex++].Add(new ReceiptLine(StringDecoder.cdTZ9Yfdvt(-1261781804 ^ 1492430592 ^ -331501212), CellKind.Title, 5));
+            rows[rowIndex++].Add(new ReceiptLine(StringDecoder.Decode(-1261781804 ^ 1492430592 ^ -331501212), CellKind.Title, 5));
             rows.Add(new List<ReceiptLine>());
             foreach (ColumnHeader header in this.resultList.Columns)
             {

@@ -16,30 +16,30 @@ namespace FontReports
         {
             // Size is written with the invariant culture, the one ParseFont reads it with, so the
             // decimal mark is always a dot.
-            string str = StringTable.StringDecoder.cdTZ9Yfdvt(523965661 >> 2 ^ 130970819) + f.FontFamily.Name;
-            str = str + StringTable.StringDecoder.cdTZ9Yfdvt(-858557867 ^ -858537863) + f.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(1959524137 - 1912710813) ^ 46850758);
-            str = str + StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(173301868 - -963232206) ^ 1136562322) + top + StringTable.StringDecoder.cdTZ9Yfdvt(1133891950 ^ 5993006 ^ 1137578492);
+            string str = StringTable.StringDecoder.Decode(523965661 >> 2 ^ 130970819) + f.FontFamily.Name;
+            str = str + StringTable.StringDecoder.Decode(-858557867 ^ -858537863) + f.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.Decode(unchecked(1959524137 - 1912710813) ^ 46850758);
+            str = str + StringTable.StringDecoder.Decode(unchecked(173301868 - -963232206) ^ 1136562322) + top + StringTable.StringDecoder.Decode(1133891950 ^ 5993006 ^ 1137578492);
             // The opening markup goes bold first, then italic, and the closing markup below
             // reverses that order, so the tags nest properly around text. Keep the two sequences
             // mirrored if either is changed.
             if (f.Bold)
             {
-                str += StringTable.StringDecoder.cdTZ9Yfdvt(529346361 ^ 529374717);
+                str += StringTable.StringDecoder.Decode(529346361 ^ 529374717);
             }
             if (f.Italic)
             {
-                str += StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(1650525362 + 79052678) ^ 1729623798);
+                str += StringTable.StringDecoder.Decode(unchecked(1650525362 + 79052678) ^ 1729623798);
             }
             str += text;
             if (f.Italic)
             {
-                str += StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-1471868967 + 1085819112) ^ -386012647);
+                str += StringTable.StringDecoder.Decode(unchecked(-1471868967 + 1085819112) ^ -386012647);
             }
             if (f.Bold)
             {
-                str += StringTable.StringDecoder.cdTZ9Yfdvt(1837298382 << 5 ^ -1335956700);
+                str += StringTable.StringDecoder.Decode(1837298382 << 5 ^ -1335956700);
             }
-            str += StringTable.StringDecoder.cdTZ9Yfdvt(1404682949 ^ 1404661813);
+            str += StringTable.StringDecoder.Decode(1404682949 ^ 1404661813);
             return str;
         }
 
@@ -49,26 +49,26 @@ namespace FontReports
         /// </summary>
         public static string FormatFontLabel(Font f, string text)
         {
-            string str = StringTable.StringDecoder.cdTZ9Yfdvt(1133891950 ^ 5993006 ^ 1137578676) + f.FontFamily.Name;
-            str = str + StringTable.StringDecoder.cdTZ9Yfdvt(~891023568 ^ -890979069) + f.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.cdTZ9Yfdvt(1313989670 << 1 ^ -1667007666);
+            string str = StringTable.StringDecoder.Decode(1133891950 ^ 5993006 ^ 1137578676) + f.FontFamily.Name;
+            str = str + StringTable.StringDecoder.Decode(~891023568 ^ -890979069) + f.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.Decode(1313989670 << 1 ^ -1667007666);
             if (f.Bold)
             {
-                str += StringTable.StringDecoder.cdTZ9Yfdvt(976863095 ^ 976817587);
+                str += StringTable.StringDecoder.Decode(976863095 ^ 976817587);
             }
             if (f.Italic)
             {
-                str += StringTable.StringDecoder.cdTZ9Yfdvt(-1199352666 ^ -472252638 ^ 1532631370);
+                str += StringTable.StringDecoder.Decode(-1199352666 ^ -472252638 ^ 1532631370);
             }
             str += text;
             if (f.Italic)
             {
-                str += StringTable.StringDecoder.cdTZ9Yfdvt(1313989670 << 1 ^ -1667007852);
+                str += StringTable.StringDecoder.Decode(1313989670 << 1 ^ -1667007852);
             }
             if (f.Bold)
             {
-                str += StringTable.StringDecoder.cdTZ9Yfdvt(-829098143 ^ -829143675);
+                str += StringTable.StringDecoder.Decode(-829098143 ^ -829143675);
             }
-            str += StringTable.StringDecoder.cdTZ9Yfdvt(1404682949 ^ 1404661813);
+            str += StringTable.StringDecoder.Decode(1404682949 ^ 1404661813);
             return str;
         }
 
@@ -78,16 +78,16 @@ namespace FontReports
         /// </summary>
         public static string FormatFontStyle(Font F)
         {
-            string text = StringTable.StringDecoder.cdTZ9Yfdvt(473471150 ^ 473443276) + F.FontFamily.Name + StringTable.StringDecoder.cdTZ9Yfdvt(-966351238 << 2 ^ 429534148) + F.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.cdTZ9Yfdvt(1095228480 ^ 1095200718);
+            string text = StringTable.StringDecoder.Decode(473471150 ^ 473443276) + F.FontFamily.Name + StringTable.StringDecoder.Decode(-966351238 << 2 ^ 429534148) + F.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.Decode(1095228480 ^ 1095200718);
             if (F.Bold)
             {
-                text += StringTable.StringDecoder.cdTZ9Yfdvt(~-608034380 ^ 608005509);
+                text += StringTable.StringDecoder.Decode(~-608034380 ^ 608005509);
             }
             if (F.Italic)
             {
-                text += StringTable.StringDecoder.cdTZ9Yfdvt(-1569443713 >> 5 ^ -49081733);
+                text += StringTable.StringDecoder.Decode(-1569443713 >> 5 ^ -49081733);
             }
-            text += StringTable.StringDecoder.cdTZ9Yfdvt(-1287202869 << 5 ^ 1759137092);
+            text += StringTable.StringDecoder.Decode(-1287202869 << 5 ^ 1759137092);
             return text;
         }
 
@@ -97,16 +97,16 @@ namespace FontReports
         /// </summary>
         public static string FormatFontWithNumber(Font font, int number)
         {
-            string str = StringTable.StringDecoder.cdTZ9Yfdvt(-728327193 ^ -728356731) + font.FontFamily.Name + StringTable.StringDecoder.cdTZ9Yfdvt(-185219076 ^ -185240112) + font.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.cdTZ9Yfdvt(-1819622345 ^ -1819643875) + number.ToString() + StringTable.StringDecoder.cdTZ9Yfdvt(1406184633 ^ 1406146619) + number.ToString() + StringTable.StringDecoder.cdTZ9Yfdvt(-506273605 ^ -506309601);
+            string str = StringTable.StringDecoder.Decode(-728327193 ^ -728356731) + font.FontFamily.Name + StringTable.StringDecoder.Decode(-185219076 ^ -185240112) + font.Size.ToString(CultureInfo.InvariantCulture) + StringTable.StringDecoder.Decode(-1819622345 ^ -1819643875) + number.ToString() + StringTable.StringDecoder.Decode(1406184633 ^ 1406146619) + number.ToString() + StringTable.StringDecoder.Decode(-506273605 ^ -506309601);
             if (font.Bold)
             {
-                str += StringTable.StringDecoder.cdTZ9Yfdvt(~666635506 ^ -666681149);
+                str += StringTable.StringDecoder.Decode(~666635506 ^ -666681149);
             }
             if (font.Italic)
             {
-                str += StringTable.StringDecoder.cdTZ9Yfdvt(-1569443713 >> 5 ^ -49081733);
+                str += StringTable.StringDecoder.Decode(-1569443713 >> 5 ^ -49081733);
             }
-            str += StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-(863589900)) ^ -863625776);
+            str += StringTable.StringDecoder.Decode(unchecked(-(863589900)) ^ -863625776);
             return str;
         }
 
@@ -167,12 +167,12 @@ namespace FontReports
                     // The style marker is searched across the whole trimmed text, not only after
                     // the separator. A marker that appears before the separator would make the
                     // size substring length negative and throw.
-                    int styleIndex = trimmed.IndexOf(StringTable.StringDecoder.cdTZ9Yfdvt(1404682949 ^ 1404663403));
+                    int styleIndex = trimmed.IndexOf(StringTable.StringDecoder.Decode(1404682949 ^ 1404663403));
                     string sizeText;
                     if (styleIndex != -1)
                     {
                         styleText = trimmed.Substring(styleIndex, trimmed.Length - styleIndex);
-                        if (!styleText.StartsWith(StringTable.StringDecoder.cdTZ9Yfdvt(1047462493 ^ 1047508723)))
+                        if (!styleText.StartsWith(StringTable.StringDecoder.Decode(1047462493 ^ 1047508723)))
                         {
                             throw new Exception();
                         }
@@ -217,7 +217,7 @@ namespace FontReports
                     // decimal form, or the conversion fails.
                     if (sizeValue != null)
                     {
-                        sizeValue = sizeValue.Replace(StringTable.StringDecoder.cdTZ9Yfdvt(1047462493 ^ 1047504765), StringTable.StringDecoder.cdTZ9Yfdvt(617452575 << 3 ^ 644617286));
+                        sizeValue = sizeValue.Replace(StringTable.StringDecoder.Decode(1047462493 ^ 1047504765), StringTable.StringDecoder.Decode(617452575 << 3 ^ 644617286));
                     }
                     parts = new string[]
                     {
@@ -241,11 +241,11 @@ namespace FontReports
                     }
                     if (styleText != null)
                     {
-                        int styleValueIndex = styleText.IndexOf(StringTable.StringDecoder.cdTZ9Yfdvt(-234034999 ^ -234066467));
+                        int styleValueIndex = styleText.IndexOf(StringTable.StringDecoder.Decode(-234034999 ^ -234066467));
                         // The substring length subtracts the length of a fixed string rather than
                         // using styleValueIndex. This stays in range only while the style part has
                         // that fixed prefix, which the StartsWith check above enforces.
-                        string styleList = styleText.Substring(styleValueIndex + 1, styleText.Length - StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(1386487152 + 135155925) ^ 1521670891).Length);
+                        string styleList = styleText.Substring(styleValueIndex + 1, styleText.Length - StringTable.StringDecoder.Decode(unchecked(1386487152 + 135155925) ^ 1521670891).Length);
                         char[] styleSeparators = new char[]
                         {
                             separator
@@ -276,7 +276,7 @@ namespace FontReports
                             FontStyle allStyles = FontStyle.Strikeout | FontStyle.Underline | FontStyle.Italic | FontStyle.Bold;
                             if ((fontStyle | allStyles) != allStyles)
                             {
-                                throw new InvalidEnumArgumentException(StringTable.StringDecoder.cdTZ9Yfdvt(-829098143 ^ -829144155), (int)fontStyle, typeof(FontStyle));
+                                throw new InvalidEnumArgumentException(StringTable.StringDecoder.Decode(-829098143 ^ -829144155), (int)fontStyle, typeof(FontStyle));
                             }
                         }
                     }
@@ -290,7 +290,7 @@ namespace FontReports
         /// </summary>
         private static string GetSpacerMarkup()
         {
-            return StringTable.StringDecoder.cdTZ9Yfdvt(529346361 ^ 529374187);
+            return StringTable.StringDecoder.Decode(529346361 ^ 529374187);
         }
 
         /// <summary>
@@ -307,10 +307,10 @@ namespace FontReports
             fontArr[2] = displayData.Fonts[2];
             fontArr[3] = displayData.Fonts[3];
             fontArr[4] = displayData.Fonts[4];
-            string pageAttribute = StringTable.StringDecoder.cdTZ9Yfdvt(232538545 >> 4 ^ 14502053);
-            paperSize = StringTable.StringDecoder.cdTZ9Yfdvt(1221298868 ^ 1221265008);
+            string pageAttribute = StringTable.StringDecoder.Decode(232538545 >> 4 ^ 14502053);
+            paperSize = StringTable.StringDecoder.Decode(1221298868 ^ 1221265008);
             string logoSize = displayData.LogoSizeA4;
-            string layoutAttribute = StringTable.StringDecoder.cdTZ9Yfdvt(1102885277 ^ 1103080917);
+            string layoutAttribute = StringTable.StringDecoder.Decode(1102885277 ^ 1103080917);
             // When the paper is not A4, every paper-dependent value is replaced together: fonts,
             // page attribute, paper size, logo size and layout attribute. A value added for one
             // paper size needs an override here as well.
@@ -321,59 +321,59 @@ namespace FontReports
                 fontArr[2] = displayData.Fonts[7];
                 fontArr[3] = displayData.Fonts[8];
                 fontArr[4] = displayData.Fonts[9];
-                pageAttribute = StringTable.StringDecoder.cdTZ9Yfdvt(-1377389912 ^ -1377390148);
-                paperSize = StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-(1693570192)) ^ -1693538354);
+                pageAttribute = StringTable.StringDecoder.Decode(-1377389912 ^ -1377390148);
+                paperSize = StringTable.StringDecoder.Decode(unchecked(-(1693570192)) ^ -1693538354);
                 logoSize = displayData.LogoSizeA5;
-                layoutAttribute = StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(1386487152 + 135155925) ^ 1521666689);
+                layoutAttribute = StringTable.StringDecoder.Decode(unchecked(1386487152 + 135155925) ^ 1521666689);
             }
             // The logo header is built from the fonts chosen for the paper size, so it must come
             // after the A5 override above.
             string logoHeader = ReportBuilder.BuildLogoHeader(fontArr, logoSize);
             StringBuilder stringBuilder = new StringBuilder();
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(106447919 ^ 1772000614 ^ 1875234075));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(63939042 << 5 ^ 2046239050));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(106447919 ^ 1772000614 ^ 1875234075));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(63939042 << 5 ^ 2046239050));
             // Colour settings are inserted into the style sheet as raw strings. They must already
             // be valid style values, because nothing here checks or escapes them.
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-303932583 ^ -304003513) + displayData.BackColorEven + StringTable.StringDecoder.cdTZ9Yfdvt(-96248955 ^ 501127060 ^ -409022081));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(269757318 ^ 1214974412 ^ 1484537650) + displayData.BackColorOdd + StringTable.StringDecoder.cdTZ9Yfdvt(335689559 ^ -2021128936 ^ -1819726047));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-439221789 ^ -439280603) + displayData.Line + StringTable.StringDecoder.cdTZ9Yfdvt(382602677 ^ -1810210677 ^ -2099810224));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(1959524137 - 1912710813) ^ 46747376));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-1633474821 ^ -1633667023));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(1037858647 ^ 1038051407));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(976863095 ^ 976920705));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(1133891950 ^ 5993006 ^ 1137541998) + displayData.BackColorHeader + StringTable.StringDecoder.cdTZ9Yfdvt(1404682949 ^ 1404756559));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(396384494 ^ 396589176) + displayData.BackColorHeader + StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-(1098517446)) ^ -1098459984));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-(1098517446)) ^ -1098459948) + displayData.BackColorTitle + StringTable.StringDecoder.cdTZ9Yfdvt(714075828 >> 3 ^ 89316700));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-(-957960374)) ^ 958034428) + displayData.BackColorTitle + StringTable.StringDecoder.cdTZ9Yfdvt(617452575 << 3 ^ 644841586));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(44438823 ^ 44381273));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(~-2068757012 ^ 2068683689) + displayData.BackColorHeader + StringTable.StringDecoder.cdTZ9Yfdvt(394291343 ^ 394479621));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(1820071708 ^ 1820276466) + displayData.BackColorTitle + StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(1650525362 + 79052678) ^ 1729389746));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(382602677 ^ -1810210677 ^ -2099818632) + displayData.BackColorOdd + StringTable.StringDecoder.cdTZ9Yfdvt(976821938 ^ 976895544));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-1210807786 ^ -1210603340));
-            string dateColor = StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(1378089594 + -619819981) ^ 758211611);
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-303932583 ^ -304003513) + displayData.BackColorEven + StringTable.StringDecoder.Decode(-96248955 ^ 501127060 ^ -409022081));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(269757318 ^ 1214974412 ^ 1484537650) + displayData.BackColorOdd + StringTable.StringDecoder.Decode(335689559 ^ -2021128936 ^ -1819726047));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-439221789 ^ -439280603) + displayData.Line + StringTable.StringDecoder.Decode(382602677 ^ -1810210677 ^ -2099810224));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(unchecked(1959524137 - 1912710813) ^ 46747376));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-1633474821 ^ -1633667023));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(1037858647 ^ 1038051407));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(976863095 ^ 976920705));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(1133891950 ^ 5993006 ^ 1137541998) + displayData.BackColorHeader + StringTable.StringDecoder.Decode(1404682949 ^ 1404756559));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(396384494 ^ 396589176) + displayData.BackColorHeader + StringTable.StringDecoder.Decode(unchecked(-(1098517446)) ^ -1098459984));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(unchecked(-(1098517446)) ^ -1098459948) + displayData.BackColorTitle + StringTable.StringDecoder.Decode(714075828 >> 3 ^ 89316700));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(unchecked(-(-957960374)) ^ 958034428) + displayData.BackColorTitle + StringTable.StringDecoder.Decode(617452575 << 3 ^ 644841586));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(44438823 ^ 44381273));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(~-2068757012 ^ 2068683689) + displayData.BackColorHeader + StringTable.StringDecoder.Decode(394291343 ^ 394479621));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(1820071708 ^ 1820276466) + displayData.BackColorTitle + StringTable.StringDecoder.Decode(unchecked(1650525362 + 79052678) ^ 1729389746));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(382602677 ^ -1810210677 ^ -2099818632) + displayData.BackColorOdd + StringTable.StringDecoder.Decode(976821938 ^ 976895544));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-1210807786 ^ -1210603340));
+            string dateColor = StringTable.StringDecoder.Decode(unchecked(1378089594 + -619819981) ^ 758211611);
             // Only a PrintDateColor of 1 switches to the alternate date colour. Every other value
             // keeps the default.
             if (displayData.PrintDateColor == 1)
             {
-                dateColor = StringTable.StringDecoder.cdTZ9Yfdvt(488327601 ^ 945312777 ^ 624967520);
+                dateColor = StringTable.StringDecoder.Decode(488327601 ^ 945312777 ^ 624967520);
             }
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-1287202869 << 5 ^ 1759107994));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-1287202869 << 5 ^ 1759107994));
             stringBuilder.Append(ReportBuilder.GetSpacerMarkup());
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-1684968397 ^ -2098293121 ^ 427612472));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(457095433 ^ 457022093));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-1684968397 ^ -2098293121 ^ 427612472));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(457095433 ^ 457022093));
             // The product name is inserted into the header markup as given.
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(1247107113 ^ 1247181849) + layoutAttribute + StringTable.StringDecoder.cdTZ9Yfdvt(321146210 ^ 321349928) + pageAttribute + StringTable.StringDecoder.cdTZ9Yfdvt(761897083 ^ 1812346206 ^ 1097642039) + ValdaLor.Code.Spec.SoftwareNameFaReport + StringTable.StringDecoder.cdTZ9Yfdvt(-966351238 << 2 ^ 429505750));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(1158296207 + -370718915) ^ 787635386) + logoHeader + StringTable.StringDecoder.cdTZ9Yfdvt(382602677 ^ -1810210677 ^ -2099820312));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-1968710785 << 6 ^ -1443496976) + layoutAttribute + StringTable.StringDecoder.cdTZ9Yfdvt(-1339461203 ^ 932573698 ^ -2017482779) + pageAttribute + StringTable.StringDecoder.cdTZ9Yfdvt(1487593720 << 3 ^ -984341980) + dateColor + StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-1561819310 - -2083032681) ^ 521250567));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(1247107113 ^ 1247181849) + layoutAttribute + StringTable.StringDecoder.Decode(321146210 ^ 321349928) + pageAttribute + StringTable.StringDecoder.Decode(761897083 ^ 1812346206 ^ 1097642039) + ValdaLor.Code.Spec.SoftwareNameFaReport + StringTable.StringDecoder.Decode(-966351238 << 2 ^ 429505750));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(unchecked(1158296207 + -370718915) ^ 787635386) + logoHeader + StringTable.StringDecoder.Decode(382602677 ^ -1810210677 ^ -2099820312));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-1968710785 << 6 ^ -1443496976) + layoutAttribute + StringTable.StringDecoder.Decode(-1339461203 ^ 932573698 ^ -2017482779) + pageAttribute + StringTable.StringDecoder.Decode(1487593720 << 3 ^ -984341980) + dateColor + StringTable.StringDecoder.Decode(unchecked(-1561819310 - -2083032681) ^ 521250567));
             // The date and time are printed only when PrintDate is exactly 2. The date is today's
             // local date formatted by the language helper, and the time comes from DateTime.Now.
             // Both have their digits converted for display.
             if (displayData.PrintDate == 2)
             {
-                stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-1261781804 ^ 1492430592 ^ -331532764) + Helpers.PersianDateHelper.ConvertDigitsForDisplay(Helpers.PersianDateHelper.FormatDateByLanguage(DateTime.Today)) + StringTable.StringDecoder.cdTZ9Yfdvt(232538545 >> 4 ^ 14606863) + Helpers.PersianDateHelper.ConvertDigitsForDisplay(DateTime.Now.ToString(StringTable.StringDecoder.cdTZ9Yfdvt(980310823 ^ 980352075))));
+                stringBuilder.Append(StringTable.StringDecoder.Decode(-1261781804 ^ 1492430592 ^ -331532764) + Helpers.PersianDateHelper.ConvertDigitsForDisplay(Helpers.PersianDateHelper.FormatDateByLanguage(DateTime.Today)) + StringTable.StringDecoder.Decode(232538545 >> 4 ^ 14606863) + Helpers.PersianDateHelper.ConvertDigitsForDisplay(DateTime.Now.ToString(StringTable.StringDecoder.Decode(980310823 ^ 980352075))));
             }
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-267601751 + 1935855087) ^ 1668064078));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-1558388983 << 3 ^ 417717868));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(unchecked(-267601751 + 1935855087) ^ 1668064078));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-1558388983 << 3 ^ 417717868));
             return stringBuilder.ToString();
         }
 
@@ -390,7 +390,7 @@ namespace FontReports
             fontArr[2] = displayData.Fonts[2];
             fontArr[3] = displayData.Fonts[3];
             fontArr[4] = displayData.Fonts[4];
-            paperSize = StringTable.StringDecoder.cdTZ9Yfdvt(-1819622345 ^ -1819653901);
+            paperSize = StringTable.StringDecoder.Decode(-1819622345 ^ -1819653901);
             if (!isA4)
             {
                 fontArr[0] = displayData.Fonts[5];
@@ -398,28 +398,28 @@ namespace FontReports
                 fontArr[2] = displayData.Fonts[7];
                 fontArr[3] = displayData.Fonts[8];
                 fontArr[4] = displayData.Fonts[9];
-                paperSize = StringTable.StringDecoder.cdTZ9Yfdvt(1313989670 << 1 ^ -1667021582);
+                paperSize = StringTable.StringDecoder.Decode(1313989670 << 1 ^ -1667021582);
             }
             StringBuilder stringBuilder = new StringBuilder();
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-303932583 ^ -304003317));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(1990404015 ^ 1990212261));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-(-2070891594)) ^ 2070696276) + displayData.BackColorEven + StringTable.StringDecoder.cdTZ9Yfdvt(1280091015 ^ 1280294633));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(617452575 << 3 ^ 644857216) + displayData.BackColorOdd + StringTable.StringDecoder.cdTZ9Yfdvt(1280091015 ^ 1280294633));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-12803546 << 5 ^ -409511674) + displayData.Line + StringTable.StringDecoder.cdTZ9Yfdvt(-1301679697 >> 6 ^ -20268376));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(1550111852 ^ 1550305808));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-966351238 << 2 ^ 429492002));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-508415258 - 1447023411) ^ -1955512149));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(1594392919 ^ -1175830695 ^ -421420552));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-(1693570192)) ^ -1693643938) + displayData.BackColorHeader + StringTable.StringDecoder.cdTZ9Yfdvt(957069795 ^ 956864873));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-806584772 ^ -806396246) + displayData.BackColorHeader + StringTable.StringDecoder.cdTZ9Yfdvt(-966351238 << 2 ^ 429504866));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(2047550938 ^ 2047345972) + displayData.BackColorTitle + StringTable.StringDecoder.cdTZ9Yfdvt(-1126798838 ^ -1126872448));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-1199352666 ^ -472252638 ^ 1532594894) + displayData.BackColorTitle + StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-(-957960374)) ^ 958033980));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-1261781804 ^ 1492430592 ^ -331533654));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-1569443713 >> 5 ^ -49250247) + displayData.BackColorHeader + StringTable.StringDecoder.cdTZ9Yfdvt(702196933 ^ 702123087));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(234021241 ^ 233947287) + displayData.BackColorTitle + StringTable.StringDecoder.cdTZ9Yfdvt(2047550938 ^ 2047346000));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-234034999 ^ -233846129) + displayData.BackColorOdd + StringTable.StringDecoder.cdTZ9Yfdvt(246659580 ^ 246454646));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-480269872 ^ -480474254));
-            stringBuilder.Append(StringTable.StringDecoder.cdTZ9Yfdvt(-2144677538 ^ -2144733412));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-303932583 ^ -304003317));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(1990404015 ^ 1990212261));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(unchecked(-(-2070891594)) ^ 2070696276) + displayData.BackColorEven + StringTable.StringDecoder.Decode(1280091015 ^ 1280294633));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(617452575 << 3 ^ 644857216) + displayData.BackColorOdd + StringTable.StringDecoder.Decode(1280091015 ^ 1280294633));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-12803546 << 5 ^ -409511674) + displayData.Line + StringTable.StringDecoder.Decode(-1301679697 >> 6 ^ -20268376));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(1550111852 ^ 1550305808));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-966351238 << 2 ^ 429492002));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(unchecked(-508415258 - 1447023411) ^ -1955512149));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(1594392919 ^ -1175830695 ^ -421420552));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(unchecked(-(1693570192)) ^ -1693643938) + displayData.BackColorHeader + StringTable.StringDecoder.Decode(957069795 ^ 956864873));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-806584772 ^ -806396246) + displayData.BackColorHeader + StringTable.StringDecoder.Decode(-966351238 << 2 ^ 429504866));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(2047550938 ^ 2047345972) + displayData.BackColorTitle + StringTable.StringDecoder.Decode(-1126798838 ^ -1126872448));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-1199352666 ^ -472252638 ^ 1532594894) + displayData.BackColorTitle + StringTable.StringDecoder.Decode(unchecked(-(-957960374)) ^ 958033980));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-1261781804 ^ 1492430592 ^ -331533654));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-1569443713 >> 5 ^ -49250247) + displayData.BackColorHeader + StringTable.StringDecoder.Decode(702196933 ^ 702123087));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(234021241 ^ 233947287) + displayData.BackColorTitle + StringTable.StringDecoder.Decode(2047550938 ^ 2047346000));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-234034999 ^ -233846129) + displayData.BackColorOdd + StringTable.StringDecoder.Decode(246659580 ^ 246454646));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-480269872 ^ -480474254));
+            stringBuilder.Append(StringTable.StringDecoder.Decode(-2144677538 ^ -2144733412));
             return stringBuilder.ToString();
         }
     }

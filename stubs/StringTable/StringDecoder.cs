@@ -4,11 +4,6 @@ namespace StringTable
 {
     internal static class StringDecoder
     {
-        public static string cdTZ9Yfdvt(int id)
-        {
-            return Decode(id);
-        }
-
         public static string Decode(int id)
         {
             return id.ToString();
@@ -21,7 +16,7 @@ namespace Runtime2
     // Stand-in for the start-up hook of the same tool: there is nothing to prepare.
     internal static class Bootstrapper
     {
-        public static void kLjw4iIsCLsZtxc4lksN0j()
+        public static void Initialize()
         {
         }
     }

@@ -13,7 +13,7 @@ namespace CyneTra.Properties
 
 		static Resources()
 		{
-			Runtime2.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+			Runtime2.Bootstrapper.Initialize();
 		}
 
 		internal Resources()
@@ -50,7 +50,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(321146210 ^ 321359234), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(321146210 ^ 321359234), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -59,7 +59,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(1037858647 ^ 1038071713), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(1037858647 ^ 1038071713), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -68,7 +68,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(335689559 ^ -2021128936 ^ -1819675813), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(335689559 ^ -2021128936 ^ -1819675813), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -77,7 +77,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-(-792077052)) ^ 792060890), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(unchecked(-(-792077052)) ^ 792060890), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -86,7 +86,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(1594392919 ^ -1175830695 ^ -421402050), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(1594392919 ^ -1175830695 ^ -421402050), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -95,7 +95,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(321146210 ^ 321358882), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(321146210 ^ 321358882), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -104,7 +104,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-650837870 + -1890624250) ^ 1753717952), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(unchecked(-650837870 + -1890624250) ^ 1753717952), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -113,7 +113,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(-1519927499 ^ -1520140729), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(-1519927499 ^ -1520140729), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -122,7 +122,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(-1467999702 ^ -1467753558), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(-1467999702 ^ -1467753558), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -131,7 +131,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(~1570079789 ^ -1570129330), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(~1570079789 ^ -1570129330), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -140,7 +140,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-(1031922375)) ^ -1031938929), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(unchecked(-(1031922375)) ^ -1031938929), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -149,7 +149,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-1471868967 + 1085819112) ^ -385967865), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(unchecked(-1471868967 + 1085819112) ^ -385967865), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -158,7 +158,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(523965661 >> 2 ^ 130876645), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(523965661 >> 2 ^ 130876645), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -167,7 +167,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(321146210 ^ 321359036), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(321146210 ^ 321359036), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -176,7 +176,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(1133891950 ^ 5993006 ^ 1137533610), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(1133891950 ^ 5993006 ^ 1137533610), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -185,7 +185,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(1422378029 ^ 1422132777), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(1422378029 ^ 1422132777), Resources.resourceCulture);
 				return (Icon)@object;
 			}
 		}
@@ -194,7 +194,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(-1859007747 ^ -1858991899), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(-1859007747 ^ -1858991899), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -203,7 +203,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(394291343 ^ 394504875), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(394291343 ^ 394504875), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -212,7 +212,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(-806584772 ^ -806372346), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(-806584772 ^ -806372346), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -221,7 +221,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(1858179958 + -173540865) ^ 1684688677), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(unchecked(1858179958 + -173540865) ^ 1684688677), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -230,7 +230,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(~-608034380 ^ 608050199), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(~-608034380 ^ 608050199), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -239,7 +239,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(488327601 ^ 945312777 ^ 625008594), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(488327601 ^ 945312777 ^ 625008594), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -248,7 +248,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(-1561819310 - -2083032681) ^ 521328581), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(unchecked(-1561819310 - -2083032681) ^ 521328581), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -257,7 +257,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(246659580 ^ 246446948), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(246659580 ^ 246446948), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -266,7 +266,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(2034368737 ^ 2034352709), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(2034368737 ^ 2034352709), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -275,7 +275,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(-1156518603 ^ -1156370553), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(-1156518603 ^ -1156370553), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -284,7 +284,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(unchecked(173301868 - -963232206) ^ 1136517368), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(unchecked(173301868 - -963232206) ^ 1136517368), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -293,7 +293,7 @@ namespace CyneTra.Properties
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.cdTZ9Yfdvt(1487593720 << 3 ^ -984300268), Resources.resourceCulture);
+				object @object = Resources.ResourceManager.GetObject(StringTable.StringDecoder.Decode(1487593720 << 3 ^ -984300268), Resources.resourceCulture);
 				return (Bitmap)@object;
 			}
 		}

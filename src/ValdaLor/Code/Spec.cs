@@ -13,7 +13,7 @@ namespace ValdaLor.Code
         /// Labels are matched to invoice fields by array position, so entries must not be inserted
         /// or reordered. An empty string leaves that field without a label here.
         /// </summary>
-        public static string[] DisplayFactorNames = new string[] { "", "", "", "", "", "", "", "پورسانت امروز", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "            مبلغ ما تاخیر دریافتی", StringTable.StringDecoder.cdTZ9Yfdvt(1280091015 ^ 1280308965), "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
+        public static string[] DisplayFactorNames = new string[] { "", "", "", "", "", "", "", "پورسانت امروز", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "            مبلغ ما تاخیر دریافتی", StringTable.StringDecoder.Decode(1280091015 ^ 1280308965), "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
         public static string CurrentDirectory;
         public static string CurrentDirectoryLocal;
 
