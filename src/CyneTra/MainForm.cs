@@ -436,116 +436,116 @@ namespace CyneTra {
 
             // These counts are of filled slots, not units. They only decide whether a half takes
             // part.
-            int ms01 = 0;
+            int fatherSideSlots = 0;
             for (int i = 0; i < 6; i++) {
                 if (groups[3].Items[i].Quantity > 0)
-                    ms01++;
+                    fatherSideSlots++;
             }
 
-            int m56 = 0;
+            int motherSideSlots = 0;
             for (int i = 6; i < 12; i++) {
                 if (groups[3].Items[i].Quantity > 0)
-                    m56++;
+                    motherSideSlots++;
             }
 
-            double vol14 = remaining,
-                vol05 = remaining;
-            if (ms01 > 0 && m56 > 0) {
-                vol05 = 0.5 / 1.5;
-                vol14 = remaining - vol05;
+            double fatherSideShare = remaining,
+                motherSideShare = remaining;
+            if (fatherSideSlots > 0 && motherSideSlots > 0) {
+                motherSideShare = 0.5 / 1.5;
+                fatherSideShare = remaining - motherSideShare;
             }
 
-            if (m56 > 0) {
-                int vol56 = groups[3].Items[10].Quantity + groups[3].Items[11].Quantity;
-                double vol10 = 0,
-                    vol11 = 0;
-                if (vol56 == 0) {
-                    vol10 = vol05;
+            if (motherSideSlots > 0) {
+                int motherOUnits = groups[3].Items[10].Quantity + groups[3].Items[11].Quantity;
+                double motherRestShare = 0,
+                    motherOShare = 0;
+                if (motherOUnits == 0) {
+                    motherRestShare = motherSideShare;
                 } else if (groups[3].Items[6].Quantity + groups[3].Items[7].Quantity
                     + groups[3].Items[8].Quantity + groups[3].Items[9].Quantity == 0) {
-                    vol11 = vol05;
-                } else if (vol56 == 1) {
-                    // One unit in slots 10 and 11 gives 1/6 of vol05 to them and 5/6 to slots 6 to
-                    // 9. For example, with vol05 = 1/3 that is 1/18 and 5/18.
-                    vol11 = vol05 / 6;
-                    vol10 = vol05 * 5 / 6;
+                    motherOShare = motherSideShare;
+                } else if (motherOUnits == 1) {
+                    // One unit in slots 10 and 11 gives 1/6 of motherSideShare to them and 5/6 to slots 6 to
+                    // 9. For example, with motherSideShare = 1/3 that is 1/18 and 5/18.
+                    motherOShare = motherSideShare / 6;
+                    motherRestShare = motherSideShare * 5 / 6;
                 } else {
-                    vol11 = vol05 / 3;
-                    vol10 = vol05 * 2 / 3;
+                    motherOShare = motherSideShare / 3;
+                    motherRestShare = motherSideShare * 2 / 3;
                 }
 
                 int vol = 0;
-                if (vol10 > 0) {
+                if (motherRestShare > 0) {
                     // Slots 6 and 8 count double against slots 7 and 9. If only slots 10 and 11
-                    // are filled, vol10 is 0 and they take the whole of vol05 instead.
+                    // are filled, motherRestShare is 0 and they take the whole of motherSideShare instead.
                     vol = (groups[3].Items[6].Quantity + groups[3].Items[8].Quantity) * 2
                         + groups[3].Items[7].Quantity + groups[3].Items[9].Quantity;
                     if (groups[3].Items[6].Quantity > 0)
-                        groups[3].Items[6].Weight = vol10 * 2 / vol;
+                        groups[3].Items[6].Weight = motherRestShare * 2 / vol;
 
                     if (groups[3].Items[8].Quantity > 0)
-                        groups[3].Items[8].Weight = vol10 * 2 / vol;
+                        groups[3].Items[8].Weight = motherRestShare * 2 / vol;
 
                     if (groups[3].Items[7].Quantity > 0)
-                        groups[3].Items[7].Weight = vol10 / vol;
+                        groups[3].Items[7].Weight = motherRestShare / vol;
 
                     if (groups[3].Items[9].Quantity > 0)
-                        groups[3].Items[9].Weight = vol10 / vol;
+                        groups[3].Items[9].Weight = motherRestShare / vol;
                 }
 
-                if (vol11 > 0) {
+                if (motherOShare > 0) {
                     vol = groups[3].Items[10].Quantity + groups[3].Items[11].Quantity;
                     if (groups[3].Items[10].Quantity > 0)
-                        groups[3].Items[10].Weight = vol11 / vol;
+                        groups[3].Items[10].Weight = motherOShare / vol;
 
                     if (groups[3].Items[11].Quantity > 0)
-                        groups[3].Items[11].Weight = vol11 / vol;
+                        groups[3].Items[11].Weight = motherOShare / vol;
                 }
             }
 
-            if (ms01 > 0) {
+            if (fatherSideSlots > 0) {
                 // This mirrors the upper half, with slots 4 and 5 taking the place of slots 10 and
                 // 11, and slots 0 to 3 taking the place of slots 6 to 9.
-                int vol01 = groups[3].Items[4].Quantity + groups[3].Items[5].Quantity;
-                double v0 = 0,
-                    v1 = 0;
-                if (vol01 == 0) {
-                    v0 = vol14;
+                int fatherOUnits = groups[3].Items[4].Quantity + groups[3].Items[5].Quantity;
+                double fatherRestShare = 0,
+                    fatherOShare = 0;
+                if (fatherOUnits == 0) {
+                    fatherRestShare = fatherSideShare;
                 } else if (groups[3].Items[0].Quantity + groups[3].Items[1].Quantity
                     + groups[3].Items[2].Quantity + groups[3].Items[3].Quantity == 0) {
-                    v1 = vol14;
-                } else if (vol01 == 1) {
-                    v1 = vol14 / 6;
-                    v0 = vol14 * 5 / 6;
+                    fatherOShare = fatherSideShare;
+                } else if (fatherOUnits == 1) {
+                    fatherOShare = fatherSideShare / 6;
+                    fatherRestShare = fatherSideShare * 5 / 6;
                 } else {
-                    v1 = vol14 / 3;
-                    v0 = vol14 * 2 / 3;
+                    fatherOShare = fatherSideShare / 3;
+                    fatherRestShare = fatherSideShare * 2 / 3;
                 }
 
                 int d = 0;
-                if (v0 > 0) {
+                if (fatherRestShare > 0) {
                     d = (groups[3].Items[0].Quantity + groups[3].Items[2].Quantity) * 2
                         + groups[3].Items[1].Quantity + groups[3].Items[3].Quantity;
                     if (groups[3].Items[0].Quantity > 0)
-                        groups[3].Items[0].Weight = v0 * 2 / d;
+                        groups[3].Items[0].Weight = fatherRestShare * 2 / d;
 
                     if (groups[3].Items[2].Quantity > 0)
-                        groups[3].Items[2].Weight = v0 * 2 / d;
+                        groups[3].Items[2].Weight = fatherRestShare * 2 / d;
 
                     if (groups[3].Items[1].Quantity > 0)
-                        groups[3].Items[1].Weight = v0 / d;
+                        groups[3].Items[1].Weight = fatherRestShare / d;
 
                     if (groups[3].Items[3].Quantity > 0)
-                        groups[3].Items[3].Weight = v0 / d;
+                        groups[3].Items[3].Weight = fatherRestShare / d;
                 }
 
-                if (v1 > 0) {
+                if (fatherOShare > 0) {
                     d = groups[3].Items[4].Quantity + groups[3].Items[5].Quantity;
                     if (groups[3].Items[4].Quantity > 0)
-                        groups[3].Items[4].Weight = v1 / d;
+                        groups[3].Items[4].Weight = fatherOShare / d;
 
                     if (groups[3].Items[5].Quantity > 0)
-                        groups[3].Items[5].Weight = v1 / d;
+                        groups[3].Items[5].Weight = fatherOShare / d;
                 }
             }
         }
