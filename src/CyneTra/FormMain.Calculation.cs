@@ -688,12 +688,12 @@ namespace CyneTra
             }
             else
             {
-                int sumLayre2 = 0;
+                int sumLayer2 = 0;
                 // This counts only the grandparent slots 0–3. The checks below separate the case
                 // of grandparents only from the case where grandparents are mixed with siblings.
                 for (int i = 0; i < 4; i++)
                 {
-                    sumLayre2 = sumLayre2 + (int)layers[2].people[i].Count;
+                    sumLayer2 = sumLayer2 + layers[2].people[i].Count;
                 }
 
                 int sumRedaee = layers[2].people[0].Count + layers[2].people[1].Count;
@@ -701,10 +701,10 @@ namespace CyneTra
                 int sumKhahar = layers[2].people[8].Count + layers[2].people[9].Count;
                 int sumBaradar = layers[2].people[4].Count + layers[2].people[5].Count + layers[2].people[6].Count + layers[2].people[7].Count;
 
-                if (sumLayre2 > 0)
+                if (sumLayer2 > 0)
                 {
                     // In this branch only grandparents are present.
-                    if (layers[2].gSum == sumLayre2)
+                    if (layers[2].gSum == sumLayer2)
                     {
                         double b_value = 0;
                         double x_value = 0;
@@ -808,11 +808,11 @@ namespace CyneTra
 
                         foreach (var b in pure_baradaran)
                         {
-                            sumBaradaran += (int)layers[2].people[b].Count * 2;
+                            sumBaradaran += layers[2].people[b].Count * 2;
                         }
                         foreach (var b in moadeelee_baradaran)
                         {
-                            sumBaradaran += (int)layers[2].people[b].Count;
+                            sumBaradaran += layers[2].people[b].Count;
                         }
 
                         foreach (var b in pure_baradaran)

@@ -41,7 +41,7 @@ namespace CyneTra
             IESetupFooterHeader();
         }
 
-        private void webBrowserForPrinting_DocumentCompleted(object Sender, WebBrowserDocumentCompletedEventArgs e)
+        private void webBrowserForPrinting_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
 
         }

@@ -87,7 +87,7 @@ namespace CyneTra
         private DisplayInfo DisplayData = new DisplayInfo();
 
         private string[] headerText = new string[] { "ليست کالا", "بچه", "آبی/قرمز", "خوب/بد", "جمع" };
-        private string[,] Sefer = new string[,]
+        private string[,] sampleRows = new string[,]
         {
             { "کالا 1", "10", "25000", "4", "14" },
             { "کالا 2", "5", "12000", "1", "6" },
@@ -192,7 +192,7 @@ namespace CyneTra
         /// Limits the A4 logo width to 30 to 500 pixels. A value in range is stored exactly as
         /// typed.
         /// </summary>
-        private void tbLogoSizeA4_Leave(object a, EventArgs b)
+        private void tbLogoSizeA4_Leave(object sender, EventArgs e)
         {
             int value = (int)tbLogoSizeA4.GetValue();
 
@@ -216,11 +216,11 @@ namespace CyneTra
             ShowPreview();
         }
 
-        private void SetFonts_Click(object a, EventArgs b)
+        private void SetFonts_Click(object sender, EventArgs e)
         {
             // The button Tag gives the font slot: 0 name, 1 phone, 2 address, 3 table, 4 title.
             // The same slot is read by ShowPreview.
-            int index = int.Parse(((Control)a).Tag.ToString());
+            int index = int.Parse(((Control)sender).Tag.ToString());
              
             fontDialog.Font = DisplayData.Fonts[index];
             if (fontDialog.ShowDialog() == DialogResult.OK)
@@ -229,7 +229,7 @@ namespace CyneTra
                 // The button shows the font in the current culture's format. Save writes it in the
                 // invariant culture instead.
                 string str = fontConverter.ConvertToString(fontDialog.Font);
-                ((Control)a).Text = str;
+                ((Control)sender).Text = str;
                 DisplayData.Fonts[index] = fontDialog.Font;
                 ShowPreview();
             }
@@ -248,7 +248,7 @@ namespace CyneTra
         /// Copies the local choices into the shared settings and writes them to the Settings table.
         /// It then closes the connection and only after that calls SaveValues.
         /// </summary>
-        private void btSave_Click(object a, EventArgs b)
+        private void btSave_Click(object sender, EventArgs e)
         {
             ValdaLor.Code.Utils.OpenConnection();
 
@@ -290,7 +290,7 @@ namespace CyneTra
             // colours, joined by '#'.
             ValdaLor.Code.Utils.DisplayData.Line = GetLineHtml();
 
-            string strS = ValdaLor.Code.Utils.DisplayData.Line;
+            string logoSetting = ValdaLor.Code.Utils.DisplayData.Line;
 
             string[] colors = GetColorsHtml();
             ValdaLor.Code.Utils.DisplayData.BackColorTitle = colors[0];
@@ -299,12 +299,12 @@ namespace CyneTra
             ValdaLor.Code.Utils.DisplayData.BackColorEven = colors[3];
             foreach (string str in colors)
             {
-                strS = strS + "#" + str;
+                logoSetting = logoSetting + "#" + str;
             }
 
             // The whole line-and-colour string goes into a single column and is written in a
             // single statement.
-            App.Database.DatabaseHelper.ExecuteSql("UPDATE Settings SET Logo='" + SqlText(strS) + "'");
+            App.Database.DatabaseHelper.ExecuteSql("UPDATE Settings SET Logo='" + SqlText(logoSetting) + "'");
 
             System.ComponentModel.TypeConverter fontConverter = new System.Drawing.FontConverter();
             string a4Fonts = "";
@@ -391,7 +391,7 @@ namespace CyneTra
         /// Shared by the line-style, line-size and date-colour combos. Only the date colour is
         /// copied into DisplayData; the line is read straight from the controls by GetLineHtml.
         /// </summary>
-        private void cb_SelectedIndexChanged(object a, EventArgs b)
+        private void cb_SelectedIndexChanged(object sender, EventArgs e)
         {
             DisplayData.PrintDateColor = cbPrintDateColor.SelectedIndex == 0 ? 1 : 2;
             ShowPreview();
@@ -401,11 +401,11 @@ namespace CyneTra
         /// The button Tag picks the target: 0 line, 1 title, 2 header, 3 rows, 4 page. Cancelling
         /// the dialog changes nothing.
         /// </summary>
-        private void SetColors_Click(object a, EventArgs b)
+        private void SetColors_Click(object sender, EventArgs e)
         {
             if (MColorDialog.ShowDialog() == DialogResult.OK)
             {
-                switch (int.Parse(((Control)a).Tag.ToString()))
+                switch (int.Parse(((Control)sender).Tag.ToString()))
                 {
                     case 0:
                         btLineColor.BackColor = MColorDialog.Color;
@@ -427,7 +427,7 @@ namespace CyneTra
             }
         }
 
-        private void SetLogo_Click(object a, EventArgs b)
+        private void SetLogo_Click(object sender, EventArgs e)
         {
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -729,31 +729,31 @@ namespace CyneTra
             ShowPreview();
         }
 
-        private void chkName_CheckedChanged(object a, EventArgs b)
+        private void chkName_CheckedChanged(object sender, EventArgs e)
         {
             DisplayData.Name = chkName.Checked ? 2 : 1;
             ShowPreview();
         }
 
-        private void cbAddress_SelectedIndexChanged(object a, EventArgs b)
+        private void cbAddress_SelectedIndexChanged(object sender, EventArgs e)
         {
             DisplayData.Address = cbAddress.SelectedIndex + 1;
             ShowPreview();
         }
 
-        private void cbTel_SelectedIndexChanged(object a, EventArgs b)
+        private void cbTel_SelectedIndexChanged(object sender, EventArgs e)
         {
             DisplayData.Tel = cbTel.SelectedIndex + 1;
             ShowPreview();
         }
 
-        private void cbLogo_SelectedIndexChanged(object a, EventArgs b)
+        private void cbLogo_SelectedIndexChanged(object sender, EventArgs e)
         {
             DisplayData.Logo = cbLogo.SelectedIndex + 1;
             ShowPreview();
         }
 
-        private void chk_CheckedChanged(object a, EventArgs b)
+        private void chk_CheckedChanged(object sender, EventArgs e)
         {
             DisplayData.PrintDate = chkPrintDate.Checked ? 2 : 1;
             ShowPreview();
@@ -825,23 +825,23 @@ namespace CyneTra
             }
             html.Append("</tr>");
 
-            for (int i = 0; i < Sefer.GetLength(0); i++)
+            for (int i = 0; i < sampleRows.GetLength(0); i++)
             {
                 html.Append("<tr class='odd'>");
 
-                for (int j = 0; j < Sefer.GetLength(1); j++)
+                for (int j = 0; j < sampleRows.GetLength(1); j++)
                 {
-                    string cell = Sefer[i, j];
+                    string cell = sampleRows[i, j];
                     // Columns 1, 3 and 4 are plain counts. Column 2 is formatted with the true
                     // flag passed to ToNumberString.
                     if (j == 1 || j == 3 || j == 4)
                     {
-                        double value = double.Parse(Sefer[i, j], System.Globalization.CultureInfo.InvariantCulture);
+                        double value = double.Parse(sampleRows[i, j], System.Globalization.CultureInfo.InvariantCulture);
                         cell = GetDigit(ValdaLor.Code.Utils.ToNumberString(value, false, DisplayData));
                     }
                     else if (j == 2)
                     {
-                        double value = double.Parse(Sefer[i, j], System.Globalization.CultureInfo.InvariantCulture);
+                        double value = double.Parse(sampleRows[i, j], System.Globalization.CultureInfo.InvariantCulture);
                         cell = GetDigit(ValdaLor.Code.Utils.ToNumberString(value, true, DisplayData));
                     }
                     html.Append("<td nowrap  align='center'>" + GetText(cell) + "</td>");
@@ -934,7 +934,7 @@ namespace CyneTra
         /// <summary>
         /// The first preview is drawn on Load, once the controls hold the stored values.
         /// </summary>
-        private void SettingsForm_Load(object a, EventArgs b)
+        private void SettingsForm_Load(object sender, EventArgs e)
         {
 
             ShowPreview();
