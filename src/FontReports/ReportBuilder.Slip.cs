@@ -25,30 +25,30 @@ namespace FontReports
 				Print_FishWidth -= 6;
 			const string Print_FishH = "5.5";
 			string Print_Title;
-			Font[] _FontD;
+			Font[] fonts;
             StringBuilder Print_Html = new StringBuilder();
-            // The head HTML is built first because it also fills _FontD and Print_Title. Indexes 1
-            // to 4 of _FontD are used below, so that array needs at least five fonts.
-            Print_Html.Append(BuildFishReportHtml(out _FontD, out Print_Title));
-            string Print_FontOne = FormatFontStyle(_FontD[1]);
-            string Print_FontFour = FormatFontStyle(_FontD[4]);
+            // The head HTML is built first because it also fills fonts and Print_Title. Indexes 1
+            // to 4 of fonts are used below, so that array needs at least five fonts.
+            Print_Html.Append(BuildFishReportHtml(out fonts, out Print_Title));
+            string Print_FontOne = FormatFontStyle(fonts[1]);
+            string Print_FontFour = FormatFontStyle(fonts[4]);
             string Print_FontFive = Print_FontFour + ">";
             const string Print_SignStyle = "<br />";
-            Print_Html.Append("<body width=" + Print_FishWidth.ToString() + " DIR=RTL >" + FormatFontWithNumber(_FontD[4], Print_FishWidth) + "<div id='parent'>");
+            Print_Html.Append("<body width=" + Print_FishWidth.ToString() + " DIR=RTL >" + FormatFontWithNumber(fonts[4], Print_FishWidth) + "<div id='parent'>");
             Print_Html.Append("<div id='main'><table>");
-            Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(_Id)) + "</td></tr>");
+            Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(_Id)) + "</td></tr>");
             Print_Html.Append("<tr>    </tr>");
             // Index 0 is a label with its value on the row below, and the pair is skipped when the
             // value is empty. Index 1 that follows is always written, even when empty.
             if (SignExtra[0] != "")
             {
                 Print_Html.Append("<tr>    </tr>");
-                Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[0])) + "</td></tr>");
+                Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[0])) + "</td></tr>");
                 Print_Html.Append("<tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[0]) + "</td></tr>");
                 Print_Html.Append("<tr>    </tr>");
             }
             Print_Html.Append("<tr>    </tr>");
-            Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[1])) + "</td></tr>");
+            Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[1])) + "</td></tr>");
             Print_Html.Append("<tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[1]) + "</td></tr>");
             Print_Html.Append("<tr>    </tr>");
             // Each of indexes 8 and 9 is read only when the list holds it. Index 10 has its own
@@ -58,14 +58,14 @@ namespace FontReports
                 if (SignExtra[8] != "")
                 {
                     Print_Html.Append("<tr>    </tr>");
-                    Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[8])) + "</td></tr>");
+                    Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[8])) + "</td></tr>");
                     Print_Html.Append("<tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[8]) + "</td></tr>");
                     Print_Html.Append("<tr>    </tr>");
                 }
                 if (SignExtra.Count > 9 && SignExtra[9] != "")
                 {
                     Print_Html.Append("<tr>    </tr>");
-                    Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[9])) + "</td></tr>");
+                    Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[9])) + "</td></tr>");
                     Print_Html.Append("<tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[9]) + "</td></tr>");
                     Print_Html.Append("<tr>    </tr>");
                 }
@@ -75,7 +75,7 @@ namespace FontReports
                 Print_Html.Append("<tr>    </tr>");
                 // Label and value share one cell here, unlike the other fields, which put the
                 // value on its own row.
-                Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[2])) + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[2]) + "</td></tr>");
+                Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[2])) + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[2]) + "</td></tr>");
                 Print_Html.Append("<tr>    </tr>");
             }
             // Index 4 is written only together with index 3, and only when index 3 is non-empty.
@@ -83,11 +83,11 @@ namespace FontReports
             if (SignExtra[3] != "")
             {
                 Print_Html.Append("<tr>    </tr>");
-                Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[3])) + "</td>   </tr>");
+                Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[3])) + "</td>   </tr>");
                 Print_Html.Append("<tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[3]) + "</td>   </tr>");
                 Print_Html.Append("<tr>  </tr>");
                 Print_Html.Append("<tr>  </tr>");
-                Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[4])) + "</td>   </tr>");
+                Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[4])) + "</td>   </tr>");
                 Print_Html.Append("<tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[4]) + "</td>   </tr>");
                 Print_Html.Append("<tr>   </tr>");
             }
@@ -96,25 +96,25 @@ namespace FontReports
             if (SignExtra.Count > 10 && SignExtra[10] != "")
             {
                 Print_Html.Append("<div id='hr_line'></div>");
-                Print_Html.Append("<table><tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[10])) + "</td>   </tr>");
+                Print_Html.Append("<table><tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[10])) + "</td>   </tr>");
                 Print_Html.Append("<tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[10]) + "</td>   </tr></table>");
                 Print_Html.Append("<div id='hr_line'></div>");
             }
             Print_Html.Append("<tr>   </tr>");
-            Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[5])) + "</td></tr>");
+            Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[5])) + "</td></tr>");
             // The value at index 5 uses the label font rather than Print_FontOne, so it prints
             // like a heading.
-            Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignExtra[5])) + "</td></tr>");
+            Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignExtra[5])) + "</td></tr>");
             Print_Html.Append("<tr>   </tr>");
             Print_Html.Append("<tr>   </tr>");
-            Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[6])) + "</td></tr><tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[6]) + "</td>   </tr>");
+            Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[6])) + "</td></tr><tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[6]) + "</td>   </tr>");
             Print_Html.Append("<tr>   </tr>");
             if (SignExtra[7] != "")
             {
                 Print_Html.Append("<tr>   </tr>");
                 // Each "⊓⊔" in the value closes the current table and opens a new one, so a single
                 // value can span several table blocks. The same marker is used in ConstDesc below.
-                Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[7])) + "</td></tr><tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[7].Replace("⊓⊔", "</table><table>")) + "</td></tr>");
+                Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], PersianDateHelper.ConvertDigitsForDisplay(SignName[7])) + "</td></tr><tr><td " + Print_FontOne + ">" + PersianDateHelper.ConvertDigitsForDisplay(SignExtra[7].Replace("⊓⊔", "</table><table>")) + "</td></tr>");
                 Print_Html.Append("<tr>    </tr>");
             }
             // The fixed description prints only when FactorConstDesc is 2 and ConstDesc is
@@ -145,40 +145,40 @@ namespace FontReports
                     // at least 2n-1 entries. A SignCount outside 1 to 4 writes no signature block.
                     if (Spec_display.SignCount == 1)
                     {
-                        Print_Html.Append("<tr><td " + Print_FontFour + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + "</td></tr><tr><td " + Print_FontFour + "><img" + Print_SignPicSize + ".gif'/></td></tr>");
+                        Print_Html.Append("<tr><td " + Print_FontFour + FormatFontLabel(fonts[3], Spec_display.SignList[0]) + "</td></tr><tr><td " + Print_FontFour + "><img" + Print_SignPicSize + ".gif'/></td></tr>");
                     }
                     else if (Spec_display.SignCount == 2)
                     {
-                        Print_Html.Append("<tr><td " + Print_FontFour + "><div id='left' " + Print_FontFour + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></div><div id='right' " + Print_FontFour + FormatFontLabel(_FontD[3], Spec_display.SignList[2]) + Print_SignStyle + "</div></td></tr>");
+                        Print_Html.Append("<tr><td " + Print_FontFour + "><div id='left' " + Print_FontFour + FormatFontLabel(fonts[3], Spec_display.SignList[0]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></div><div id='right' " + Print_FontFour + FormatFontLabel(fonts[3], Spec_display.SignList[2]) + Print_SignStyle + "</div></td></tr>");
                     }
                     else if (Spec_display.SignCount == 3)
                     {
-                        Print_Html.Append("<tr><td " + Print_FontFour + " width=55%>" + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td><td " + Print_FontFour + " width=20%>" + FormatFontLabel(_FontD[3], Spec_display.SignList[2]) + Print_SignStyle + "</td>");
-                        Print_Html.Append("<td " + Print_FontFour + " width=25%>" + FormatFontLabel(_FontD[3], Spec_display.SignList[4]) + Print_SignStyle + "</td></tr>");
+                        Print_Html.Append("<tr><td " + Print_FontFour + " width=55%>" + FormatFontLabel(fonts[3], Spec_display.SignList[0]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td><td " + Print_FontFour + " width=20%>" + FormatFontLabel(fonts[3], Spec_display.SignList[2]) + Print_SignStyle + "</td>");
+                        Print_Html.Append("<td " + Print_FontFour + " width=25%>" + FormatFontLabel(fonts[3], Spec_display.SignList[4]) + Print_SignStyle + "</td></tr>");
                     }
                     else if (Spec_display.SignCount == 4)
                     {
-                        Print_Html.Append("<tr><td " + Print_FontFour + " width=25%>" + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td><td " + Print_FontFour + " width=25%>" + FormatFontLabel(_FontD[3], Spec_display.SignList[2]) + Print_SignStyle + "</td></tr>");
-                        Print_Html.Append("<tr><td " + Print_FontFour + " width=20%>" + FormatFontLabel(_FontD[3], Spec_display.SignList[4]) + Print_SignStyle + "</td><td " + Print_FontFour + " width=20%>" + FormatFontLabel(_FontD[3], Spec_display.SignList[6]) + Print_SignStyle + "</td></tr>");
+                        Print_Html.Append("<tr><td " + Print_FontFour + " width=25%>" + FormatFontLabel(fonts[3], Spec_display.SignList[0]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td><td " + Print_FontFour + " width=25%>" + FormatFontLabel(fonts[3], Spec_display.SignList[2]) + Print_SignStyle + "</td></tr>");
+                        Print_Html.Append("<tr><td " + Print_FontFour + " width=20%>" + FormatFontLabel(fonts[3], Spec_display.SignList[4]) + Print_SignStyle + "</td><td " + Print_FontFour + " width=20%>" + FormatFontLabel(fonts[3], Spec_display.SignList[6]) + Print_SignStyle + "</td></tr>");
                     }
                 }
                 else if (Spec_display.SignCount == 1)
                 {
-                    Print_Html.Append("<tr><td " + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></ td></tr>");
+                    Print_Html.Append("<tr><td " + FormatFontLabel(fonts[3], Spec_display.SignList[0]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></ td></tr>");
                 }
                 else if (Spec_display.SignCount == 2)
                 {
-                    Print_Html.Append("<tr><td ><div id='right' " + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + Print_SignStyle + "</div></td    ><td " + FormatFontLabel(_FontD[3], Spec_display.SignList[2]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td></tr>");
+                    Print_Html.Append("<tr><td ><div id='right' " + FormatFontLabel(fonts[3], Spec_display.SignList[0]) + Print_SignStyle + "</div></td    ><td " + FormatFontLabel(fonts[3], Spec_display.SignList[2]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td></tr>");
                 }
                 else if (Spec_display.SignCount == 3)
                 {
-                    Print_Html.Append("<tr><td ><div id='right' width=22%' " + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + Print_SignStyle + "</div></td><td " + FormatFontLabel(_FontD[3], Spec_display.SignList[2]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td>");
-                    Print_Html.Append("<td width=22%' " + FormatFontLabel(_FontD[3], Spec_display.SignList[4]) + Print_SignStyle + "</td></tr>");
+                    Print_Html.Append("<tr><td ><div id='right' width=22%' " + FormatFontLabel(fonts[3], Spec_display.SignList[0]) + Print_SignStyle + "</div></td><td " + FormatFontLabel(fonts[3], Spec_display.SignList[2]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td>");
+                    Print_Html.Append("<td width=22%' " + FormatFontLabel(fonts[3], Spec_display.SignList[4]) + Print_SignStyle + "</td></tr>");
                 }
                 else if (Spec_display.SignCount == 4)
                 {
-                    Print_Html.Append("<tr><td  ><div id='right' width=24%' " + FormatFontLabel(_FontD[3], Spec_display.SignList[0]) + Print_SignStyle + "</div></td><td width=24%' " + FormatFontLabel(_FontD[3], Spec_display.SignList[2]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td></tr>");
-                    Print_Html.Append("<tr><td  width=24%' " + FormatFontLabel(_FontD[3], Spec_display.SignList[4]) + Print_SignStyle + "</td><td width=24%' " + FormatFontLabel(_FontD[3], Spec_display.SignList[6]) + Print_SignStyle + "</td>   </tr>");
+                    Print_Html.Append("<tr><td  ><div id='right' width=24%' " + FormatFontLabel(fonts[3], Spec_display.SignList[0]) + Print_SignStyle + "</div></td><td width=24%' " + FormatFontLabel(fonts[3], Spec_display.SignList[2]) + Print_SignStyle + "<img" + Print_SignPicSize + ".gif'/></td></tr>");
+                    Print_Html.Append("<tr><td  width=24%' " + FormatFontLabel(fonts[3], Spec_display.SignList[4]) + Print_SignStyle + "</td><td width=24%' " + FormatFontLabel(fonts[3], Spec_display.SignList[6]) + Print_SignStyle + "</td>   </tr>");
                 }
             }
             Print_Html.Append("<tr>  </tr>");
@@ -189,11 +189,11 @@ namespace FontReports
                 string Print_Info = "";
                 if (Spec_display.Tel == 3)
                 {
-                    Print_Info += FormatFontLabel(_FontD[1], PersianDateHelper.ConvertDigitsForDisplay(Spec_display.TelText)) + "، ";
+                    Print_Info += FormatFontLabel(fonts[1], PersianDateHelper.ConvertDigitsForDisplay(Spec_display.TelText)) + "، ";
                 }
                 if (Spec_display.Address == 3)
                 {
-                    Print_Info += FormatFontLabel(_FontD[2], Spec_display.AddressText) + "، ";
+                    Print_Info += FormatFontLabel(fonts[2], Spec_display.AddressText) + "، ";
                 }
                 Print_Html.Append("<tr  >   </tr>");
                 Print_Html.Append("<tr><td " + Print_FontFour + Print_Info + "</td></tr>");

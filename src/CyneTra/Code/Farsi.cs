@@ -309,9 +309,9 @@ namespace CyneTra.Code
 
         public static int SetTime(string time)
         {
-            string[] array = time.Split(':');
-            int hours = int.Parse(array[0]);
-            int minutes = int.Parse(array[1]);
+            string[] parts = time.Split(':');
+            int hours = int.Parse(parts[0]);
+            int minutes = int.Parse(parts[1]);
             return hours * 60 + minutes;
         }
 

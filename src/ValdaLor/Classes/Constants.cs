@@ -34,7 +34,7 @@ namespace ValdaLor.Classes
         /// <summary>
         /// شناسه تعرفه های نرم افزاری
         /// </summary>
-        #region Factor Pattens
+        #region Factor Patterns
         public enum FactorPatterns
         {
             /// <summary>

@@ -610,7 +610,6 @@ namespace ValdaLor.Code
         {
             int format = (money ? info.FormatMoney : info.FormatValue);
             string text = "";
-            double num = value;
             
             if (format <= 0)
             {
@@ -623,7 +622,7 @@ namespace ValdaLor.Code
             else
             {
                 text = "0";
-                num = Math.Round((num / Math.Pow(10, format)), 0) * Math.Pow(10, format);
+                value = Math.Round((value / Math.Pow(10, format)), 0) * Math.Pow(10, format);
             }
 
             if (!money)
@@ -633,7 +632,7 @@ namespace ValdaLor.Code
                 text = text.Replace(",", "");
             }
 
-            return PersianDateHelper.ConvertNumberForDisplay(num.ToString(text + ";" + text + ";0"));
+            return PersianDateHelper.ConvertNumberForDisplay(value.ToString(text + ";" + text + ";0"));
         }
 
         /// <summary>
@@ -645,7 +644,6 @@ namespace ValdaLor.Code
         {
             int format = (money ? DisplayData.FormatMoney : DisplayData.FormatValue);
             string text = "";
-            double num = value;
 
             if (format <= 0)
             {
@@ -658,7 +656,7 @@ namespace ValdaLor.Code
             else
             {
                 text = "0";
-                num = Math.Round((num / Math.Pow(10, format)), 0) * Math.Pow(10, format);
+                value = Math.Round((value / Math.Pow(10, format)), 0) * Math.Pow(10, format);
             }
 
             if (!money)
@@ -668,9 +666,9 @@ namespace ValdaLor.Code
 
             if (leftNegative)
             {
-                return num.ToString(text);
+                return value.ToString(text);
             }
-            return num.ToString(text + ";" + text + ";0");
+            return value.ToString(text + ";" + text + ";0");
         }
 
         public static string ToNumberStringList(double value, bool money)
